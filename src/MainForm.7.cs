@@ -1,0 +1,117 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using XpandFreeHand;
+using System.ComponentModel.Design;
+using Excel = Microsoft.Office.Interop.Excel;
+using System.Web;
+
+
+namespace ZalviLin
+{
+    public partial class MainForm : Form
+    {
+
+        
+
+        double width;
+        double height;
+        int width1;
+        int height2;
+        public void size1(decimal d1, decimal d2)
+        {
+
+            try
+            {
+
+                // Millimetres become pixels at 3.77 px per mm, about 96 DPI; the first argument is
+                // the height and the second the width, so 100 mm wide gives 377.0 px.
+                width = Convert.ToDouble(d2) * 3.77;
+                height = Convert.ToDouble(d1) * 3.77;
+
+                // Convert.ToInt32 rounds half to even rather than truncating, so 377.5 becomes
+                // 378; values beyond int range throw OverflowException, which the catch reports.
+                width1 = Convert.ToInt32(width);
+                height2 = Convert.ToInt32(height);
+            }
+            catch (Exception error3)
+            {
+
+                MessageBox.Show(this, error3.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+            }
+
+        }
+        
+       bool status2;
+       public bool cutstatus{
+           get{return status2; }
+           set{status2 = value;}
+       }
+      
+
+       private void button2_Click(object sender, EventArgs e)
+       {
+           SerializeData1("invite2");
+
+       }
+
+       private void button3_Click(object sender, EventArgs e)
+       {
+           CheckFile12();
+
+       }
+
+       private void CheckFile12()
+       {
+
+
+           DirectoryInfo dir = new DirectoryInfo(Environment.CurrentDirectory);
+
+           // The design file is looked up in the current working directory, so a changed working
+           // directory makes a saved design appear missing.
+           if (File.Exists(dir + "\\invite2"))
+           {
+               string registerKey = "invite2";
+               DeserializeData2(registerKey);
+
+
+           }
+
+           else
+           {
+
+
+               MessageBox.Show(this, "De-serialize error.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+           }
+
+
+       }
+       //created event for showing the images
+
+       private void Libraryimage_Click(object sender, EventArgs e)
+       {
+           try
+           {
+               // The flag is set before the delegate call so the library form receives true.
+               status = true;
+
+               // Making it an MDI child keeps the library window inside the main window.
+               libraryimages.libimgfrm.MdiParent = this;
+               sendflag d1 = new sendflag(libraryimages.libimgfrm.retflag);
+               d1(status);
+               
+               libraryimages.libimgfrm.Show();
+           }
+           catch (Exception error3)
+           {
+
+               MessageBox.Show(this, error3.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+           }
+
+       }
+       bool status;
+    }
+}

@@ -9,7 +9,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using BarcodeLib;
 using System.Xml.Serialization;
-using Excel;
 
 namespace ZalviLin
 {

@@ -11,7 +11,7 @@ namespace ZalviLin
 {
     [ComVisible(true)]
 
-    public class Child1 : System.Windows.Forms.UserControl
+    public partial class Child1 : System.Windows.Forms.UserControl
     {
 
         public ContextMenuStrip contextMenuStrip1;

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using ZalviLin.Designer_Package;
 namespace ZalviLin
 {
 	public partial class MainForm : Form

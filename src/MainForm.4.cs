@@ -17,8 +17,6 @@ using System.Resources;
 using BarcodeLib;
 
 using BizDraw;
-using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Interop.Excel;
 
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Data.OleDb;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Net.Mail;
 using ZalviLin.Controls;
 using System.Drawing.Printing;

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using XpandFreeHand;
 using System.ComponentModel.Design;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Web;
 
 

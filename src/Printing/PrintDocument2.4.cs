@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using ZalviLin.Printing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
-using Excel;
 namespace ZalviLin.Printing
 {
     public partial class PrintDocument2 : Form

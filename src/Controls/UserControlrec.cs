@@ -1,0 +1,10 @@
+namespace ZalviLin.Controls
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class UserControlrec : UserControl2
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZalviLin
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class QColorMatrix11
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace BizDraw.Ruler
+{
+    using System.Windows.Forms;
+
+    public class RulerControl : Control
+    {
+    }
+}

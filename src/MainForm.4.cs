@@ -45,12 +45,13 @@ namespace ZalviLin
                     string name = "";
                     string s1 = "Design Using ELTETIX Birthday Cards Designer(Demo)";
                     string s2 = "www.vendor.example";
-                    XBrush simpleBrush = new XLinearGradientBrush(new System.Drawing.Rectangle(0, 0, Child1.child.Width, Child1.child.Height), XColors.Black, XColors.Red, XLinearGradientMode.Horizontal);
+                    XBrush simpleBrush = new XLinearGradientBrush(new XRect(0, 0, Child1.child.Width, Child1.child.Height), XColors.Black, XColors.Red, XLinearGradientMode.Horizontal);
                     Graphics g = Child1.child.CreateGraphics();
                     SizeF stringSize = g.MeasureString(s1, arialFont1);
                     saveFileDialog1.FileName = "";
                     saveFileDialog1.Filter = "Pdf File|*.pdf";
-                    XFont font1 = new XFont("Arial Black", 4, XFontStyle.Bold);
+                    if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null) PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfFontResolver();
+                    XFont font1 = new XFont("Arial Black", 4, XFontStyleEx.Bold);
                     if (saveFileDialog1.ShowDialog() != DialogResult.Cancel)
                     {
                         Child1.child.wd1 = Child1.child.wd;
@@ -158,7 +159,7 @@ namespace ZalviLin
                             // fullshape is applied to the scaled bitmap before it is turned into a
                             // PDF image. Its result is disposed separately below.
                             Bitmap newBmp = fullshape(b2);
-                            XImage image = XImage.FromGdiPlusImage(newBmp);
+                            XImage image = PdfImage.FromGdiPlusImage(newBmp);
                             name = saveFileDialog1.FileName;
                             PrintDocument2.printfrm.InvertZOrderOfControls(Child1.child.Controls);
                             // Draws the image at the page origin. The watermark strings are drawn
@@ -257,8 +258,8 @@ namespace ZalviLin
                             XGraphics xgraph1 = XGraphics.FromPdfPage(document1.Pages[1]);
                             Bitmap newBmp = fullshape(b2);
                             Bitmap newBmp1 = fullshape(b3);
-                            XImage image = XImage.FromGdiPlusImage(newBmp);
-                            XImage image1 = XImage.FromGdiPlusImage(newBmp1);
+                            XImage image = PdfImage.FromGdiPlusImage(newBmp);
+                            XImage image1 = PdfImage.FromGdiPlusImage(newBmp1);
                             name = saveFileDialog1.FileName;
                             PrintDocument2.printfrm.InvertZOrderOfControls(Child1.child.Controls);
                             PrintDocument2.printfrm.InvertZOrderOfControls(Child2.child2.Controls);
@@ -402,10 +403,10 @@ namespace ZalviLin
                             Bitmap newBmp1 = fullshape(b3);
                             Bitmap newBmp2 = fullshape(b4);
                             Bitmap newBmp3 = fullshape(b5);
-                            XImage image = XImage.FromGdiPlusImage(newBmp);
-                            XImage image1 = XImage.FromGdiPlusImage(newBmp1);
-                            XImage image2 = XImage.FromGdiPlusImage(newBmp2);
-                            XImage image3 = XImage.FromGdiPlusImage(newBmp3);
+                            XImage image = PdfImage.FromGdiPlusImage(newBmp);
+                            XImage image1 = PdfImage.FromGdiPlusImage(newBmp1);
+                            XImage image2 = PdfImage.FromGdiPlusImage(newBmp2);
+                            XImage image3 = PdfImage.FromGdiPlusImage(newBmp3);
                             name = saveFileDialog1.FileName;
                             PrintDocument2.printfrm.InvertZOrderOfControls(Child1.child.Controls);
                             PrintDocument2.printfrm.InvertZOrderOfControls(Child2.child2.Controls);

@@ -1,10 +1,15 @@
 namespace ZalviLin
 {
     using System;
-    using System.Drawing;
-    using System.Windows.Forms;
+    using System.Collections;
 
-    public class Template1
+    // The page settings (input records) of one card face as saved in a design file.
+    [Serializable]
+    public class Template1 : CollectionBase
     {
+        public void Add2(input record)
+        {
+            List.Add(record);
+        }
     }
 }

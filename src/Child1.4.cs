@@ -18,10 +18,10 @@ namespace ZalviLin
         /// </summary>
         public void chngecolor()
         {           
-            MainForm.mainfrm.trackBarGamma.Value = Child1.child.gamma;
-            MainForm.mainfrm.trackBar2.Value = Child1.child.brightness;
-            MainForm.mainfrm.trackBar3.Value = Child1.child.contrast;
-            MainForm.mainfrm.trackBar4.Value = Child1.child.hue;
+            MainForm.mainfrm.trackBarGamma.Value = this.gamma;
+            MainForm.mainfrm.trackBar2.Value = this.brightness;
+            MainForm.mainfrm.trackBar3.Value = this.contrast;
+            MainForm.mainfrm.trackBar4.Value = this.hue;
         }
         /// <summary>
         /// Sizes the canvas from wd1 and ht1 times Zoom, then places it in panel1. For example wd1
@@ -153,8 +153,8 @@ namespace ZalviLin
                     // This runs before the font and control scaling. CurrentWidth is scaled by the
                     // same factor, e.g. 10 at i = 200 becomes 5.
                     CurrentWidth = Convert.ToInt32(CurrentWidth / (i / 100));
-                    Child1.child.Brush = true;
-                    Child1.child.pencilflag = true;
+                    this.Brush = true;
+                    this.pencilflag = true;
 
                     if (this.watermarktext != "")
                     {
@@ -199,7 +199,7 @@ namespace ZalviLin
                        }
                     }
 
-                    Child1.child.Invalidate();
+                    this.Invalidate();
                 }
               
             }
@@ -253,7 +253,7 @@ namespace ZalviLin
                             ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2 * f / i );
                         }
                     }
-                    Child1.child.Invalidate();
+                    this.Invalidate();
                 }
 
             }
@@ -298,7 +298,7 @@ namespace ZalviLin
                     ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2  + ((UserControl2)c).dupshdw2 * htsz);
                 }
             }
-            Child1.child.Invalidate();
+            this.Invalidate();
         }
         /// <summary>
         /// Shrinks by the given fractions. With wdsz = 0.25 a width of 200 becomes 150. A fraction
@@ -331,7 +331,7 @@ namespace ZalviLin
                     ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2- ((UserControl2)c).dupshdw2 * htsz);
                 }
             }
-            Child1.child.Invalidate();
+            this.Invalidate();
         }
         /// <summary>
         /// Width grows by wdsz while height shrinks by htsz. The font size is reduced by the
@@ -363,7 +363,7 @@ namespace ZalviLin
                     ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2 - ((UserControl2)c).dupshdw2 * htsz);
                 }
             }
-            Child1.child.Invalidate();
+            this.Invalidate();
         }
         /// <summary>
         /// Height grows by htsz while width shrinks by wdsz. The font size is reduced by the
@@ -395,7 +395,7 @@ namespace ZalviLin
                     ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2 + ((UserControl2)c).dupshdw2 * htsz);
                 }
             }
-            Child1.child.Invalidate();
+            this.Invalidate();
         }
 
 

@@ -532,7 +532,7 @@ namespace ZalviLin
                 // sortMyInputs decides the paint order. Elements later in mainlist are drawn over
                 // earlier ones. mainlist is cleared after the loop so the next paint does not draw
                 // duplicates; if an exception interrupts the loop, it is not cleared.
-                mainlist.Sort(new Comparison<Controls.UserControl2>(this.sortMyInputs));
+                mainlist.Sort(new Comparison<Controls.UserControl2>(sortMyInputs));
                 foreach (Controls.UserControl2 control2 in mainlist)
                 {
                     Font font = new Font(control2.tfont.FontFamily, control2.tfont.Size, control2.tfont.Style);

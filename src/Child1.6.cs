@@ -419,10 +419,10 @@ namespace ZalviLin
 
                     MainForm.mainfrm.panel7.Visible = true;
 
-                    // The trackbars are loaded from this canvas's stored values only while the
-                    // shared instance is the one on panel1; a value outside a trackbar's range
+                    // The trackbars are loaded from this canvas's stored values only while this
+                    // canvas is the one on panel1; a value outside a trackbar's range
                     // throws and lands in the catch below.
-                    if (MainForm.mainfrm.panel1.Controls.Contains(child))
+                    if (MainForm.mainfrm.panel1.Controls.Contains(this))
                     {
                         MainForm.mainfrm.trackBarGamma.Value = gamma;
                         MainForm.mainfrm.trackBar2.Value = brightness;

@@ -1,4 +1,5 @@
 using System.Drawing;
+using ZalviLin.Controls;
 namespace ZalviLin {
     public partial class MainForm : System.Windows.Forms.Form {
         public void undodocument() {

@@ -419,7 +419,6 @@ namespace ZalviLin
             base.Controls.Add(this.label3);
             base.Controls.Add(this.panel2);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
-            base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.MinimizeBox = false;
             base.Name = "labelnamesize";

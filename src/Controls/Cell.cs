@@ -1,10 +1,11 @@
 namespace ZalviLin.Controls
 {
     using System;
-    using System.Drawing;
-    using System.Windows.Forms;
 
-    public class Cell
+    // The column and row of one card's place on a printed page.
+    public struct Cell
     {
+        public int Column;
+        public int Row;
     }
 }

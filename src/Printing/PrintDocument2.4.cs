@@ -7,6 +7,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ZalviLin.Printing;
+using ZalviLin.Controls;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 namespace ZalviLin.Printing
@@ -360,7 +361,7 @@ namespace ZalviLin.Printing
             try
             {
                 // countflag is set on every key press, whether or not the key is accepted.
-                this.PrintEngine.countflag = true;
+                PrintEngine.countflag = true;
                 TextBox txtBox = (TextBox)sender;
 
                 // Backspace (char 8) must never be marked handled, or the field could not be

@@ -2,9 +2,12 @@ namespace ZalviLin.Properties
 {
     using System;
     using System.Drawing;
-    using System.Windows.Forms;
 
+    // The label wizard's banner pictures; the originals are missing, so these are blank.
     internal static class Resources
     {
+        internal static Bitmap eltetix = new Bitmap(190, 50);
+        internal static Bitmap eltetix_nam = new Bitmap(354, 50);
+        internal static Bitmap eltetix_st = new Bitmap(16, 16);
     }
 }

@@ -1,0 +1,105 @@
+namespace ZalviLin.Tests
+{
+    using System.Drawing;
+    using System.Linq;
+    using System.Windows.Forms;
+    using ZalviLin.Controls;
+    using Xunit;
+    using static Ui;
+
+    public class ElementTests
+    {
+        [Fact]
+        public void AnElementIsSelectedAndMovedWithTheMouse()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Rectangle");
+                UserControl2 element = Elements(Face).Single();
+                Point start = element.Location;
+                Select(element);
+                Assert.Same(element, PickBox.picbox.m_control);
+                Assert.Same(element, Face.selectcontrol);
+                Assert.True(Main.cutcon.Enabled);
+                Mouse(element, "Down", 5, 5);
+                Mouse(element, "Move", 25, 15);
+                Mouse(element, "Up", 25, 15);
+                Assert.Equal(new Point(start.X + 20, start.Y + 10), element.Location);
+            });
+        }
+
+        [Fact]
+        public void CopyAndPasteMakeASecondElementLikeTheFirst()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Star");
+                UserControl2 star = Elements(Face).Single();
+                star.Color = Color.Red;
+                star.Size = new Size(90, 70);
+                Select(star);
+                Face.Copy.PerformClick();
+                Face.Paste.PerformClick();
+                UserControl2[] elements = Elements(Face);
+                Assert.Equal(2, elements.Length);
+                UserControl2 copy = elements.Single(e => e != star);
+                Assert.Equal("UserControl_star", copy.Name);
+                Assert.Equal(Color.Red.ToArgb(), copy.Color.ToArgb());
+                Assert.Equal(star.Size, copy.Size);
+            });
+        }
+
+        [Fact]
+        public void CutTakesTheElementAwayUntilItIsPasted()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Ellipse");
+                Select(Elements(Face).Single());
+                Face.Cut.PerformClick();
+                Assert.Empty(Elements(Face));
+                Face.Paste.PerformClick();
+                Assert.Single(Elements(Face));
+            });
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectedElement()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Pie");
+                Main.toolshape("Diamond");
+                UserControl2 pie = Elements(Face).Single(e => e.Name == "Pieshape");
+                Select(pie);
+                Face.Delete.PerformClick();
+                Assert.Equal(new[] { "Diamond" }, Elements(Face).Select(e => e.Name));
+            });
+        }
+
+        [Fact]
+        public void ALockedElementIsNotCutAndTheUserIsAskedToUnlockIt()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Rectangle");
+                UserControl2 element = Elements(Face).Single();
+                Select(element);
+                Face.lck.PerformClick();
+                Assert.False(element.enable);
+                bool asked = false;
+                Answer("OK", fill: f => asked = true);
+                Face.Cut.PerformClick();
+                Assert.True(asked);
+                Assert.Same(element, Elements(Face).Single());
+                Face.unlck.PerformClick();
+                Assert.True(element.enable);
+            });
+        }
+    }
+}

@@ -38,7 +38,22 @@ namespace ZalviLin
         public ToolStripMenuItem hcenterToolStripMenuItem;
         public ToolStripMenuItem vcenterToolStripMenuItem;
         public ToolStripMenuItem backgroundEffectsToolStripMenuItem;
+        private ToolStripMenuItem backgroundToolStripMenuItem;
+        private ToolStripMenuItem watermarkToolStripMenuItem;
         private ToolStripMenuItem insertToolStripMenuItem;
+        private ToolStripMenuItem textToolStripMenuItem;
+        private ToolStripMenuItem wordArtToolStripMenuItem;
+        private ToolStripMenuItem rectangleToolStripMenuItem;
+        private ToolStripMenuItem roundedRectangleToolStripMenuItem;
+        private ToolStripMenuItem ellipseToolStripMenuItem;
+        private ToolStripMenuItem triangleToolStripMenuItem;
+        private ToolStripMenuItem starToolStripMenuItem;
+        private ToolStripMenuItem diamondToolStripMenuItem;
+        private ToolStripMenuItem arcToolStripMenuItem;
+        private ToolStripMenuItem pieToolStripMenuItem;
+        private ToolStripMenuItem customPolygonToolStripMenuItem;
+        private ToolStripMenuItem lineToolStripMenuItem;
+        private ToolStripMenuItem signatureToolStripMenuItem;
         public ToolStripMenuItem barcodeToolStripMenuItem;
         private ToolStrip toolStrip1;
         private ToolStripButton SaveAsPdf;
@@ -86,11 +101,27 @@ namespace ZalviLin
         public PictureBox pictureBox35;
         public PictureBox pictureBox36;
         private OpenFileDialog openFileDialog1;
+        private MdiClient mdiclient;
 
         public MainForm()
         {
             mainfrm = this;
             InitializeComponent();
+            // Elements follow the zoom; they start at 100%.
+            controlsizeflag = true;
+            removevalue = 100;
+            // The font of the stamp on exported images, as the print form has it.
+            arialFont1 = new Font("Arial Black", 11, FontStyle.Bold);
+            // The MDI area, where the image library opens, lies behind panel1; it comes to the
+            // front while the library is shown.
+            foreach (Control c in this.Controls)
+            {
+                if (c is MdiClient)
+                {
+                    mdiclient = (MdiClient)c;
+                }
+            }
+            libraryimages.libimgfrm.VisibleChanged += new EventHandler(this.libimgfrm_VisibleChanged);
         }
 
         /// <summary>
@@ -103,6 +134,217 @@ namespace ZalviLin
             toolStripButton66.BackColor = System.Drawing.Color.Transparent;
             toolStripButton67.BackColor = System.Drawing.Color.Transparent;
             fronttool();
+        }
+
+        /// <summary>
+        /// The face (Child1 to Child4) shown in panel1, or null while no card is shown.
+        /// </summary>
+        private Child1 shownface()
+        {
+            foreach (Child1 face in new Child1[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
+            {
+                if (panel1.Controls.Contains(face))
+                {
+                    return face;
+                }
+            }
+            return null;
+        }
+
+        // The element commands of the menu and toolbar do what the same item of the shown face's
+        // menu does.
+        private void CutControl_Click(object sender, EventArgs e)
+        {
+            Child1 face = shownface();
+            if (face != null)
+            {
+                face.Cut.PerformClick();
+            }
+        }
+
+        private void CopyControl_Click(object sender, EventArgs e)
+        {
+            Child1 face = shownface();
+            if (face != null)
+            {
+                face.Copy.PerformClick();
+            }
+        }
+
+        private void PasteControl_Click(object sender, EventArgs e)
+        {
+            CutCopyPasteDelete(false, false, true);
+        }
+
+        private void DeleteControl_Click(object sender, EventArgs e)
+        {
+            Child1 face = shownface();
+            if (face != null)
+            {
+                face.Delete.PerformClick();
+            }
+        }
+
+        private void bringToFrontToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bringfront();
+        }
+
+        private void sendToBackToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            sendback();
+        }
+
+        private void lockToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            lockcont();
+        }
+
+        private void unlockToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            unlockcontrols();
+        }
+
+        /// <summary>
+        /// Each Insert entry sends its own menu text to toolshape, which adds that element to the
+        /// shown face.
+        /// </summary>
+        private void shapeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            toolshape(((ToolStripMenuItem)sender).Text);
+        }
+
+        private void backgroundToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (shownface() != null)
+            {
+                changeback();
+            }
+        }
+
+        private void watermarkToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (shownface() != null)
+            {
+                watermarkpro.water.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Shows the background effects panel again, as a click on a face with an image does.
+        /// </summary>
+        private void backgroundEffectsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            panel1.Controls.Add(panel7);
+            panel7.Visible = true;
+            panel7.BringToFront();
+        }
+
+        /// <summary>
+        /// A moved bar is stored in the shown face, whose background is drawn anew from its
+        /// original image (dummyimage) the way the preset swatches are: contrast scales and
+        /// brightness shifts the colours in steps of 0.05, hue turns in steps of 4 degrees and
+        /// gamma is 1 + 0.05 a step.
+        /// </summary>
+        private void trackBarGamma_Scroll(object sender, EventArgs e)
+        {
+            Child1 face = shownface();
+            if (face == null || face.dummyimage == null)
+            {
+                return;
+            }
+            face.gamma = trackBarGamma.Value;
+            face.brightness = trackBar2.Value;
+            face.contrast = trackBar3.Value;
+            face.hue = trackBar4.Value;
+            QColorMatrix11 qm = new QColorMatrix11();
+            qm.ScaleColors(1f + face.contrast * 0.05f, QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
+            qm.TranslateColors(face.brightness * 0.05f, QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+            qm.RotateHue(face.hue * 4f);
+            face.dskimg = qm.Adjust(new Bitmap(face.dummyimage), 1f + face.gamma * 0.05f);
+            dirty = true;
+            face.Invalidate();
+        }
+
+        /// <summary>
+        /// A preset swatch, built from the shown face's image, becomes that face's background.
+        /// </summary>
+        private void pictureBox33_Click(object sender, EventArgs e)
+        {
+            Child1 face = shownface();
+            Image img = ((PictureBox)sender).BackgroundImage;
+            if (face != null && img != null)
+            {
+                face.dskimg = new Bitmap(img);
+                dirty = true;
+                face.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Applies the zoom chosen in tZoom to the card: each face is sized for it and its
+        /// elements are scaled from the face's zoom to the new one, the shown face last so the
+        /// rulers follow it. removevalue keeps the zoom the elements are at, for the exports.
+        /// </summary>
+        private void tZoom_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                int newzoomval = Convert.ToInt32(tZoom.Text.Remove(tZoom.Text.LastIndexOf('%')));
+                PickBox.picbox.Remove();
+                controlsizeflag = true;
+                discsize(newzoomval, Child1.child.ft);
+                Child1 shown = shownface();
+                foreach (Child1 face in new Child1[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
+                {
+                    if (face != shown)
+                    {
+                        zoomface(face, newzoomval);
+                    }
+                }
+                if (shown != null)
+                {
+                    zoomface(shown, newzoomval);
+                }
+                removevalue = newzoomval;
+                tempcurrentzoom = tZoom.Text;
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(this, ee.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        private void zoomface(Child1 face, int newzoomval)
+        {
+            double oldzoomval = face.zoomper * 100;
+            face.zoomper = newzoomval / 100f;
+            face.CenterDrawingArea(face.zoomper);
+            face.ZoomInOutfittowindow(oldzoomval, newzoomval);
+        }
+
+        /// <summary>
+        /// The Symbols tab is filled with the character buttons of the symbol fonts the first
+        /// time it is shown.
+        /// </summary>
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedTab == tabPage2 && panel3.Controls.Count == 0)
+            {
+                fontstyles9("Webdings", "Wingdings", "", "Wingdings 2");
+            }
+        }
+
+        private void libimgfrm_VisibleChanged(object sender, EventArgs e)
+        {
+            if (libraryimages.libimgfrm.Visible)
+            {
+                mdiclient.BringToFront();
+            }
+            else
+            {
+                mdiclient.SendToBack();
+            }
         }
 
         private void InitializeComponent()
@@ -138,7 +380,22 @@ namespace ZalviLin
             this.hcenterToolStripMenuItem = new ToolStripMenuItem();
             this.vcenterToolStripMenuItem = new ToolStripMenuItem();
             this.backgroundEffectsToolStripMenuItem = new ToolStripMenuItem();
+            this.backgroundToolStripMenuItem = new ToolStripMenuItem();
+            this.watermarkToolStripMenuItem = new ToolStripMenuItem();
             this.insertToolStripMenuItem = new ToolStripMenuItem();
+            this.textToolStripMenuItem = new ToolStripMenuItem();
+            this.wordArtToolStripMenuItem = new ToolStripMenuItem();
+            this.rectangleToolStripMenuItem = new ToolStripMenuItem();
+            this.roundedRectangleToolStripMenuItem = new ToolStripMenuItem();
+            this.ellipseToolStripMenuItem = new ToolStripMenuItem();
+            this.triangleToolStripMenuItem = new ToolStripMenuItem();
+            this.starToolStripMenuItem = new ToolStripMenuItem();
+            this.diamondToolStripMenuItem = new ToolStripMenuItem();
+            this.arcToolStripMenuItem = new ToolStripMenuItem();
+            this.pieToolStripMenuItem = new ToolStripMenuItem();
+            this.customPolygonToolStripMenuItem = new ToolStripMenuItem();
+            this.lineToolStripMenuItem = new ToolStripMenuItem();
+            this.signatureToolStripMenuItem = new ToolStripMenuItem();
             this.barcodeToolStripMenuItem = new ToolStripMenuItem();
             this.toolStrip1 = new ToolStrip();
             this.Save = new ToolStripButton();
@@ -325,7 +582,9 @@ namespace ZalviLin
             this.unlockToolStripMenuItem,
             this.alignToolStripMenuItem,
             new ToolStripSeparator(),
-            this.backgroundEffectsToolStripMenuItem});
+            this.backgroundToolStripMenuItem,
+            this.backgroundEffectsToolStripMenuItem,
+            this.watermarkToolStripMenuItem});
             this.editToolStripMenuItem.Name = "editToolStripMenuItem";
             this.editToolStripMenuItem.Text = "&Edit";
             // 
@@ -350,48 +609,56 @@ namespace ZalviLin
             this.CutControl.Enabled = false;
             this.CutControl.Name = "CutControl";
             this.CutControl.Text = "Cu&t";
+            this.CutControl.Click += new EventHandler(this.CutControl_Click);
             // 
             // CopyControl
             // 
             this.CopyControl.Enabled = false;
             this.CopyControl.Name = "CopyControl";
             this.CopyControl.Text = "&Copy";
+            this.CopyControl.Click += new EventHandler(this.CopyControl_Click);
             // 
             // PasteControl
             // 
             this.PasteControl.Enabled = false;
             this.PasteControl.Name = "PasteControl";
             this.PasteControl.Text = "&Paste";
+            this.PasteControl.Click += new EventHandler(this.PasteControl_Click);
             // 
             // DeleteControl
             // 
             this.DeleteControl.Enabled = false;
             this.DeleteControl.Name = "DeleteControl";
             this.DeleteControl.Text = "&Delete";
+            this.DeleteControl.Click += new EventHandler(this.DeleteControl_Click);
             // 
             // bringToFrontToolStripMenuItem
             // 
             this.bringToFrontToolStripMenuItem.Enabled = false;
             this.bringToFrontToolStripMenuItem.Name = "bringToFrontToolStripMenuItem";
             this.bringToFrontToolStripMenuItem.Text = "Bring to Front";
+            this.bringToFrontToolStripMenuItem.Click += new EventHandler(this.bringToFrontToolStripMenuItem_Click);
             // 
             // sendToBackToolStripMenuItem
             // 
             this.sendToBackToolStripMenuItem.Enabled = false;
             this.sendToBackToolStripMenuItem.Name = "sendToBackToolStripMenuItem";
             this.sendToBackToolStripMenuItem.Text = "Send to Back";
+            this.sendToBackToolStripMenuItem.Click += new EventHandler(this.sendToBackToolStripMenuItem_Click);
             // 
             // lockToolStripMenuItem
             // 
             this.lockToolStripMenuItem.Enabled = false;
             this.lockToolStripMenuItem.Name = "lockToolStripMenuItem";
             this.lockToolStripMenuItem.Text = "Lock";
+            this.lockToolStripMenuItem.Click += new EventHandler(this.lockToolStripMenuItem_Click);
             // 
             // unlockToolStripMenuItem
             // 
             this.unlockToolStripMenuItem.Enabled = false;
             this.unlockToolStripMenuItem.Name = "unlockToolStripMenuItem";
             this.unlockToolStripMenuItem.Text = "Unlock";
+            this.unlockToolStripMenuItem.Click += new EventHandler(this.unlockToolStripMenuItem_Click);
             // 
             // alignToolStripMenuItem
             // 
@@ -446,19 +713,126 @@ namespace ZalviLin
             this.backgroundEffectsToolStripMenuItem.Enabled = false;
             this.backgroundEffectsToolStripMenuItem.Name = "backgroundEffectsToolStripMenuItem";
             this.backgroundEffectsToolStripMenuItem.Text = "Background Effects";
+            this.backgroundEffectsToolStripMenuItem.Click += new EventHandler(this.backgroundEffectsToolStripMenuItem_Click);
+            // 
+            // backgroundToolStripMenuItem
+            // 
+            this.backgroundToolStripMenuItem.Name = "backgroundToolStripMenuItem";
+            this.backgroundToolStripMenuItem.Text = "Background...";
+            this.backgroundToolStripMenuItem.Click += new EventHandler(this.backgroundToolStripMenuItem_Click);
+            // 
+            // watermarkToolStripMenuItem
+            // 
+            this.watermarkToolStripMenuItem.Name = "watermarkToolStripMenuItem";
+            this.watermarkToolStripMenuItem.Text = "Watermark...";
+            this.watermarkToolStripMenuItem.Click += new EventHandler(this.watermarkToolStripMenuItem_Click);
             // 
             // insertToolStripMenuItem
             // 
             this.insertToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.textToolStripMenuItem,
+            this.wordArtToolStripMenuItem,
+            new ToolStripSeparator(),
+            this.rectangleToolStripMenuItem,
+            this.roundedRectangleToolStripMenuItem,
+            this.ellipseToolStripMenuItem,
+            this.triangleToolStripMenuItem,
+            this.starToolStripMenuItem,
+            this.diamondToolStripMenuItem,
+            this.arcToolStripMenuItem,
+            this.pieToolStripMenuItem,
+            this.customPolygonToolStripMenuItem,
+            this.lineToolStripMenuItem,
+            new ToolStripSeparator(),
+            this.signatureToolStripMenuItem,
             this.barcodeToolStripMenuItem});
             this.insertToolStripMenuItem.Name = "insertToolStripMenuItem";
             this.insertToolStripMenuItem.Text = "&Insert";
+            // 
+            // textToolStripMenuItem
+            // 
+            this.textToolStripMenuItem.Name = "textToolStripMenuItem";
+            this.textToolStripMenuItem.Text = "Text";
+            this.textToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // wordArtToolStripMenuItem
+            // 
+            this.wordArtToolStripMenuItem.Name = "wordArtToolStripMenuItem";
+            this.wordArtToolStripMenuItem.Text = "WordArt";
+            this.wordArtToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // rectangleToolStripMenuItem
+            // 
+            this.rectangleToolStripMenuItem.Name = "rectangleToolStripMenuItem";
+            this.rectangleToolStripMenuItem.Text = "Rectangle";
+            this.rectangleToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // roundedRectangleToolStripMenuItem
+            // 
+            this.roundedRectangleToolStripMenuItem.Name = "roundedRectangleToolStripMenuItem";
+            this.roundedRectangleToolStripMenuItem.Text = "Rounded Rectangle";
+            this.roundedRectangleToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // ellipseToolStripMenuItem
+            // 
+            this.ellipseToolStripMenuItem.Name = "ellipseToolStripMenuItem";
+            this.ellipseToolStripMenuItem.Text = "Ellipse";
+            this.ellipseToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // triangleToolStripMenuItem
+            // 
+            this.triangleToolStripMenuItem.Name = "triangleToolStripMenuItem";
+            this.triangleToolStripMenuItem.Text = "Triangle";
+            this.triangleToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // starToolStripMenuItem
+            // 
+            this.starToolStripMenuItem.Name = "starToolStripMenuItem";
+            this.starToolStripMenuItem.Text = "Star";
+            this.starToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // diamondToolStripMenuItem
+            // 
+            this.diamondToolStripMenuItem.Name = "diamondToolStripMenuItem";
+            this.diamondToolStripMenuItem.Text = "Diamond";
+            this.diamondToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // arcToolStripMenuItem
+            // 
+            this.arcToolStripMenuItem.Name = "arcToolStripMenuItem";
+            this.arcToolStripMenuItem.Text = "Arc";
+            this.arcToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // pieToolStripMenuItem
+            // 
+            this.pieToolStripMenuItem.Name = "pieToolStripMenuItem";
+            this.pieToolStripMenuItem.Text = "Pie";
+            this.pieToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // customPolygonToolStripMenuItem
+            // 
+            this.customPolygonToolStripMenuItem.Name = "customPolygonToolStripMenuItem";
+            this.customPolygonToolStripMenuItem.Text = "Custom Polygon";
+            this.customPolygonToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // lineToolStripMenuItem
+            // 
+            this.lineToolStripMenuItem.Name = "lineToolStripMenuItem";
+            this.lineToolStripMenuItem.Text = "Line";
+            this.lineToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
+            // 
+            // signatureToolStripMenuItem
+            // 
+            this.signatureToolStripMenuItem.Name = "signatureToolStripMenuItem";
+            this.signatureToolStripMenuItem.Text = "Signature";
+            this.signatureToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
             // 
             // barcodeToolStripMenuItem
             // 
             this.barcodeToolStripMenuItem.Enabled = false;
             this.barcodeToolStripMenuItem.Name = "barcodeToolStripMenuItem";
             this.barcodeToolStripMenuItem.Text = "Barcode";
+            this.barcodeToolStripMenuItem.Click += new EventHandler(this.shapeToolStripMenuItem_Click);
             // 
             // toolStrip1
             // 
@@ -535,6 +909,7 @@ namespace ZalviLin
             this.cutcon.Enabled = false;
             this.cutcon.Name = "cutcon";
             this.cutcon.Text = "Cut";
+            this.cutcon.Click += new EventHandler(this.CutControl_Click);
             // 
             // copycon
             // 
@@ -542,6 +917,7 @@ namespace ZalviLin
             this.copycon.Enabled = false;
             this.copycon.Name = "copycon";
             this.copycon.Text = "Copy";
+            this.copycon.Click += new EventHandler(this.CopyControl_Click);
             // 
             // pastecon
             // 
@@ -549,6 +925,7 @@ namespace ZalviLin
             this.pastecon.Enabled = false;
             this.pastecon.Name = "pastecon";
             this.pastecon.Text = "Paste";
+            this.pastecon.Click += new EventHandler(this.PasteControl_Click);
             // 
             // deletecon
             // 
@@ -556,6 +933,7 @@ namespace ZalviLin
             this.deletecon.Enabled = false;
             this.deletecon.Name = "deletecon";
             this.deletecon.Text = "Delete";
+            this.deletecon.Click += new EventHandler(this.DeleteControl_Click);
             // 
             // brngfrnt
             // 
@@ -564,6 +942,7 @@ namespace ZalviLin
             this.brngfrnt.Name = "brngfrnt";
             this.brngfrnt.Text = "To Front";
             this.brngfrnt.ToolTipText = "Bring to Front";
+            this.brngfrnt.Click += new EventHandler(this.bringToFrontToolStripMenuItem_Click);
             // 
             // sndback
             // 
@@ -572,6 +951,7 @@ namespace ZalviLin
             this.sndback.Name = "sndback";
             this.sndback.Text = "To Back";
             this.sndback.ToolTipText = "Send to Back";
+            this.sndback.Click += new EventHandler(this.sendToBackToolStripMenuItem_Click);
             // 
             // lockcon
             // 
@@ -579,6 +959,7 @@ namespace ZalviLin
             this.lockcon.Enabled = false;
             this.lockcon.Name = "lockcon";
             this.lockcon.Text = "Lock";
+            this.lockcon.Click += new EventHandler(this.lockToolStripMenuItem_Click);
             // 
             // unlockcon
             // 
@@ -586,6 +967,7 @@ namespace ZalviLin
             this.unlockcon.Enabled = false;
             this.unlockcon.Name = "unlockcon";
             this.unlockcon.Text = "Unlock";
+            this.unlockcon.Click += new EventHandler(this.unlockToolStripMenuItem_Click);
             // 
             // leftalign
             // 
@@ -642,6 +1024,7 @@ namespace ZalviLin
             this.backgroundeffecttoolStripButton3.Name = "backgroundeffecttoolStripButton3";
             this.backgroundeffecttoolStripButton3.Text = "Effects";
             this.backgroundeffecttoolStripButton3.ToolTipText = "Background Effects";
+            this.backgroundeffecttoolStripButton3.Click += new EventHandler(this.backgroundEffectsToolStripMenuItem_Click);
             // 
             // toolStripButton64
             // 
@@ -677,9 +1060,18 @@ namespace ZalviLin
             // 
             // tZoom
             // 
+            this.tZoom.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.tZoom.Items.AddRange(new object[] {
+            "50%",
+            "75%",
+            "100%",
+            "125%",
+            "150%",
+            "200%"});
             this.tZoom.Name = "tZoom";
             this.tZoom.Size = new Size(75, 25);
             this.tZoom.Text = "100%";
+            this.tZoom.SelectedIndexChanged += new EventHandler(this.tZoom_SelectedIndexChanged);
             // 
             // tabControl1
             // 
@@ -691,6 +1083,7 @@ namespace ZalviLin
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new Size(240, 751);
             this.tabControl1.TabIndex = 2;
+            this.tabControl1.SelectedIndexChanged += new EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
@@ -891,42 +1284,46 @@ namespace ZalviLin
             // trackBarGamma
             // 
             this.trackBarGamma.Location = new Point(8, 156);
-            this.trackBarGamma.Maximum = 100;
-            this.trackBarGamma.Minimum = -100;
+            this.trackBarGamma.Maximum = 40;
+            this.trackBarGamma.Minimum = -19;
             this.trackBarGamma.Name = "trackBarGamma";
             this.trackBarGamma.Size = new Size(200, 45);
             this.trackBarGamma.TabIndex = 1;
-            this.trackBarGamma.TickFrequency = 10;
+            this.trackBarGamma.TickFrequency = 5;
+            this.trackBarGamma.Scroll += new EventHandler(this.trackBarGamma_Scroll);
             // 
             // trackBar2
             // 
             this.trackBar2.Location = new Point(8, 206);
-            this.trackBar2.Maximum = 100;
-            this.trackBar2.Minimum = -100;
+            this.trackBar2.Maximum = 20;
+            this.trackBar2.Minimum = -20;
             this.trackBar2.Name = "trackBar2";
             this.trackBar2.Size = new Size(200, 45);
             this.trackBar2.TabIndex = 2;
-            this.trackBar2.TickFrequency = 10;
+            this.trackBar2.TickFrequency = 5;
+            this.trackBar2.Scroll += new EventHandler(this.trackBarGamma_Scroll);
             // 
             // trackBar3
             // 
             this.trackBar3.Location = new Point(8, 256);
-            this.trackBar3.Maximum = 100;
-            this.trackBar3.Minimum = -100;
+            this.trackBar3.Maximum = 20;
+            this.trackBar3.Minimum = -20;
             this.trackBar3.Name = "trackBar3";
             this.trackBar3.Size = new Size(200, 45);
             this.trackBar3.TabIndex = 3;
-            this.trackBar3.TickFrequency = 10;
+            this.trackBar3.TickFrequency = 5;
+            this.trackBar3.Scroll += new EventHandler(this.trackBarGamma_Scroll);
             // 
             // trackBar4
             // 
             this.trackBar4.Location = new Point(8, 306);
-            this.trackBar4.Maximum = 180;
-            this.trackBar4.Minimum = -180;
+            this.trackBar4.Maximum = 45;
+            this.trackBar4.Minimum = -45;
             this.trackBar4.Name = "trackBar4";
             this.trackBar4.Size = new Size(200, 45);
             this.trackBar4.TabIndex = 4;
-            this.trackBar4.TickFrequency = 30;
+            this.trackBar4.TickFrequency = 5;
+            this.trackBar4.Scroll += new EventHandler(this.trackBarGamma_Scroll);
             // 
             // pictureBox33
             // 
@@ -937,6 +1334,7 @@ namespace ZalviLin
             this.pictureBox33.Size = new Size(45, 45);
             this.pictureBox33.TabIndex = 5;
             this.pictureBox33.TabStop = false;
+            this.pictureBox33.Click += new EventHandler(this.pictureBox33_Click);
             // 
             // pictureBox34
             // 
@@ -947,6 +1345,7 @@ namespace ZalviLin
             this.pictureBox34.Size = new Size(45, 45);
             this.pictureBox34.TabIndex = 6;
             this.pictureBox34.TabStop = false;
+            this.pictureBox34.Click += new EventHandler(this.pictureBox33_Click);
             // 
             // pictureBox35
             // 
@@ -957,6 +1356,7 @@ namespace ZalviLin
             this.pictureBox35.Size = new Size(45, 45);
             this.pictureBox35.TabIndex = 7;
             this.pictureBox35.TabStop = false;
+            this.pictureBox35.Click += new EventHandler(this.pictureBox33_Click);
             // 
             // pictureBox36
             // 
@@ -967,6 +1367,7 @@ namespace ZalviLin
             this.pictureBox36.Size = new Size(45, 45);
             this.pictureBox36.TabIndex = 8;
             this.pictureBox36.TabStop = false;
+            this.pictureBox36.Click += new EventHandler(this.pictureBox33_Click);
             // 
             // MainForm
             // 

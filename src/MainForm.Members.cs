@@ -126,6 +126,8 @@ namespace ZalviLin
                 _enable = true;
                 enableControls();
                 DeserializeData2(openFileDialog1.FileName);
+                // The faces and their elements are loaded at their fit-to-window zoom.
+                tZoom.Text = Child1.child.ft + "%";
                 if (panel1.Controls.Contains(Child1.child))
                 {
                     savefile2 = openFileDialog1.FileName;

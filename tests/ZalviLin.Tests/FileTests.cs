@@ -1,0 +1,106 @@
+namespace ZalviLin.Tests
+{
+    using System;
+    using System.Drawing;
+    using System.IO;
+    using System.Linq;
+    using System.Text;
+    using ZalviLin.Controls;
+    using Xunit;
+    using static Ui;
+
+    public class FileTests
+    {
+        static string TempFile(string extension) => Path.Combine(Path.GetTempPath(), "zalvilin-" + Guid.NewGuid().ToString("N") + extension);
+
+        [Fact]
+        public void ASavedDesignOpensWithItsElementsOnTheirFaces()
+        {
+            string file = TempFile(".bdd");
+            Run(() =>
+            {
+                NewCard(150, 110);
+                Main.toolshape("Rectangle");
+                UserControl2 rectangle = Elements(Face).Single();
+                rectangle.Location = new Point(31, 42);
+                rectangle.Color = Color.SeaGreen;
+                Click(Main, "toolStripButton67");
+                Main.toolshape("Star");
+                Main.toolshape("Text");
+                Answer("Save", file);
+                Answer("OK");
+                Click(Main, "saveDesignLogAsToolStripMenuItem");
+                Assert.True(File.Exists(file));
+
+                NewCard();
+                Assert.Empty(Elements(Child1.child));
+                Answer("No");
+                Answer("Open", file);
+                Click(Main, "openToolStripMenuItem");
+                UserControl2 opened = Elements(Child1.child).Single();
+                Assert.Equal(rectangle.Name, opened.Name);
+                Assert.Equal(new Point(31, 42), opened.Location);
+                Assert.Equal(Color.SeaGreen.ToArgb(), opened.Color.ToArgb());
+                Assert.Equal(new[] { "TextLabel", "UserControl_star" }, Elements(Child4.child4).Select(e => e.Name).OrderBy(n => n));
+                Assert.Equal(110, Child1.child.wd);
+                Assert.Equal(150, Child1.child.ht);
+            });
+        }
+
+        [Fact]
+        public void AFileThatIsNotADesignIsRefusedAndNothingIsShown()
+        {
+            string file = TempFile(".bdd");
+            File.WriteAllText(file, "not a design");
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Ellipse");
+                Main.Dirty = false;
+                bool told = false;
+                Answer("Open", file);
+                Answer("OK", fill: f => told = true);
+                Click(Main, "openToolStripMenuItem");
+                Assert.True(told);
+                Assert.Empty(Main.panel1.Controls.OfType<Child1>());
+                Assert.False(Field<System.Windows.Forms.ToolStripMenuItem>(Main, "saveAsPdfToolStripMenuItem").Enabled);
+            });
+        }
+
+        [Fact]
+        public void PdfExportWritesTheCardWithItsDemoStamp()
+        {
+            string file = TempFile(".pdf");
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Rectangle");
+                Answer("Save", file);
+                Answer("OK");
+                Click(Main, "saveAsPdfToolStripMenuItem");
+            });
+            byte[] pdf = File.ReadAllBytes(file);
+            Assert.StartsWith("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
+            Assert.Contains("/Image", Encoding.ASCII.GetString(pdf));
+        }
+
+        [Fact]
+        public void ImageExportWritesTheCardAtItsSize()
+        {
+            string file = TempFile(".png");
+            Run(() =>
+            {
+                NewCard(120, 100, "radioButton1");
+                Main.toolshape("Rectangle");
+                Answer("Save", file);
+                Answer("OK");
+                Click(Main, "saveAsImageToolStripMenuItem");
+            });
+            using (Image image = Image.FromFile(file))
+            {
+                Assert.InRange(image.Width, 370, 390);
+                Assert.InRange(image.Height, 445, 465);
+            }
+        }
+    }
+}

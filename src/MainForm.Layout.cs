@@ -1183,7 +1183,8 @@ namespace ZalviLin
             // 
             // pictureBox22
             // 
-            this.pictureBox22.BackgroundImage = new Bitmap(80, 50);
+            // The picture new barcode elements show: the sample value and symbology they are given.
+            this.pictureBox22.BackgroundImage = new BarcodeLib.Barcode().Encode(BarcodeLib.TYPE.UPCA, "038000356216", Color.Black, Color.White, 190, 100);
             this.pictureBox22.Location = new Point(10, 240);
             this.pictureBox22.Name = "pictureBox22";
             this.pictureBox22.Size = new Size(80, 50);

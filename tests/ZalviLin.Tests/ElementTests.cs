@@ -101,5 +101,22 @@ namespace ZalviLin.Tests
                 Assert.True(element.enable);
             });
         }
+
+        [Fact]
+        public void ANewBarcodeElementShowsItsSampleBars()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Barcode");
+                UserControl2 element = Elements(Face).Single();
+                Assert.Equal("barcode", element.Name);
+                Bitmap bars = new Bitmap(element.img);
+                int dark = 0;
+                for (int x = 0; x < bars.Width; x++)
+                    if (bars.GetPixel(x, bars.Height / 3).GetBrightness() < 0.5f) dark++;
+                Assert.InRange(dark, bars.Width / 5, bars.Width * 4 / 5);
+            });
+        }
     }
 }

@@ -1,0 +1,75 @@
+namespace ZalviLin.Tests
+{
+    using System;
+    using System.Drawing;
+    using System.Drawing.Imaging;
+    using System.IO;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using ZalviLin.Controls;
+    using Xunit;
+    using static Ui;
+
+    public class ViewTests
+    {
+        [Fact]
+        public void ZoomResizesTheFaceAndItsElements()
+        {
+            Run(() =>
+            {
+                NewCard(120, 100, "radioButton1");
+                Main.toolshape("Rectangle");
+                UserControl2 element = Elements(Face).Single();
+                Size face = Face.Size, size = element.Size;
+                Main.tZoom.SelectedItem = "200%";
+                Pump();
+                Assert.InRange(Face.Width, face.Width * 2 - 2, face.Width * 2 + 2);
+                Assert.InRange(Face.Height, face.Height * 2 - 2, face.Height * 2 + 2);
+                Assert.InRange(element.Width, size.Width * 2 - 2, size.Width * 2 + 2);
+                Main.tZoom.SelectedItem = "100%";
+                Pump();
+                Assert.Equal(face, Face.Size);
+            });
+        }
+
+        [Fact]
+        public void ABackgroundImageIsShownAndTheBrightnessBarLightensIt()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "zalvilin-background.png");
+            using (Bitmap picture = new Bitmap(40, 40))
+            {
+                using (Graphics g = Graphics.FromImage(picture)) g.Clear(Color.FromArgb(60, 60, 60));
+                picture.Save(file, ImageFormat.Png);
+            }
+            Run(() =>
+            {
+                NewCard();
+                Answer("Open", file);
+                Click(Main, "SelectImage");
+                Assert.Equal("Image", Face.ctype);
+                float before = new Bitmap(Face.dskimg).GetPixel(20, 20).GetBrightness();
+                Main.trackBar2.Value = 5;
+                typeof(TrackBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main.trackBar2, new object[] { EventArgs.Empty });
+                Assert.True(new Bitmap(Face.dskimg).GetPixel(20, 20).GetBrightness() > before + 0.1f);
+                Assert.Equal(5, Face.brightness);
+            });
+        }
+
+        [Fact]
+        public void ASymbolButtonAddsThatSymbolToTheFace()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.tabControl1.SelectedIndex = 1;
+                Pump();
+                Button symbol = Main.panel3.Controls.OfType<Button>().First();
+                Mouse(symbol, "Click");
+                UserControl2 element = Elements(Face).Single();
+                Assert.Equal(symbol.Text, element._wingfonttext);
+                Assert.Equal(symbol.Font.Name, element._wingfontname);
+            });
+        }
+    }
+}

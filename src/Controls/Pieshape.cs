@@ -1,58 +1,11 @@
 namespace ZalviLin.Controls
 {
-    using System;
-    using System.Drawing;
-    using System.Windows.Forms;
-
     // Pie element; the canvas paints it as an ellipse with one quarter left out.
     public class Pieshape : UserControl2
     {
         public Pieshape()
         {
-            this.InitializeComponent();
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            SetStyle(ControlStyles.Opaque, true);
-            BackColor = Color.Transparent;
-        }
-
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                const int WS_CLIPCHILDREN = 0x02000000;
-                CreateParams cp = base.CreateParams;
-                cp.ExStyle |= 0x20;//WS_EX_TRANSPARENT
-                cp.Style &= ~WS_CLIPCHILDREN;
-                return cp;
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Component Designer generated code
-
-        private System.ComponentModel.IContainer components = null;
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // Pieshape
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "Pieshape";
-            this.ResumeLayout(false);
-
         }
-
-        #endregion
     }
 }

@@ -1,58 +1,11 @@
 namespace ZalviLin.Controls
 {
-    using System;
-    using System.Drawing;
-    using System.Windows.Forms;
-
     // Rounded rectangle element; the canvas paints it with RoundedRectangle.Create.
     public class RoundedRec : UserControl2
     {
         public RoundedRec()
         {
-            this.InitializeComponent();
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            SetStyle(ControlStyles.Opaque, true);
-            BackColor = Color.Transparent;
-        }
-
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                const int WS_CLIPCHILDREN = 0x02000000;
-                CreateParams cp = base.CreateParams;
-                cp.ExStyle |= 0x20;//WS_EX_TRANSPARENT
-                cp.Style &= ~WS_CLIPCHILDREN;
-                return cp;
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Component Designer generated code
-
-        private System.ComponentModel.IContainer components = null;
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // RoundedRec
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "RoundedRec";
-            this.ResumeLayout(false);
-
         }
-
-        #endregion
     }
 }

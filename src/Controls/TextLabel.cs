@@ -13,10 +13,7 @@ namespace ZalviLin.Controls
         {
             txtlbl = this;
             text = "Text";
-            this.InitializeComponent();
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            SetStyle(ControlStyles.Opaque, true);
-            BackColor = Color.Transparent;
+            this.Name = "TextLabel";
         }
 
         public Font txtfont;
@@ -95,45 +92,5 @@ namespace ZalviLin.Controls
         {
             return new Size(Convert.ToInt32(width + 3), lineheight + 5);
         }
-
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                const int WS_CLIPCHILDREN = 0x02000000;
-                CreateParams cp = base.CreateParams;
-                cp.ExStyle |= 0x20;//WS_EX_TRANSPARENT
-                cp.Style &= ~WS_CLIPCHILDREN;
-                return cp;
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Component Designer generated code
-
-        private System.ComponentModel.IContainer components = null;
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // TextLabel
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = "TextLabel";
-            this.ResumeLayout(false);
-
-        }
-
-        #endregion
     }
 }

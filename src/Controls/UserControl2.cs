@@ -6,7 +6,8 @@ namespace ZalviLin.Controls
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
 
-    // Base of every card element: holds the properties the canvas (Child1) paints it with.
+    // Base of every card element: a transparent control holding the properties the canvas
+    // (Child1) paints it with.
     public class UserControl2 : UserControl
     {
         public int ID;
@@ -101,6 +102,23 @@ namespace ZalviLin.Controls
         public UserControl2()
         {
             this.InitializeComponent();
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            // Opaque stops the framework painting a background, which together with the
+            // transparent extended style leaves the canvas under the element visible.
+            SetStyle(ControlStyles.Opaque, true);
+            BackColor = Color.Transparent;
+        }
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                const int WS_CLIPCHILDREN = 0x02000000;
+                CreateParams cp = base.CreateParams;
+                cp.ExStyle |= 0x20;//WS_EX_TRANSPARENT
+                cp.Style &= ~WS_CLIPCHILDREN;
+                return cp;
+            }
         }
 
         public string controlname

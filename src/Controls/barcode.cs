@@ -12,10 +12,7 @@ namespace ZalviLin.Controls
         public barcode()
         {
             bar = this;
-            this.InitializeComponent();
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            SetStyle(ControlStyles.Opaque, true);
-            BackColor = Color.Transparent;
+            this.Name = "barcode";
         }
 
         public string _baralign
@@ -83,45 +80,5 @@ namespace ZalviLin.Controls
             get { return Control; }
             set { Control = value; }
         }
-
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                const int WS_CLIPCHILDREN = 0x02000000;
-                CreateParams cp = base.CreateParams;
-                cp.ExStyle |= 0x20;//WS_EX_TRANSPARENT
-                cp.Style &= ~WS_CLIPCHILDREN;
-                return cp;
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Component Designer generated code
-
-        private System.ComponentModel.IContainer components = null;
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // barcode
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = "barcode";
-            this.ResumeLayout(false);
-
-        }
-
-        #endregion
     }
 }

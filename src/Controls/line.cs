@@ -1,9 +1,5 @@
 namespace ZalviLin.Controls
 {
-    using System;
-    using System.Drawing;
-    using System.Windows.Forms;
-
     // Line element; the canvas draws it between linepoint1 and linepoint2 by linedirection.
     public class line : UserControl2
     {
@@ -13,51 +9,8 @@ namespace ZalviLin.Controls
         {
             linecon = this;
             linedirection = "Horizontal";
-            this.InitializeComponent();
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            SetStyle(ControlStyles.Opaque, true);
-            BackColor = Color.Transparent;
-        }
-
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                const int WS_CLIPCHILDREN = 0x02000000;
-                CreateParams cp = base.CreateParams;
-                cp.ExStyle |= 0x20;//WS_EX_TRANSPARENT
-                cp.Style &= ~WS_CLIPCHILDREN;
-                return cp;
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Component Designer generated code
-
-        private System.ComponentModel.IContainer components = null;
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // line
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "line";
             this.Size = new System.Drawing.Size(150, 30);
-            this.ResumeLayout(false);
-
         }
-
-        #endregion
     }
 }

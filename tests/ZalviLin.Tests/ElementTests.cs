@@ -30,6 +30,26 @@ namespace ZalviLin.Tests
         }
 
         [Fact]
+        public void TheCornerHandleResizesTheSelectedElement()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Ellipse");
+                UserControl2 element = Elements(Face).Single();
+                Size start = element.Size;
+                Select(element);
+                Control corner = Face.Controls.OfType<UserControl2>().Where(c => c.Name == "UserControl2").OrderBy(c => c.Left + c.Top).Last();
+                Cursor.Position = new Point(200, 200);
+                Mouse(corner, "Down");
+                Cursor.Position = new Point(230, 215);
+                Mouse(corner, "Move");
+                Mouse(corner, "Up");
+                Assert.Equal(new Size(start.Width + 30, start.Height + 15), element.Size);
+            });
+        }
+
+        [Fact]
         public void CopyAndPasteMakeASecondElementLikeTheFirst()
         {
             Run(() =>

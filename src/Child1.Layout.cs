@@ -219,7 +219,8 @@ namespace ZalviLin
 
         /// <summary>
         /// Takes an image chosen from disk as this face's background. s is the image fill ("" is
-        /// stretched) and l the file path shown in the background dialog.
+        /// stretched) and l the file path shown in the background dialog. The face keeps its own
+        /// copies, as the caller may dispose i when the next image is chosen.
         /// </summary>
         public void getdesktopimg(Image i, string s, string l)
         {
@@ -227,8 +228,8 @@ namespace ZalviLin
             {
                 return;
             }
-            dskimg = i;
-            dummyimage = i;
+            dskimg = new Bitmap(i);
+            dummyimage = new Bitmap(i);
             imgfiller = s;
             imgtext = l;
             ctype = "Image";

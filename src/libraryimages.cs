@@ -75,6 +75,7 @@ namespace ZalviLin
                         ((Child1)c).gettoolshape("");
                     }
                 }
+                image.Dispose();
             }
             catch (Exception)
             {

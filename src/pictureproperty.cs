@@ -85,6 +85,21 @@ namespace ZalviLin
             return result;
         }
 
+        // Draws bmp mirrored into a new bitmap; under libgdiplus Bitmap.RotateFlip leaves a bitmap that was drawn on unflipped.
+        private static Bitmap flip(Bitmap bmp, bool horizontal)
+        {
+            Bitmap result = new Bitmap(bmp.Width, bmp.Height, PixelFormat.Format32bppArgb);
+            Point[] corners = horizontal
+                ? new Point[] { new Point(bmp.Width, 0), new Point(0, 0), new Point(bmp.Width, bmp.Height) }
+                : new Point[] { new Point(0, bmp.Height), new Point(bmp.Width, bmp.Height), new Point(0, 0) };
+            using (Graphics g = Graphics.FromImage(result))
+            {
+                g.DrawImage(bmp, corners);
+            }
+            bmp.Dispose();
+            return result;
+        }
+
         private void textBox1_Click(object sender, EventArgs e)
         {
             colorDialog1.Color = textBox1.BackColor;
@@ -118,11 +133,11 @@ namespace ZalviLin
                 }
                 if (checkBox3.Checked)
                 {
-                    bmp.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                    bmp = flip(bmp, true);
                 }
                 if (checkBox4.Checked)
                 {
-                    bmp.RotateFlip(RotateFlipType.RotateNoneFlipY);
+                    bmp = flip(bmp, false);
                 }
                 con.img = bmp;
                 con.Brightness = Convert.ToInt32(numericUpDown1.Value);

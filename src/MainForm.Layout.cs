@@ -40,6 +40,7 @@ namespace ZalviLin
         public ToolStripMenuItem backgroundEffectsToolStripMenuItem;
         private ToolStripMenuItem backgroundToolStripMenuItem;
         private ToolStripMenuItem watermarkToolStripMenuItem;
+        private ToolStripMenuItem messageToolStripMenuItem;
         private ToolStripMenuItem insertToolStripMenuItem;
         private ToolStripMenuItem textToolStripMenuItem;
         private ToolStripMenuItem wordArtToolStripMenuItem;
@@ -231,6 +232,17 @@ namespace ZalviLin
         }
 
         /// <summary>
+        /// The invitation message form puts its details on the shown face as text elements.
+        /// </summary>
+        private void messageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (shownface() != null)
+            {
+                messagetemplate.mesgfrm.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
         /// Shows the background effects panel again, as a click on a face with an image does.
         /// </summary>
         private void backgroundEffectsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -382,6 +394,7 @@ namespace ZalviLin
             this.backgroundEffectsToolStripMenuItem = new ToolStripMenuItem();
             this.backgroundToolStripMenuItem = new ToolStripMenuItem();
             this.watermarkToolStripMenuItem = new ToolStripMenuItem();
+            this.messageToolStripMenuItem = new ToolStripMenuItem();
             this.insertToolStripMenuItem = new ToolStripMenuItem();
             this.textToolStripMenuItem = new ToolStripMenuItem();
             this.wordArtToolStripMenuItem = new ToolStripMenuItem();
@@ -727,6 +740,12 @@ namespace ZalviLin
             this.watermarkToolStripMenuItem.Text = "Watermark...";
             this.watermarkToolStripMenuItem.Click += new EventHandler(this.watermarkToolStripMenuItem_Click);
             // 
+            // messageToolStripMenuItem
+            // 
+            this.messageToolStripMenuItem.Name = "messageToolStripMenuItem";
+            this.messageToolStripMenuItem.Text = "Invitation Message...";
+            this.messageToolStripMenuItem.Click += new EventHandler(this.messageToolStripMenuItem_Click);
+            // 
             // insertToolStripMenuItem
             // 
             this.insertToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
@@ -745,7 +764,9 @@ namespace ZalviLin
             this.lineToolStripMenuItem,
             new ToolStripSeparator(),
             this.signatureToolStripMenuItem,
-            this.barcodeToolStripMenuItem});
+            this.barcodeToolStripMenuItem,
+            new ToolStripSeparator(),
+            this.messageToolStripMenuItem});
             this.insertToolStripMenuItem.Name = "insertToolStripMenuItem";
             this.insertToolStripMenuItem.Text = "&Insert";
             // 

@@ -1,0 +1,119 @@
+namespace ZalviLin.Tests
+{
+    using System;
+    using System.Drawing;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using ZalviLin.Controls;
+    using Xunit;
+    using static Ui;
+
+    public class DialogTests
+    {
+        static Bitmap Render(Control control)
+        {
+            Bitmap picture = new Bitmap(control.Width, control.Height);
+            control.DrawToBitmap(picture, new Rectangle(Point.Empty, control.Size));
+            return picture;
+        }
+
+        [Fact]
+        public void TheBackgroundDialogFillsOnlyTheShownFace()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Click(Main, "toolStripButton65");
+                Answer("OK", fill: f =>
+                {
+                    Field<RadioButton>(f, "radioButton1").Checked = true;
+                    Field<TextBox>(f, "textBox1").BackColor = Color.Gold;
+                });
+                Click(Main, "backgroundToolStripMenuItem");
+                Assert.Equal(Color.Gold.ToArgb(), Child2.child2.clr.ToArgb());
+                Assert.Equal(Color.Gold.ToArgb(), Render(Face).GetPixel(6, Face.Height / 2).ToArgb());
+                Assert.NotEqual(Color.Gold.ToArgb(), Child1.child.clr.ToArgb());
+            });
+        }
+
+        [Fact]
+        public void TheWatermarkDialogPutsItsTextOnTheFace()
+        {
+            Run(() =>
+            {
+                NewCard(120, 100, "radioButton1");
+                Bitmap before = Render(Face);
+                Answer("OK", fill: f =>
+                {
+                    Field<CheckBox>(f, "checkBox1").Checked = true;
+                    Field<TextBox>(f, "textBox1").Text = "Happy Birthday";
+                });
+                Click(Main, "watermarkToolStripMenuItem");
+                Assert.True(Face.watermarkcheck);
+                Assert.Equal("Happy Birthday", Face.watermarktext);
+                Bitmap after = Render(Face);
+                int changed = 0;
+                for (int x = 0; x < after.Width; x += 2)
+                    for (int y = 0; y < after.Height; y += 2)
+                        if (after.GetPixel(x, y) != before.GetPixel(x, y)) changed++;
+                Assert.True(changed > 20);
+            });
+        }
+
+        [Fact]
+        public void DoubleClickingAShapeOpensItsPropertiesAndTheFillIsApplied()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Rectangle");
+                UserControl2 shape = Elements(Face).Single();
+                Answer("OK", fill: f =>
+                {
+                    Field<ComboBox>(f, "comboBox1").Text = "Fill Color :";
+                    Field<TextBox>(f, "textBox1").BackColor = Color.Crimson;
+                    Field<NumericUpDown>(f, "numericUpDown4").Value = 20;
+                });
+                Mouse(shape, "DoubleClick");
+                Assert.Equal(Color.Crimson.ToArgb(), shape.color1.ToArgb());
+                Assert.Equal(Color.Crimson.ToArgb(), shape.color2.ToArgb());
+                Assert.Equal(20, shape.rotate);
+            });
+        }
+
+        [Fact]
+        public void DoubleClickingTextOpensTheTextEditorAndTheNewTextIsShown()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Text");
+                UserControl2 text = Elements(Face).Single();
+                Answer("OK", fill: f => Field<TextBox>(f, "textBox1").Text = "Many happy returns");
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { EventArgs.Empty });
+                Assert.Equal("Many happy returns", text.Text1);
+                using (Graphics g = Face.CreateGraphics())
+                    Assert.True(text.Width >= g.MeasureString("Many happy returns", text.tfont).Width);
+            });
+        }
+
+        [Fact]
+        public void TheInvitationMessageAddsItsDetailsAsTextOnTheFace()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Answer("OK", fill: f =>
+                {
+                    Field<TextBox>(f, "textBox1").Text = "Sam";
+                    Field<TextBox>(f, "textBox2").Text = "Come and celebrate";
+                });
+                Click(Main, "messageToolStripMenuItem");
+                string[] texts = Elements(Face).Where(e => e.Name == "TextLabel").Select(e => e.Text1).ToArray();
+                Assert.Contains(texts, t => t.Contains("Sam"));
+                Assert.Contains(texts, t => t.Contains("Come and celebrate"));
+            });
+        }
+    }
+}

@@ -63,6 +63,7 @@ namespace ZalviLin.Printing
         private int discsize2;
         private int minidiscsize1;
         private int minidiscsize2;
+        private bool mainEnabled;
 
         public PrintDocument2()
         {
@@ -95,6 +96,11 @@ namespace ZalviLin.Printing
 
         private void printDocument_BeginPrint(object sender, PrintEventArgs e)
         {
+            // printdocumentfile and endprinting read the fold from the main window's face
+            // buttons, which read as disabled while a modal window disables the main window
+            // (Mono does so): it is enabled for the run and put back at its end.
+            mainEnabled = MainForm.mainfrm.Enabled;
+            MainForm.mainfrm.Enabled = true;
             // Every run starts at the first card, so Print from the preview prints all pages again.
             currentPage = 0;
             name = 0;
@@ -104,9 +110,19 @@ namespace ZalviLin.Printing
             pagecount = 0;
         }
 
+        private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            // Mono's printer hands every page the same Graphics, so the scale printdocumentfile
+            // sets on each page is taken off again after it.
+            System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+            printdocumentfile(sender, e);
+            e.Graphics.Restore(state);
+        }
+
         private void printDocument_EndPrint(object sender, PrintEventArgs e)
         {
             endprinting();
+            MainForm.mainfrm.Enabled = mainEnabled;
         }
 
         private void nColSep_ValueChanged(object sender, EventArgs e)
@@ -453,7 +469,7 @@ namespace ZalviLin.Printing
             // 
             this.printDocument.DocumentName = "Card";
             this.printDocument.BeginPrint += new PrintEventHandler(this.printDocument_BeginPrint);
-            this.printDocument.PrintPage += new PrintPageEventHandler(this.printdocumentfile);
+            this.printDocument.PrintPage += new PrintPageEventHandler(this.printDocument_PrintPage);
             this.printDocument.EndPrint += new PrintEventHandler(this.printDocument_EndPrint);
             // 
             // PrintDocument2

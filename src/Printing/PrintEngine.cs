@@ -36,6 +36,10 @@ namespace ZalviLin
                 return;
             Document = Child1.child;
 
+            // Under Mono a modal window (the print form, the preview) disables the main window,
+            // and its fold buttons then read as disabled: it is enabled while they are read.
+            bool mainEnabled = MainForm.mainfrm.Enabled;
+            MainForm.mainfrm.Enabled = true;
             // Unless the card is divided into one cell (_printflag), a folded card takes two
             // panels down and a tent card two across and two down, as printdocumentfile places them.
             int across = 1, down = 1;
@@ -49,6 +53,7 @@ namespace ZalviLin
                     down = 2;
                 }
             }
+            MainForm.mainfrm.Enabled = mainEnabled;
 
             // Paper and margins are in hundredths of an inch; card sizes and gaps in millimetres.
             PageSettings ps = format.PageSettings;

@@ -1,5 +1,6 @@
 namespace ZalviLin.Tests
 {
+    using System.Drawing;
     using System.Drawing.Printing;
     using System.IO;
     using System.Linq;
@@ -12,19 +13,35 @@ namespace ZalviLin.Tests
     public class PrintTests
     {
         /// <summary>Print opens the print window; its pages are rendered as the preview renders them.</summary>
-        static int PreviewPages()
+        static PreviewPageInfo[] PreviewPages()
         {
-            int pages = 0;
+            PreviewPageInfo[] pages = null;
             Answer(null, fill: f =>
             {
                 PrintDocument document = Field<PrintDocument>(f, "printDocument");
                 PreviewPrintController preview = new PreviewPrintController();
                 document.PrintController = preview;
                 document.Print();
-                pages = preview.GetPreviewPageInfo().Length;
+                pages = preview.GetPreviewPageInfo();
             });
             Click(Main, "printToolStripMenuItem1");
             return pages;
+        }
+
+        /// <summary>How many pixels of a printed page are not white.</summary>
+        static int Inked(PreviewPageInfo page)
+        {
+            Bitmap picture = new Bitmap(page.PhysicalSize.Width, page.PhysicalSize.Height);
+            using (Graphics g = Graphics.FromImage(picture))
+            {
+                g.Clear(Color.White);
+                g.DrawImage(page.Image, 0, 0, picture.Width, picture.Height);
+            }
+            int inked = 0;
+            for (int x = 0; x < picture.Width; x += 2)
+                for (int y = 0; y < picture.Height; y += 2)
+                    if (picture.GetPixel(x, y).GetBrightness() < 0.9f) inked++;
+            return inked;
         }
 
         [Fact]
@@ -34,8 +51,9 @@ namespace ZalviLin.Tests
             {
                 NewCard(120, 100, "radioButton1");
                 Main.toolshape("Rectangle");
-                Assert.Equal(1, PreviewPages());
+                PreviewPageInfo page = PreviewPages().Single();
                 Assert.Equal(1, PrintEngine.Count);
+                Assert.True(Inked(page) > 1000);
                 Assert.True(PrintEngine.DocumentsPerPage >= 2);
             });
         }
@@ -52,7 +70,7 @@ namespace ZalviLin.Tests
                 UserControl2 text = Elements(Face).Single();
                 text.barsource = "DataSet";
                 text.bardataset = "names.txt";
-                int pages = PreviewPages();
+                int pages = PreviewPages().Length;
                 Assert.Equal(5, PrintEngine.Count);
                 Assert.Equal((5 + PrintEngine.DocumentsPerPage - 1) / PrintEngine.DocumentsPerPage, pages);
                 Assert.Equal("Text", text.Text1);

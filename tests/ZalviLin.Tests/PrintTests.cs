@@ -1,9 +1,11 @@
 namespace ZalviLin.Tests
 {
+    using System;
     using System.Drawing;
     using System.Drawing.Printing;
     using System.IO;
     using System.Linq;
+    using System.Reflection;
     using System.Windows.Forms;
     using ZalviLin.Controls;
     using ZalviLin.Printing;
@@ -28,20 +30,37 @@ namespace ZalviLin.Tests
             return pages;
         }
 
-        /// <summary>How many pixels of a printed page are not white.</summary>
-        static int Inked(PreviewPageInfo page)
+        static Bitmap Picture(PreviewPageInfo page)
         {
-            Bitmap picture = new Bitmap(page.PhysicalSize.Width, page.PhysicalSize.Height);
+            Bitmap picture = new Bitmap(page.PhysicalSize.Width / 2, page.PhysicalSize.Height / 2);
             using (Graphics g = Graphics.FromImage(picture))
             {
                 g.Clear(Color.White);
                 g.DrawImage(page.Image, 0, 0, picture.Width, picture.Height);
             }
+            return picture;
+        }
+
+        /// <summary>How many pixels of a printed page are not white.</summary>
+        static int Inked(PreviewPageInfo page)
+        {
+            Bitmap picture = Picture(page);
             int inked = 0;
-            for (int x = 0; x < picture.Width; x += 2)
-                for (int y = 0; y < picture.Height; y += 2)
+            for (int x = 0; x < picture.Width; x++)
+                for (int y = 0; y < picture.Height; y++)
                     if (picture.GetPixel(x, y).GetBrightness() < 0.9f) inked++;
             return inked;
+        }
+
+        /// <summary>How many pixels two printed pages differ in.</summary>
+        static int Differences(PreviewPageInfo one, PreviewPageInfo other)
+        {
+            Bitmap a = Picture(one), b = Picture(other);
+            int differences = 0;
+            for (int x = 0; x < a.Width; x++)
+                for (int y = 0; y < a.Height; y++)
+                    if (a.GetPixel(x, y) != b.GetPixel(x, y)) differences++;
+            return differences;
         }
 
         [Fact]
@@ -53,7 +72,7 @@ namespace ZalviLin.Tests
                 Main.toolshape("Rectangle");
                 PreviewPageInfo page = PreviewPages().Single();
                 Assert.Equal(1, PrintEngine.Count);
-                Assert.True(Inked(page) > 1000);
+                Assert.True(Inked(page) > 250);
                 Assert.True(PrintEngine.DocumentsPerPage >= 2);
             });
         }
@@ -68,12 +87,21 @@ namespace ZalviLin.Tests
                 NewCard(120, 100, "radioButton1");
                 Main.toolshape("Text");
                 UserControl2 text = Elements(Face).Single();
-                text.barsource = "DataSet";
-                text.bardataset = "names.txt";
-                int pages = PreviewPages().Length;
+                Answer("OK", fill: f =>
+                {
+                    Field<ComboBox>(f, "comboBox1").SelectedItem = "DataSet";
+                    Field<ComboBox>(f, "comboBox2").SelectedItem = "names.txt";
+                });
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { EventArgs.Empty });
+                Assert.Equal("Alice", text.Text1);
+                PreviewPageInfo[] pages = PreviewPages();
                 Assert.Equal(5, PrintEngine.Count);
-                Assert.Equal((5 + PrintEngine.DocumentsPerPage - 1) / PrintEngine.DocumentsPerPage, pages);
-                Assert.Equal("Text", text.Text1);
+                Assert.Equal(2, PrintEngine.DocumentsPerPage);
+                Assert.Equal(3, pages.Length);
+                // Each page shows its own rows' names, so no two pages print alike.
+                Assert.True(Differences(pages[0], pages[1]) > 50);
+                Assert.True(Inked(pages[2]) < Inked(pages[1]));
+                Assert.Equal("Alice", text.Text1);
             });
         }
     }

@@ -68,7 +68,7 @@ namespace ZalviLin
 
            // The design file is looked up in the current working directory, so a changed working
            // directory makes a saved design appear missing.
-           if (File.Exists(Path.Combine(dir.FullName, "invite2")))
+           if (File.Exists(dir + "\\invite2"))
            {
                string registerKey = "invite2";
                DeserializeData2(registerKey);

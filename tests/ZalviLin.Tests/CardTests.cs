@@ -59,5 +59,19 @@ namespace ZalviLin.Tests
                 Assert.Single(Elements(Face));
             });
         }
+
+        [Fact]
+        public void TheCanvasMenuChangesTheCardOutlineOfEveryFace()
+        {
+            Run(() =>
+            {
+                NewCard();
+                ToolStripItem ellipse = Face.contextMenuStrip2.Items.OfType<ToolStripMenuItem>()
+                    .SelectMany(i => i.DropDownItems.OfType<ToolStripItem>()).Single(i => i.Text == "Ellipse");
+                ellipse.PerformClick();
+                foreach (Child1 face in new Child1[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
+                    Assert.Equal("Ellipse", face.gtshpe);
+            });
+        }
     }
 }

@@ -138,5 +138,37 @@ namespace ZalviLin.Tests
                 Assert.InRange(dark, bars.Width / 5, bars.Width * 4 / 5);
             });
         }
+
+        [Fact]
+        public void SendToBackAndBringToFrontReorderTheSelectedElement()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Rectangle");
+                Main.toolshape("Star");
+                UserControl2 star = Elements(Face).Single(e => e.Name == "UserControl_star");
+                Select(star);
+                Click(Main, "sndback");
+                Assert.Same(star, Elements(Face).Last());
+                Click(Main, "brngfrnt");
+                Assert.Same(star, Elements(Face).First());
+            });
+        }
+
+        [Fact]
+        public void TheToolbarDeletesTheSelectedElementOfTheShownFace()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Click(Main, "toolStripButton67");
+                Main.toolshape("Arc");
+                Select(Elements(Face).Single());
+                Click(Main, "deletecon");
+                Assert.Empty(Elements(Child4.child4));
+                Assert.False(Main.cutcon.Enabled);
+            });
+        }
     }
 }

@@ -71,5 +71,32 @@ namespace ZalviLin.Tests
                 Assert.Equal(symbol.Font.Name, element._wingfontname);
             });
         }
+
+        [Fact]
+        public void AnImageChosenInTheLibraryBecomesTheFaceBackground()
+        {
+            string library = Path.Combine(Application.StartupPath, "Library");
+            Directory.CreateDirectory(library);
+            using (Bitmap picture = new Bitmap(30, 20))
+            {
+                using (Graphics g = Graphics.FromImage(picture)) g.Clear(Color.Teal);
+                picture.Save(Path.Combine(library, "teal.png"), ImageFormat.Png);
+            }
+            Run(() =>
+            {
+                NewCard();
+                Click(Main, "Libraryimage");
+                Assert.True(libraryimages.libimgfrm.Visible);
+                ListView images = Field<ListView>(libraryimages.libimgfrm, "listView1");
+                ListViewItem teal = images.Items.Cast<ListViewItem>().Single(i => i.Text.StartsWith("teal"));
+                teal.Selected = true;
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(images, new object[] { EventArgs.Empty });
+                Pump();
+                Assert.Equal("Image", Face.ctype);
+                Assert.Equal(Color.Teal.ToArgb(), new Bitmap(Face.dskimg).GetPixel(5, 5).ToArgb());
+                Click(libraryimages.libimgfrm, "button2");
+                Assert.False(libraryimages.libimgfrm.Visible);
+            });
+        }
     }
 }

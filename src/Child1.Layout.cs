@@ -315,9 +315,7 @@ namespace ZalviLin
 
         public void line_click(object sender, MouseEventArgs e)
         {
-            selectcontrol = (UserControl2)sender;
-            controlflag = true;
-            ToolsProperties.toolsfrm.ShowDialog();
+            usercontrol_click(sender, e);
         }
 
         /// <summary>
@@ -326,9 +324,7 @@ namespace ZalviLin
         /// </summary>
         public void signature_click(object sender, MouseEventArgs e)
         {
-            selectcontrol = (UserControl2)sender;
-            controlflag = true;
-            pictureproperty.picturefrm.ShowDialog();
+            img_click(sender, e);
         }
 
         public void img_click(object sender, EventArgs e)
@@ -353,9 +349,7 @@ namespace ZalviLin
         /// </summary>
         public void control_click(object sender, EventArgs e)
         {
-            selectcontrol = (UserControl2)sender;
-            controlflag = true;
-            pictureproperty.picturefrm.ShowDialog();
+            img_click(sender, e);
         }
     }
 }

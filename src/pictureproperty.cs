@@ -34,7 +34,6 @@ namespace ZalviLin
         private ComboBox comboBox1;
         private Button button1;
         private Button button2;
-        private ColorDialog colorDialog1;
 
         public pictureproperty()
         {
@@ -98,15 +97,6 @@ namespace ZalviLin
             }
             bmp.Dispose();
             return result;
-        }
-
-        private void textBox1_Click(object sender, EventArgs e)
-        {
-            colorDialog1.Color = textBox1.BackColor;
-            if (colorDialog1.ShowDialog(this) == DialogResult.OK)
-            {
-                textBox1.BackColor = colorDialog1.Color;
-            }
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -193,7 +183,6 @@ namespace ZalviLin
             this.comboBox1 = new ComboBox();
             this.button1 = new Button();
             this.button2 = new Button();
-            this.colorDialog1 = new ColorDialog();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown3)).BeginInit();
@@ -294,7 +283,7 @@ namespace ZalviLin
             this.textBox1.ReadOnly = true;
             this.textBox1.Size = new Size(40, 20);
             this.textBox1.TabIndex = 1;
-            this.textBox1.Click += new EventHandler(this.textBox1_Click);
+            this.textBox1.Click += new EventHandler(changebackground.colorbox_Click);
             this.numericUpDown5.Location = new Point(170, 46);
             this.numericUpDown5.Maximum = new decimal(new int[] { 30, 0, 0, 0 });
             this.numericUpDown5.Name = "numericUpDown5";

@@ -138,6 +138,9 @@ namespace ZalviLin
                     }
                     st.Close();
                     st.Dispose();
+                    // The export size of the opened card, as the new-card wizard sets it.
+                    inchwd = Convert.ToInt32(Child1.child.wd * 3.77);
+                    inchht = Convert.ToInt32(Child1.child.ht * 3.77);
                     foreach (Classinputstore ab in t1)
                     {
                         int a = ab.frmval;

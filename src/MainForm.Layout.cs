@@ -113,6 +113,8 @@ namespace ZalviLin
             removevalue = 100;
             // The font of the stamp on exported images, as the print form has it.
             arialFont1 = new Font("Arial Black", 11, FontStyle.Bold);
+            // The four-face image's stamp is smaller, as each face is a half-size tile.
+            arialFont3 = new Font("Arial Black", 7, FontStyle.Bold);
             // The MDI area, where the image library opens, lies behind panel1; it comes to the
             // front while the library is shown.
             foreach (Control c in this.Controls)

@@ -68,20 +68,29 @@ namespace ZalviLin.Tests
         }
 
         [Fact]
-        public void PdfExportWritesTheCardWithItsDemoStamp()
+        public void PdfExportOfAnOpenedDesignWritesItsFacesAtItsSize()
         {
-            string file = TempFile(".pdf");
+            string design = TempFile(".bdd"), file = TempFile(".pdf");
             Run(() =>
             {
-                NewCard();
+                NewCard(150, 110);
                 Main.toolshape("Rectangle");
+                Answer("Save", design);
+                Answer("OK");
+                Click(Main, "saveDesignLogAsToolStripMenuItem");
+                NewCard();
+                Answer("No");
+                Answer("Open", design);
+                Click(Main, "openToolStripMenuItem");
                 Answer("Save", file);
                 Answer("OK");
                 Click(Main, "saveAsPdfToolStripMenuItem");
             });
-            byte[] pdf = File.ReadAllBytes(file);
-            Assert.StartsWith("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
-            Assert.Contains("/Image", Encoding.ASCII.GetString(pdf));
+            string pdf = Encoding.ASCII.GetString(File.ReadAllBytes(file));
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("/Count 4", pdf);
+            Assert.Contains("/Width 415", pdf);
+            Assert.Contains("/Height 566", pdf);
         }
 
         [Fact]
@@ -90,7 +99,7 @@ namespace ZalviLin.Tests
             string file = TempFile(".png");
             Run(() =>
             {
-                NewCard(120, 100, "radioButton1");
+                NewCard();
                 Main.toolshape("Rectangle");
                 Answer("Save", file);
                 Answer("OK");

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.ComponentModel.Design;
@@ -58,6 +59,25 @@ namespace ZalviLin
        {
            CheckFile12();
 
+       }
+
+       // Where the stroke being drawn on the signature pad has got to.
+       Point signpoint;
+
+       private void pictureBox23_MouseDown(object sender, MouseEventArgs e)
+       {
+           signpoint = e.Location;
+       }
+
+       private void pictureBox23_MouseMove(object sender, MouseEventArgs e)
+       {
+           if (e.Button != MouseButtons.Left)
+               return;
+           using (Graphics g = Graphics.FromImage(pictureBox23.BackgroundImage))
+           using (Pen pen = new Pen(Color.Black, 2))
+               g.DrawLine(pen, signpoint, e.Location);
+           signpoint = e.Location;
+           pictureBox23.Invalidate();
        }
 
        private void CheckFile12()

@@ -1217,13 +1217,17 @@ namespace ZalviLin
             // 
             // pictureBox23
             // 
-            this.pictureBox23.BackgroundImage = new Bitmap(80, 50);
-            this.pictureBox23.Location = new Point(96, 240);
+            // The signature pad: what is drawn on it with the left button is the picture Insert > Signature places.
+            this.pictureBox23.BackgroundImage = new Bitmap(210, 80);
+            this.pictureBox23.BackColor = Color.White;
+            this.pictureBox23.BorderStyle = BorderStyle.FixedSingle;
+            this.pictureBox23.Location = new Point(10, 240);
             this.pictureBox23.Name = "pictureBox23";
-            this.pictureBox23.Size = new Size(80, 50);
+            this.pictureBox23.Size = new Size(210, 80);
             this.pictureBox23.TabIndex = 9;
             this.pictureBox23.TabStop = false;
-            this.pictureBox23.Visible = false;
+            this.pictureBox23.MouseDown += new MouseEventHandler(this.pictureBox23_MouseDown);
+            this.pictureBox23.MouseMove += new MouseEventHandler(this.pictureBox23_MouseMove);
             // 
             // tabPage2
             // 

@@ -140,6 +140,24 @@ namespace ZalviLin.Tests
         }
 
         [Fact]
+        public void ASignatureDrawnOnThePadIsThePictureInsertSignaturePlaces()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Mouse(Main.pictureBox23, "Down", 10, 40);
+                Mouse(Main.pictureBox23, "Move", 100, 10);
+                Mouse(Main.pictureBox23, "Move", 200, 70);
+                Mouse(Main.pictureBox23, "Up", 200, 70);
+                Main.toolshape("Signature");
+                Bitmap picture = new Bitmap(Elements(Face).Single().img);
+                Assert.True(picture.GetPixel(55, 25).A > 0);
+                Assert.True(picture.GetPixel(150, 40).A > 0);
+                Assert.Equal(0, picture.GetPixel(150, 10).A);
+            });
+        }
+
+        [Fact]
         public void SendToBackAndBringToFrontReorderTheSelectedElement()
         {
             Run(() =>

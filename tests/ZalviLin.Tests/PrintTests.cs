@@ -63,6 +63,27 @@ namespace ZalviLin.Tests
             return differences;
         }
 
+        /// <summary>
+        /// A data set of these rows is written; a new card gets a text that takes it as its source
+        /// (and the auto-size flag) through the text dialog.
+        /// </summary>
+        static UserControl2 DataSetText(string file, string[] rows, bool autosize = false)
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "dataset"));
+            File.WriteAllLines(Path.Combine(Application.StartupPath, "dataset", file), rows);
+            NewCard(120, 100, "radioButton1");
+            Main.toolshape("Text");
+            UserControl2 text = Elements(Face).Single();
+            Answer("OK", fill: f =>
+            {
+                Field<ComboBox>(f, "comboBox1").SelectedItem = "DataSet";
+                Field<ComboBox>(f, "comboBox2").SelectedItem = file;
+                Field<CheckBox>(f, "checkBox3").Checked = autosize;
+            });
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { EventArgs.Empty });
+            return text;
+        }
+
         [Fact]
         public void PrintLaysTheCardOutOnAPage()
         {
@@ -80,19 +101,9 @@ namespace ZalviLin.Tests
         [Fact]
         public void ADataSetPrintsOneCardPerRowOnAsManyPagesAsItTakes()
         {
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "dataset"));
-            File.WriteAllLines(Path.Combine(Application.StartupPath, "dataset", "names.txt"), new[] { "Alice", "Bob", "Carol", "Dave", "Eve" });
             Run(() =>
             {
-                NewCard(120, 100, "radioButton1");
-                Main.toolshape("Text");
-                UserControl2 text = Elements(Face).Single();
-                Answer("OK", fill: f =>
-                {
-                    Field<ComboBox>(f, "comboBox1").SelectedItem = "DataSet";
-                    Field<ComboBox>(f, "comboBox2").SelectedItem = "names.txt";
-                });
-                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { EventArgs.Empty });
+                UserControl2 text = DataSetText("names.txt", new[] { "Alice", "Bob", "Carol", "Dave", "Eve" });
                 Assert.Equal("Alice", text.Text1);
                 PreviewPageInfo[] pages = PreviewPages();
                 Assert.Equal(5, PrintEngine.Count);
@@ -102,6 +113,19 @@ namespace ZalviLin.Tests
                 Assert.True(Differences(pages[0], pages[1]) > 50);
                 Assert.True(Inked(pages[2]) < Inked(pages[1]));
                 Assert.Equal("Alice", text.Text1);
+            });
+        }
+
+        [Fact]
+        public void WithAutoSizeEachDataSetRowPrintsWhole()
+        {
+            Run(() =>
+            {
+                // The label is sized to the first row; auto-size grows it to the longest, so the long
+                // second row prints whole and its page differs from the page of short rows.
+                DataSetText("lengths.txt", new[] { "Al", "Al Al Al Al Al Al Al Al Al", "Al", "Al" }, true);
+                PreviewPageInfo[] pages = PreviewPages();
+                Assert.True(Differences(pages[0], pages[1]) > 150);
             });
         }
     }

@@ -20,7 +20,7 @@ namespace ZalviLin
         private UserControl2[] lbl = new UserControl2[8];
         private Cursor[] arrArrow = new Cursor[] { Cursors.SizeNWSE, Cursors.SizeNS, Cursors.SizeNESW, Cursors.SizeWE, Cursors.SizeNWSE, Cursors.SizeNS, Cursors.SizeNESW, Cursors.SizeWE };
         private Cursor oldCursor;
-        private bool dragging;
+        private bool dragging, sizing;
         private int startl, startt, startw, starth, startx, starty;
 
         public PickBox()
@@ -170,19 +170,18 @@ namespace ZalviLin
             {
                 return;
             }
-            dragging = true;
+            sizing = true;
             startl = m_control.Left;
             startt = m_control.Top;
             startw = m_control.Width;
             starth = m_control.Height;
-            startx = Cursor.Position.X;
-            starty = Cursor.Position.Y;
-            HideHandles();
+            startx = e.X;
+            starty = e.Y;
         }
 
         private void lbl_MouseMove(object sender, MouseEventArgs e)
         {
-            if (!dragging || m_control == null)
+            if (!sizing || m_control == null)
             {
                 return;
             }
@@ -190,8 +189,8 @@ namespace ZalviLin
             int t = startt;
             int w = startw;
             int h = starth;
-            int dx = Cursor.Position.X - startx;
-            int dy = Cursor.Position.Y - starty;
+            int dx = e.X - startx;
+            int dy = e.Y - starty;
             switch (Array.IndexOf(lbl, sender))
             {
                 case 0:
@@ -251,7 +250,7 @@ namespace ZalviLin
 
         private void lbl_MouseUp(object sender, MouseEventArgs e)
         {
-            dragging = false;
+            sizing = false;
             if (m_control != null)
             {
                 MoveHandles();

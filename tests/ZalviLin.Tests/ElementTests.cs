@@ -40,12 +40,20 @@ namespace ZalviLin.Tests
                 Size start = element.Size;
                 Select(element);
                 Control corner = Face.Controls.OfType<UserControl2>().Where(c => c.Name == "UserControl2").OrderBy(c => c.Left + c.Top).Last();
-                Cursor.Position = new Point(200, 200);
                 Mouse(corner, "Down");
-                Cursor.Position = new Point(230, 215);
-                Mouse(corner, "Move");
-                Mouse(corner, "Up");
+                Mouse(corner, "Move", 35, 20);
+                Mouse(corner, "Up", 35, 20);
                 Assert.Equal(new Size(start.Width + 30, start.Height + 15), element.Size);
+                // Inward, over the element: the handle stays shown (it keeps the mouse), and a move
+                // that reaches the element does not move it.
+                Point at = element.Location;
+                Mouse(corner, "Down");
+                Assert.True(corner.Visible);
+                Mouse(corner, "Move", -45, -20);
+                Mouse(element, "Move", 20, 20);
+                Mouse(corner, "Up", -45, -20);
+                Assert.Equal(new Rectangle(at, new Size(start.Width - 20, start.Height - 10)), element.Bounds);
+                Assert.True(corner.Visible);
             });
         }
 

@@ -22,6 +22,7 @@ namespace ZalviLin
         private Cursor oldCursor;
         private bool dragging, sizing;
         private int startl, startt, startw, starth, startx, starty;
+        private Rectangle before;
 
         public PickBox()
         {
@@ -129,6 +130,20 @@ namespace ZalviLin
             }
         }
 
+        // A move or resize adds the element's state before it to its face's undo list as a changed
+        // element (2), which undo puts back as it was.
+        private void Record()
+        {
+            UserControl2 c = (UserControl2)m_control;
+            if (c.Bounds != before)
+            {
+                ((Child1)c.Parent).temp.Add1(new Classinputstore(c.BackgroundImage, c.Name, c.BackColor, c.Wordtext, before.Width, before.Height, before.Location, c.Font, c._wingfonttext, c._wingfontname, c.Color, c.Borderwidth, c.Dashstyle, c.color1, c.color2, c.transparency, c.rotate, c.hatchstyle, c.Hatch, c.gradientrotate, c.forcolor1, c.forcolor2, c.backcolor1, c.backcolor2, c.forangle, c.backangle, c.RotationAngle1, c.Text1, c.textfont, c.Bordercolor1, c.Borderwidth1, c.Borderstyle1, 2, c.Forcolorstyle, c.Backcolorstyle, c.Bordercheck, c.Control, c.imgpath, c.image, c.ID, c.Brightness, c.Gamma, c.Contrast, c.Hue, c.gray, c.invert, c.flipvertical, c.fliphorizontal, c.Picturebordercheck, c.baralign, c.barlblloc, c.barsource, c.bardataset, c.barencode, c.barrotate, c.enable, c.startcap, c.endcap, c.linedirection, c.linepoint1, c.linepoint2, c.linecolor, c.bardata, c.barcount, c.shadowcheck, c.shdwangle1, c.shdwangle2, c.shdwcolr, c.TextOrientation, c.toolbordercheck, c.stringalign, c.txtautochk, c.arcstartangle, c.arcsweepangle, c.toolbordercheck, c.stringalign, c.txtautochk, c.txtshrink, c.dupshdw1, c.dupshdw2, c.barchk, c.pencilshape, c.duptxtfont));
+                MainForm.mainfrm.Dirty = true;
+                MainForm.mainfrm.un.Enabled = true;
+                MainForm.mainfrm.undo.Enabled = true;
+            }
+        }
+
         private void ctl_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left)
@@ -137,6 +152,7 @@ namespace ZalviLin
             }
             SelectControl((Control)sender);
             dragging = !Locked();
+            before = m_control.Bounds;
             startx = e.X;
             starty = e.Y;
         }
@@ -158,6 +174,7 @@ namespace ZalviLin
             dragging = false;
             if (m_control != null && m_control.Parent != null)
             {
+                Record();
                 MoveHandles();
                 ShowHandles();
                 m_control.Parent.Invalidate();
@@ -171,6 +188,7 @@ namespace ZalviLin
                 return;
             }
             sizing = true;
+            before = m_control.Bounds;
             startl = m_control.Left;
             startt = m_control.Top;
             startw = m_control.Width;
@@ -253,6 +271,7 @@ namespace ZalviLin
             sizing = false;
             if (m_control != null)
             {
+                Record();
                 MoveHandles();
                 ShowHandles();
                 m_control.Refresh();

@@ -30,6 +30,26 @@ namespace ZalviLin.Tests
         }
 
         [Fact]
+        public void UndoPutsAMovedElementBackAndRedoMovesItAgain()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Rectangle");
+                UserControl2 element = Elements(Face).Single();
+                Point start = element.Location;
+                Mouse(element, "Down", 5, 5);
+                Mouse(element, "Move", 25, 15);
+                Mouse(element, "Up", 25, 15);
+                // Undo and redo put a new element in its place.
+                Click(Main, "undo");
+                Assert.Equal(start, Elements(Face).Single().Location);
+                Click(Main, "Redo");
+                Assert.Equal(new Point(start.X + 20, start.Y + 10), Elements(Face).Single().Location);
+            });
+        }
+
+        [Fact]
         public void TheCornerHandleResizesTheSelectedElement()
         {
             Run(() =>

@@ -220,7 +220,8 @@ namespace ZalviLin
         /// <summary>
         /// Takes an image chosen from disk as this face's background. s is the image fill ("" is
         /// stretched) and l the file path shown in the background dialog. The face keeps its own
-        /// copies, as the caller may dispose i when the next image is chosen.
+        /// copies, as the caller may dispose i when the next image is chosen; the preset swatches
+        /// are built from it.
         /// </summary>
         public void getdesktopimg(Image i, string s, string l)
         {
@@ -233,6 +234,7 @@ namespace ZalviLin
             imgfiller = s;
             imgtext = l;
             ctype = "Image";
+            MainForm.mainfrm.presetswatches(this);
             this.Invalidate();
         }
 

@@ -67,45 +67,7 @@ namespace ZalviLin
 					trackBar4.Value=Child1.child.hue;    
 					
 				
-		// Each preset swatch is built the same way: scale, then translate, then rotate the hue.
-		// Each result is drawn from the face's dummyimage with its own final factor (1.55, 1.15,
-		// 2.45 and 1.0 for swatches 33 to 36).
-		QColorMatrix11 dd=new QColorMatrix11();
-					dd.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					dd.TranslateColors(-0.05f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					dd.RotateHue(-108);
-					
-				// Each swatch is built from a new Bitmap of dummyimage, so the face's own image is
-				// not passed to Adjust.
-				Bitmap bp=new Bitmap(Child1.child.dummyimage);
-				pictureBox33.BackgroundImage=dd.Adjust(bp,1.55f);
-				
-				
-				
-				QColorMatrix11 ddt=new QColorMatrix11();
-					ddt.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					ddt.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					ddt.RotateHue(144);
-				Bitmap bp3=new Bitmap(Child1.child.dummyimage);
-				
-				pictureBox34.BackgroundImage=ddt.Adjust(bp,1.15f);
-				
-				
-				QColorMatrix11 dd1=new QColorMatrix11();
-					dd1.ScaleColors(1.25f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-	
-					dd1.TranslateColors(-0.2f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					dd1.RotateHue(-52);
-					
-				Bitmap bp2=new Bitmap(Child1.child.dummyimage);
-				pictureBox35.BackgroundImage=dd1.Adjust(bp,2.45f);
-				
-				QColorMatrix11 ddt1=new QColorMatrix11();
-					ddt1.ScaleColors(1.0f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					ddt1.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					ddt1.RotateHue(-160);
-				Bitmap bp1=new Bitmap(Child1.child.dummyimage);
-				pictureBox36.BackgroundImage=ddt1.Adjust(bp,1.0f);
+				presetswatches(Child1.child);
 				
 				}
 				 // Undo (un/undo) follows this face's temp list, and Redo (Redo/re) follows
@@ -181,6 +143,52 @@ namespace ZalviLin
 			{
 				System.Windows.Forms.MessageBox.Show(this,ee.Message+".",Application.ProductName,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Asterisk);
 			}
+		}
+		/// <summary>
+		/// Builds the four preset swatches beside the effect bars from the face's image, on a
+		/// face switch and whenever the shown face gets a new image.
+		/// </summary>
+		public void presetswatches(Child1 face)
+		{
+		// Each preset swatch is built the same way: scale, then translate, then rotate the hue.
+		// Each result is drawn from the face's dummyimage with its own final factor (1.55, 1.15,
+		// 2.45 and 1.0 for swatches 33 to 36).
+		QColorMatrix11 dd=new QColorMatrix11();
+					dd.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
+					dd.TranslateColors(-0.05f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+					dd.RotateHue(-108);
+					
+				// Each swatch is built from a new Bitmap of dummyimage, so the face's own image is
+				// not passed to Adjust.
+				Bitmap bp=new Bitmap(face.dummyimage);
+				pictureBox33.BackgroundImage=dd.Adjust(bp,1.55f);
+				
+				
+				
+				QColorMatrix11 ddt=new QColorMatrix11();
+					ddt.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
+					ddt.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+					ddt.RotateHue(144);
+				Bitmap bp3=new Bitmap(face.dummyimage);
+				
+				pictureBox34.BackgroundImage=ddt.Adjust(bp,1.15f);
+				
+				
+				QColorMatrix11 dd1=new QColorMatrix11();
+					dd1.ScaleColors(1.25f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
+	
+					dd1.TranslateColors(-0.2f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+					dd1.RotateHue(-52);
+					
+				Bitmap bp2=new Bitmap(face.dummyimage);
+				pictureBox35.BackgroundImage=dd1.Adjust(bp,2.45f);
+				
+				QColorMatrix11 ddt1=new QColorMatrix11();
+					ddt1.ScaleColors(1.0f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
+					ddt1.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+					ddt1.RotateHue(-160);
+				Bitmap bp1=new Bitmap(face.dummyimage);
+				pictureBox36.BackgroundImage=ddt1.Adjust(bp,1.0f);
 		}
 		 /// <summary>
 		 /// Highlights the inside-left button and clears the other three, so only the current
@@ -294,40 +302,7 @@ namespace ZalviLin
 					trackBar4.Value=Child2.child2.hue;    
 					
 				
-		QColorMatrix11 dd=new QColorMatrix11();
-					dd.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					dd.TranslateColors(-0.05f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					dd.RotateHue(-108);
-					
-				Bitmap bp=new Bitmap(Child2.child2.dummyimage);
-				pictureBox33.BackgroundImage=dd.Adjust(bp,1.55f);
-				
-				
-				
-				QColorMatrix11 ddt=new QColorMatrix11();
-					ddt.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					ddt.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					ddt.RotateHue(144);
-				Bitmap bp3=new Bitmap(Child2.child2.dummyimage);
-				
-				pictureBox34.BackgroundImage=ddt.Adjust(bp,1.15f);
-				
-				
-				QColorMatrix11 dd1=new QColorMatrix11();
-					dd1.ScaleColors(1.25f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-	
-					dd1.TranslateColors(-0.2f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					dd1.RotateHue(-52);
-					
-				Bitmap bp2=new Bitmap(Child2.child2.dummyimage);
-				pictureBox35.BackgroundImage=dd1.Adjust(bp,2.45f);
-				
-				QColorMatrix11 ddt1=new QColorMatrix11();
-					ddt1.ScaleColors(1.0f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					ddt1.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					ddt1.RotateHue(-160);
-				Bitmap bp1=new Bitmap(Child2.child2.dummyimage);
-				pictureBox36.BackgroundImage=ddt1.Adjust(bp,1.0f);
+				presetswatches(Child2.child2);
 				
 				}
 					panel1.AutoScroll=true;
@@ -378,41 +353,7 @@ namespace ZalviLin
 					trackBar3.Value=Child3.child3.contrast;    
 					trackBar4.Value=Child3.child3.hue;    
 					
-		QColorMatrix11 dd=new QColorMatrix11();
-					dd.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					dd.TranslateColors(-0.05f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					dd.RotateHue(-108);
-					
-				Bitmap bp=new Bitmap(Child3.child3.dummyimage);
-				pictureBox33.BackgroundImage=dd.Adjust(bp,1.55f);
-				
-				
-				
-				
-				QColorMatrix11 ddt=new QColorMatrix11();
-					ddt.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					ddt.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					ddt.RotateHue(144);
-				Bitmap bp3=new Bitmap(Child3.child3.dummyimage);
-				
-				pictureBox34.BackgroundImage=ddt.Adjust(bp,1.15f);
-				
-				
-				QColorMatrix11 dd1=new QColorMatrix11();
-					dd1.ScaleColors(1.25f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-	
-					dd1.TranslateColors(-0.2f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					dd1.RotateHue(-52);
-					
-				Bitmap bp2=new Bitmap(Child3.child3.dummyimage);
-				pictureBox35.BackgroundImage=dd1.Adjust(bp,2.45f);
-				
-				QColorMatrix11 ddt1=new QColorMatrix11();
-					ddt1.ScaleColors(1.0f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					ddt1.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					ddt1.RotateHue(-160);
-				Bitmap bp1=new Bitmap(Child3.child3.dummyimage);
-				pictureBox36.BackgroundImage=ddt1.Adjust(bp,1.0f);
+				presetswatches(Child3.child3);
 				
 				}
 				
@@ -523,40 +464,7 @@ namespace ZalviLin
 					trackBar4.Value=Child4.child4.hue;    
 					
 				
-		QColorMatrix11 dd=new QColorMatrix11();
-					dd.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					dd.TranslateColors(-0.05f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					dd.RotateHue(-108);
-					
-				Bitmap bp=new Bitmap(Child4.child4.dummyimage);
-				pictureBox33.BackgroundImage=dd.Adjust(bp,1.55f);
-				
-				
-				
-				QColorMatrix11 ddt=new QColorMatrix11();
-					ddt.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					ddt.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					ddt.RotateHue(144);
-				Bitmap bp3=new Bitmap(Child4.child4.dummyimage);
-				
-				pictureBox34.BackgroundImage=ddt.Adjust(bp,1.15f);
-				
-				
-				QColorMatrix11 dd1=new QColorMatrix11();
-					dd1.ScaleColors(1.25f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-	
-					dd1.TranslateColors(-0.2f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					dd1.RotateHue(-52);
-					
-				Bitmap bp2=new Bitmap(Child4.child4.dummyimage);
-				pictureBox35.BackgroundImage=dd1.Adjust(bp,2.45f);
-				
-				QColorMatrix11 ddt1=new QColorMatrix11();
-					ddt1.ScaleColors(1.0f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-					ddt1.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
-					ddt1.RotateHue(-160);
-				Bitmap bp1=new Bitmap(Child4.child4.dummyimage);
-				pictureBox36.BackgroundImage=ddt1.Adjust(bp,1.0f);
+				presetswatches(Child4.child4);
 				
 				}
 				if(Child4.child4.selectcontrol==null)

@@ -2,6 +2,8 @@ namespace ZalviLin.Tests
 {
     using System;
     using System.Drawing;
+    using System.Drawing.Imaging;
+    using System.IO;
     using System.Linq;
     using System.Reflection;
     using System.Windows.Forms;
@@ -34,6 +36,46 @@ namespace ZalviLin.Tests
                 Assert.Equal(Color.Gold.ToArgb(), Child2.child2.clr.ToArgb());
                 Assert.Equal(Color.Gold.ToArgb(), Render(Face).GetPixel(6, Face.Height / 2).ToArgb());
                 Assert.NotEqual(Color.Gold.ToArgb(), Child1.child.clr.ToArgb());
+            });
+        }
+
+        [Fact]
+        public void TheSwatchesAreBuiltFromTheShownFacesNewImage()
+        {
+            string[] files = new[] { Color.Red, Color.Blue }.Select(c =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), "zalvilin-" + c.Name + ".png");
+                using (Bitmap picture = new Bitmap(20, 20))
+                {
+                    using (Graphics g = Graphics.FromImage(picture)) g.Clear(c);
+                    picture.Save(file, ImageFormat.Png);
+                }
+                return file;
+            }).ToArray();
+            Run(() =>
+            {
+                NewCard();
+                Answer("OK", fill: f =>
+                {
+                    Field<RadioButton>(f, "radioButton3").Checked = true;
+                    Answer("Open", files[0]);
+                    Click(f, "button3");
+                });
+                Click(Main, "backgroundToolStripMenuItem");
+                PictureBox[] swatches = { Main.pictureBox33, Main.pictureBox34, Main.pictureBox35, Main.pictureBox36 };
+                Func<PictureBox, int> shown = s => new Bitmap(s.BackgroundImage).GetPixel(5, 5).ToArgb();
+                int[] red = swatches.Select(shown).ToArray();
+                int[] put = swatches.Select(s =>
+                {
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s, new object[] { EventArgs.Empty });
+                    return new Bitmap(Face.dskimg).GetPixel(5, 5).ToArgb();
+                }).ToArray();
+                Assert.Equal(red, put);
+                Assert.Equal(4, put.Distinct().Count());
+                Click(Main, "toolStripButton67");
+                Answer("Open", files[1]);
+                Click(Main, "SelectImage");
+                Assert.All(swatches.Select(shown).Zip(red, (now, before) => now != before), Assert.True);
             });
         }
 

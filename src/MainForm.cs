@@ -104,36 +104,7 @@ namespace ZalviLin
 						re.Enabled=false;
 				    }
 						
-						// When the watermark is off, the path box is cleared, so the dialog does
-						// not keep the path from the previous face.
-						if(Child1.child.watermarkcheck)
-				{
-					watermarkpro.water.checkBox1.Checked=true;
-				watermarkpro.water.textBox4.Text=Child1.child.watermarkpath;
-
-				}
-				else
-				{
-					watermarkpro.water.checkBox1.Checked=false;
-					 watermarkpro.water.textBox4.Clear();
-				}
-				// The text, colour and font fields are set on every switch, whether the watermark
-				// is on or off, so the watermark form always matches the face being shown.
-				watermarkpro.water.comboBox1.Text=Child1.child.watermarktext;
-				watermarkpro.water.textBox1.Text=Child1.child.watermarktext;
-				watermarkpro.water.textBox2.BackColor=Child1.child.watermrkclr;
-				// With no stored font, the text box shows a fixed default description instead of a
-				// value read from the face.
-				if (Child1.child.watermarkfont != null)
-				{
-					watermarkpro.water.textBox3.Text=Child1.child.watermarkfont.FontFamily+","+Child1.child.watermarkfont.Size +","+Child1.child.watermarkfont.Style;
-					watermarkpro.water.fontDialog1.Font=Child1.child.watermarkfont;
-				}
-				else
-				{
-					watermarkpro.water.textBox3.Text= "Ariel,"+ 12 + ",Regular";
-				   watermarkpro.water.fontDialog1.Font=Child1.child.watermarkfont;
-				}
+				watermarkfields(Child1.child);
 				
 				panel1.AutoScroll=true;
 
@@ -189,6 +160,43 @@ namespace ZalviLin
 					ddt1.RotateHue(-160);
 				Bitmap bp1=new Bitmap(face.dummyimage);
 				pictureBox36.BackgroundImage=ddt1.Adjust(bp,1.0f);
+		}
+		/// <summary>
+		/// Fills the watermark dialog with the face's watermark settings, on a face switch and
+		/// each time the dialog opens.
+		/// </summary>
+		public void watermarkfields(Child1 face)
+		{
+						// When the watermark is off, the path box is cleared, so the dialog does
+						// not keep the path from the previous face.
+						if(face.watermarkcheck)
+				{
+					watermarkpro.water.checkBox1.Checked=true;
+				watermarkpro.water.textBox4.Text=face.watermarkpath;
+
+				}
+				else
+				{
+					watermarkpro.water.checkBox1.Checked=false;
+					 watermarkpro.water.textBox4.Clear();
+				}
+				// The text, colour and font fields are set whether the watermark is on or off, so
+				// the watermark form always matches the face being shown.
+				watermarkpro.water.comboBox1.Text=face.watermarktext;
+				watermarkpro.water.textBox1.Text=face.watermarktext;
+				watermarkpro.water.textBox2.BackColor=face.watermrkclr;
+				// With no stored font, the text box shows a fixed default description instead of a
+				// value read from the face.
+				if (face.watermarkfont != null)
+				{
+					watermarkpro.water.textBox3.Text=face.watermarkfont.FontFamily+","+face.watermarkfont.Size +","+face.watermarkfont.Style;
+					watermarkpro.water.fontDialog1.Font=face.watermarkfont;
+				}
+				else
+				{
+					watermarkpro.water.textBox3.Text= "Ariel,"+ 12 + ",Regular";
+				   watermarkpro.water.fontDialog1.Font=face.watermarkfont;
+				}
 		}
 		 /// <summary>
 		 /// Highlights the inside-left button and clears the other three, so only the current
@@ -265,32 +273,7 @@ namespace ZalviLin
 						Redo.Enabled=false;
 						re.Enabled=false;
 				    }
-				    	watermarkpro.water.comboBox1.Text=Child2.child2.watermarktext;
-				watermarkpro.water.textBox1.Text=Child2.child2.watermarktext;
-				watermarkpro.water.textBox2.BackColor=Child2.child2.watermrkclr;
-								if(Child2.child2.watermarkcheck)
-				{
-					watermarkpro.water.checkBox1.Checked=true;
-
-				watermarkpro.water.textBox4.Text=Child2.child2.watermarkpath;
-
-				}
-				else
-				{
-					watermarkpro.water.checkBox1.Checked=false;
-				
-					 watermarkpro.water.textBox4.Clear();
-				}
-				if (Child2.child2.watermarkfont != null)
-				{
-					watermarkpro.water.textBox3.Text=Child2.child2.watermarkfont.FontFamily+","+Child2.child2.watermarkfont.Size +","+Child2.child2.watermarkfont.Style;
-					watermarkpro.water.fontDialog1.Font=Child2.child2.watermarkfont;
-				}
-				else
-				{
-					watermarkpro.water.textBox3.Text= "Ariel,"+ 12 + ",Regular";
-				   watermarkpro.water.fontDialog1.Font=Child2.child2.watermarkfont;
-				}
+				watermarkfields(Child2.child2);
 				  // The background block comes after the watermark update here. So a track bar
 				  // range exception on this face leaves the watermark fields already updated.
 				  if(Child2.child2.dskimg!=null)
@@ -392,30 +375,7 @@ namespace ZalviLin
 						Redo.Enabled=false;
 						re.Enabled=false;
 				    }
-				    watermarkpro.water.comboBox1.Text=Child3.child3.watermarktext;
-				watermarkpro.water.textBox1.Text=Child3.child3.watermarktext;
-				watermarkpro.water.textBox2.BackColor=Child3.child3.watermrkclr;
-				if(Child3.child3.watermarkcheck)
-				{
-					watermarkpro.water.checkBox1.Checked=true;
-				watermarkpro.water.textBox4.Text=Child3.child3.watermarkpath;
-
-				}
-				else
-				{
-					watermarkpro.water.checkBox1.Checked=false;
-					 watermarkpro.water.textBox4.Clear();
-				}
-				if (Child3.child3.watermarkfont != null)
-				{
-					watermarkpro.water.textBox3.Text=Child3.child3.watermarkfont.FontFamily+","+Child3.child3.watermarkfont.Size +","+Child3.child3.watermarkfont.Style;
-					watermarkpro.water.fontDialog1.Font=Child3.child3.watermarkfont;
-				}
-				else
-				{
-					watermarkpro.water.textBox3.Text= "Ariel,"+ 12 + ",Regular";
-				   watermarkpro.water.fontDialog1.Font=Child3.child3.watermarkfont;
-				}
+				watermarkfields(Child3.child3);
 				panel1.AutoScroll=true;
 				}
 				catch(Exception ee)
@@ -503,30 +463,7 @@ namespace ZalviLin
 						Redo.Enabled=false;
 						re.Enabled=false;
 				    }
-				    watermarkpro.water.comboBox1.Text=Child4.child4.watermarktext;
-				watermarkpro.water.textBox1.Text=Child4.child4.watermarktext;
-				watermarkpro.water.textBox2.BackColor=Child4.child4.watermrkclr;
-				if(Child4.child4.watermarkcheck)
-				{
-					watermarkpro.water.checkBox1.Checked=true;
-				watermarkpro.water.textBox4.Text=Child4.child4.watermarkpath;
-
-				}
-				else
-				{
-					watermarkpro.water.checkBox1.Checked=false;
-					 watermarkpro.water.textBox4.Clear();
-				}
-				if (Child4.child4.watermarkfont != null)
-				{
-					watermarkpro.water.textBox3.Text=Child4.child4.watermarkfont.FontFamily+","+Child4.child4.watermarkfont.Size +","+Child4.child4.watermarkfont.Style;
-					watermarkpro.water.fontDialog1.Font=Child4.child4.watermarkfont;
-				}
-				else
-				{
-					watermarkpro.water.textBox3.Text= "Ariel,"+ 12 + ",Regular";
-				   watermarkpro.water.fontDialog1.Font=Child4.child4.watermarkfont;
-				}
+				watermarkfields(Child4.child4);
 					
 				   panel1.AutoScroll=true;
 		 	}

@@ -100,6 +100,19 @@ namespace ZalviLin.Tests
                     for (int y = 0; y < after.Height; y += 2)
                         if (after.GetPixel(x, y) != before.GetPixel(x, y)) changed++;
                 Assert.True(changed > 20);
+                Answer("Cancel", fill: f =>
+                {
+                    Field<CheckBox>(f, "checkBox1").Checked = false;
+                    Field<TextBox>(f, "textBox1").Text = "CANCELLED";
+                    Field<TextBox>(f, "textBox2").BackColor = Color.Red;
+                });
+                Click(Main, "watermarkToolStripMenuItem");
+                Answer("OK", fill: f => Field<ComboBox>(f, "comboBox1").SelectedItem = "Bottom");
+                Click(Main, "watermarkToolStripMenuItem");
+                Assert.True(Face.watermarkcheck);
+                Assert.Equal("Happy Birthday", Face.watermarktext);
+                Assert.NotEqual(Color.Red.ToArgb(), Face.watermrkclr.ToArgb());
+                Assert.Equal("Bottom", Face.watermarkposition);
             });
         }
 

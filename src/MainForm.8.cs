@@ -928,7 +928,7 @@ namespace ZalviLin
                         if (uc3 == barcode.bar || uc3.Name == "sign")
                         {
                             uc3.BackgroundImage = ag.ControlImage;
-                            uc3.image = ag.Image;
+                            uc3.img = ag.Image;
                             uc3.imgpath = ag.Imagepath;
                         }
                         if (uc3.Name == "UserControlrec" && ag.Image != null || uc3.Name == "UserControl1" && ag.Image != null || uc3.Name == "Arc" && ag.Image != null || uc3.Name == "UserControl_traingle" && ag.Image != null ||

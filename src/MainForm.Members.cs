@@ -227,7 +227,7 @@ namespace ZalviLin
                 control.duptxtfont = rec.duptxtfont;
                 control.Name = rec.Name;
                 control.BackgroundImage = rec.ControlImage;
-                control.image = rec.Image;
+                control.img = control.image = rec.Image;
                 control.imgpath = rec.Imagepath;
                 control.Width = rec.Width;
                 control.Height = rec.Height;

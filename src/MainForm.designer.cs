@@ -42,7 +42,7 @@ namespace ZalviLin {
 
                                         control.Name = Child1.child.temp[y].Name;
                                         control.BackgroundImage = Child1.child.temp[y].ControlImage;
-                                        control.image = Child1.child.temp[y].Image;
+                                        control.img = control.image = Child1.child.temp[y].Image;
                                         control.imgpath = Child1.child.temp[y].Imagepath;
                                         control.Width = Child1.child.temp[y].Width;
                                         control.Height = Child1.child.temp[y].Height;
@@ -157,7 +157,7 @@ namespace ZalviLin {
 
                                             control.Name = Child1.child.temp[y].Name;
                                             control.BackgroundImage = Child1.child.temp[y].ControlImage;
-                                            control.image = Child1.child.temp[y].Image;
+                                            control.img = control.image = Child1.child.temp[y].Image;
                                             control.imgpath = Child1.child.temp[y].Imagepath;
                                             control.Width = Child1.child.temp[y].Width;
                                             control.Height = Child1.child.temp[y].Height;
@@ -271,7 +271,7 @@ namespace ZalviLin {
 
                                 control.Name = Child1.child.temp[y].Name;
                                 control.BackgroundImage = Child1.child.temp[y].ControlImage;
-                                control.image = Child1.child.temp[y].Image;
+                                control.img = control.image = Child1.child.temp[y].Image;
                                 control.imgpath = Child1.child.temp[y].Imagepath;
                                 control.Width = Child1.child.temp[y].Width;
                                 control.Height = Child1.child.temp[y].Height;
@@ -408,7 +408,7 @@ namespace ZalviLin {
 
                                         control.Name = Child2.child2.temp1[y].Name;
                                         control.BackgroundImage = Child2.child2.temp1[y].ControlImage;
-                                        control.image = Child2.child2.temp1[y].Image;
+                                        control.img = control.image = Child2.child2.temp1[y].Image;
                                         control.imgpath = Child2.child2.temp1[y].Imagepath;
                                         control.Width = Child2.child2.temp1[y].Width;
                                         control.Height = Child2.child2.temp1[y].Height;
@@ -522,7 +522,7 @@ namespace ZalviLin {
 
                                             control.Name = Child2.child2.temp1[y].Name;
                                             control.BackgroundImage = Child2.child2.temp1[y].ControlImage;
-                                            control.image = Child2.child2.temp1[y].Image;
+                                            control.img = control.image = Child2.child2.temp1[y].Image;
                                             control.imgpath = Child2.child2.temp1[y].Imagepath;
                                             control.Width = Child2.child2.temp1[y].Width;
                                             control.Height = Child2.child2.temp1[y].Height;
@@ -636,7 +636,7 @@ namespace ZalviLin {
 
                                 control.Name = Child2.child2.temp1[y].Name;
                                 control.BackgroundImage = Child2.child2.temp1[y].ControlImage;
-                                control.image = Child2.child2.temp1[y].Image;
+                                control.img = control.image = Child2.child2.temp1[y].Image;
                                 control.imgpath = Child2.child2.temp1[y].Imagepath;
                                 control.Width = Child2.child2.temp1[y].Width;
                                 control.Height = Child2.child2.temp1[y].Height;
@@ -772,7 +772,7 @@ namespace ZalviLin {
 
                                         control.Name = Child3.child3.temp2[y].Name;
                                         control.BackgroundImage = Child3.child3.temp2[y].ControlImage;
-                                        control.image = Child3.child3.temp2[y].Image;
+                                        control.img = control.image = Child3.child3.temp2[y].Image;
                                         control.imgpath = Child3.child3.temp2[y].Imagepath;
                                         control.Width = Child3.child3.temp2[y].Width;
                                         control.Height = Child3.child3.temp2[y].Height;
@@ -886,7 +886,7 @@ namespace ZalviLin {
 
                                             control.Name = Child3.child3.temp2[y].Name;
                                             control.BackgroundImage = Child3.child3.temp2[y].ControlImage;
-                                            control.image = Child3.child3.temp2[y].Image;
+                                            control.img = control.image = Child3.child3.temp2[y].Image;
                                             control.imgpath = Child3.child3.temp2[y].Imagepath;
                                             control.Width = Child3.child3.temp2[y].Width;
                                             control.Height = Child3.child3.temp2[y].Height;
@@ -1000,7 +1000,7 @@ namespace ZalviLin {
 
                                 control.Name = Child3.child3.temp2[y].Name;
                                 control.BackgroundImage = Child3.child3.temp2[y].ControlImage;
-                                control.image = Child3.child3.temp2[y].Image;
+                                control.img = control.image = Child3.child3.temp2[y].Image;
                                 control.imgpath = Child3.child3.temp2[y].Imagepath;
                                 control.Width = Child3.child3.temp2[y].Width;
                                 control.Height = Child3.child3.temp2[y].Height;
@@ -1136,7 +1136,7 @@ namespace ZalviLin {
 
                                         control.Name = Child4.child4.temp3[y].Name;
                                         control.BackgroundImage = Child4.child4.temp3[y].ControlImage;
-                                        control.image = Child4.child4.temp3[y].Image;
+                                        control.img = control.image = Child4.child4.temp3[y].Image;
                                         control.imgpath = Child4.child4.temp3[y].Imagepath;
                                         control.Width = Child4.child4.temp3[y].Width;
                                         control.Height = Child4.child4.temp3[y].Height;
@@ -1256,7 +1256,7 @@ namespace ZalviLin {
 
                                             control.Name = Child4.child4.temp3[y].Name;
                                             control.BackgroundImage = Child4.child4.temp3[y].ControlImage;
-                                            control.image = Child4.child4.temp3[y].Image;
+                                            control.img = control.image = Child4.child4.temp3[y].Image;
                                             control.imgpath = Child4.child4.temp3[y].Imagepath;
                                             control.Width = Child4.child4.temp3[y].Width;
                                             control.Height = Child4.child4.temp3[y].Height;
@@ -1376,7 +1376,7 @@ namespace ZalviLin {
 
                                 control.Name = Child4.child4.temp3[y].Name;
                                 control.BackgroundImage = Child4.child4.temp3[y].ControlImage;
-                                control.image = Child4.child4.temp3[y].Image;
+                                control.img = control.image = Child4.child4.temp3[y].Image;
                                 control.imgpath = Child4.child4.temp3[y].Imagepath;
                                 control.Width = Child4.child4.temp3[y].Width;
                                 control.Height = Child4.child4.temp3[y].Height;

@@ -65,8 +65,8 @@ namespace ZalviLin
           barcod._bardata = dataset.datasetfrm.dataTable1;
           barcod._bordercheck = true;
           // The barcode's image comes from the background image shown in pictureBox22 on the main
-          // form.
-          barcod.img = MainForm.mainfrm.pictureBox22.BackgroundImage;
+          // form; image holds it too, where save and undo read it.
+          barcod.img = barcod.image = MainForm.mainfrm.pictureBox22.BackgroundImage;
           // WireControl hooks the element into the shared pick box, which handles selecting,
           // moving and resizing it on the canvas.
           PickBox.picbox.WireControl(barcod);
@@ -566,9 +566,9 @@ namespace ZalviLin
           sig.pencilshape = this.DrawingShapes;
           sig.Borderwidth = 2;
           // The image path is the marker "Default", and the image comes from pictureBox23 on the
-          // main form.
+          // main form; image holds it too, where save and undo read it.
           sig.imgpath = "Default";
-          sig.img = MainForm.mainfrm.pictureBox23.BackgroundImage;
+          sig.img = sig.image = MainForm.mainfrm.pictureBox23.BackgroundImage;
           PickBox.picbox.WireControl(sig);
           string _wingdingtextsize = sig._wingfonttext;
           sig.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);

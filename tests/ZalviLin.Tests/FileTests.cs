@@ -27,6 +27,7 @@ namespace ZalviLin.Tests
                 Click(Main, "toolStripButton67");
                 Main.toolshape("Star");
                 Main.toolshape("Text");
+                Main.toolshape("Barcode");
                 Answer("Save", file);
                 Answer("OK");
                 Click(Main, "saveDesignLogAsToolStripMenuItem");
@@ -41,7 +42,9 @@ namespace ZalviLin.Tests
                 Assert.Equal(rectangle.Name, opened.Name);
                 Assert.Equal(new Point(31, 42), opened.Location);
                 Assert.Equal(Color.SeaGreen.ToArgb(), opened.Color.ToArgb());
-                Assert.Equal(new[] { "TextLabel", "UserControl_star" }, Elements(Child4.child4).Select(e => e.Name).OrderBy(n => n));
+                Assert.Equal(new[] { "barcode", "TextLabel", "UserControl_star" }, Elements(Child4.child4).Select(e => e.Name).OrderBy(n => n));
+                // The barcode on the Back face comes back with its picture, so it is drawn.
+                Assert.NotNull(Elements(Child4.child4).Single(e => e.Name == "barcode").img);
                 Assert.Equal(110, Child1.child.wd);
                 Assert.Equal(150, Child1.child.ht);
             });

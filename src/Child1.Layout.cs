@@ -321,19 +321,21 @@ namespace ZalviLin
         }
 
         /// <summary>
-        /// Double click on a signature or (img_click) a barcode: both are drawn as images, so they
-        /// open the picture properties.
+        /// Double click on a signature: it is drawn as an image, so it opens the picture properties.
         /// </summary>
         public void signature_click(object sender, MouseEventArgs e)
         {
-            img_click(sender, e);
+            control_click(sender, e);
         }
 
+        /// <summary>
+        /// Double click on a barcode: opens the barcode editor.
+        /// </summary>
         public void img_click(object sender, EventArgs e)
         {
             selectcontrol = (UserControl2)sender;
             controlflag = true;
-            pictureproperty.picturefrm.ShowDialog();
+            TestApp.test.ShowDialog();
         }
 
         /// <summary>
@@ -351,7 +353,9 @@ namespace ZalviLin
         /// </summary>
         public void control_click(object sender, EventArgs e)
         {
-            img_click(sender, e);
+            selectcontrol = (UserControl2)sender;
+            controlflag = true;
+            pictureproperty.picturefrm.ShowDialog();
         }
     }
 }

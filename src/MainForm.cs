@@ -45,6 +45,7 @@ namespace ZalviLin
 				WordArtPro.wordprofrm.active=Child1.child;
 				
 				pictureproperty.picturefrm.active=Child1.child;
+				TestApp.test.active=Child1.child;
 				
 				// When this face has no selection, selection-dependent commands are disabled. When
 				// it has one, they are left as they were.
@@ -227,6 +228,7 @@ namespace ZalviLin
 				ToolsProperties.toolsfrm.active=Child2.child2;
 					WordArtPro.wordprofrm.active=Child2.child2;
 				 pictureproperty.picturefrm.active=Child2.child2;
+				 TestApp.test.active=Child2.child2;
 					panel1.Controls.Remove(Child1.child);
 					panel1.Controls.Remove(Child3.child3);
 					panel1.Controls.Remove(Child4.child4);
@@ -319,6 +321,7 @@ namespace ZalviLin
 				ToolsProperties.toolsfrm.active=Child3.child3;
 				WordArtPro.wordprofrm.active=Child3.child3;
 				 pictureproperty.picturefrm.active=Child3.child3;
+				 TestApp.test.active=Child3.child3;
 					panel1.Controls.Remove(Child1.child);
 					panel1.Controls.Remove(Child2.child2);
 					panel1.Controls.Remove(Child4.child4);
@@ -408,6 +411,7 @@ namespace ZalviLin
 				WordArtPro.wordprofrm.active=Child4.child4;
 				
 				pictureproperty.picturefrm.active=Child4.child4;
+				TestApp.test.active=Child4.child4;
 					panel1.Controls.Remove(Child1.child);
 					panel1.Controls.Remove(Child2.child2);
 					panel1.Controls.Remove(Child3.child3);

@@ -50,14 +50,15 @@ namespace ZalviLin
             datasetfrm.dataGridView1.DataSource = table;
         }
 
-        private void listfiles()
+        // Lists the data set files in box.
+        public static void listfiles(ComboBox box)
         {
-            comboBox1.Items.Clear();
+            box.Items.Clear();
             if (Directory.Exists(folder()))
             {
                 foreach (string file in Directory.GetFiles(folder()))
                 {
-                    comboBox1.Items.Add(Path.GetFileName(file));
+                    box.Items.Add(Path.GetFileName(file));
                 }
             }
         }
@@ -66,7 +67,7 @@ namespace ZalviLin
         {
             if (this.Visible)
             {
-                listfiles();
+                listfiles(comboBox1);
             }
         }
 
@@ -85,7 +86,7 @@ namespace ZalviLin
                     Directory.CreateDirectory(folder());
                     string name = Path.GetFileName(openFileDialog1.FileName);
                     File.Copy(openFileDialog1.FileName, Path.Combine(folder(), name), true);
-                    listfiles();
+                    listfiles(comboBox1);
                     comboBox1.Text = name;
                     openfilename(name);
                 }

@@ -153,6 +153,78 @@ namespace ZalviLin.Tests
             });
         }
 
+        /// <summary>How many bars cross the barcode's picture a third of the way down.</summary>
+        static int Bars(Image picture)
+        {
+            Bitmap bitmap = new Bitmap(picture);
+            int bars = 0;
+            for (int x = 0; x < bitmap.Width; x++)
+                if (bitmap.GetPixel(x, bitmap.Height / 3).GetBrightness() < 0.5f && (x == 0 || bitmap.GetPixel(x - 1, bitmap.Height / 3).GetBrightness() >= 0.5f)) bars++;
+            return bars;
+        }
+
+        /// <summary>Double-clicks the barcode and sets its editor to the encoding and value; later answers the windows that follow.</summary>
+        static void EditBarcode(UserControl2 barcode, string encoding, string value, Action<Form> seen = null, Action later = null)
+        {
+            Answer("OK", fill: f =>
+            {
+                seen?.Invoke(f);
+                Field<ComboBox>(f, "comboBox1").SelectedItem = encoding;
+                Field<TextBox>(f, "textBox1").Text = value;
+            });
+            later?.Invoke();
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(barcode, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void DoubleClickingABarcodeOpensTheBarcodeEditorAndTheNewCodeIsShown()
+        {
+            UserControl2 barcode = null;
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Barcode");
+                barcode = Elements(Face).Single();
+                EditBarcode(barcode, "Code 128", "HELLO123");
+                Assert.Equal("Code 128", barcode.barencode);
+                // Start, eight characters and check symbol of three bars each, and a stop of four.
+                Assert.Equal(34, Bars(barcode.img));
+            });
+            // The editor opens again showing the barcode's settings.
+            string shown = null;
+            Run(() =>
+            {
+                EditBarcode(barcode, "EAN-13", "5901234123457", f => shown = Field<ComboBox>(f, "comboBox1").Text + " " + Field<TextBox>(f, "textBox1").Text);
+                Assert.Equal("Code 128 HELLO123", shown);
+                Assert.Equal("5901234123457", barcode.Text1);
+                // Twelve digits of two bars each and three guards: 30 bars.
+                Assert.Equal(30, Bars(barcode.img));
+                Assert.Equal(barcode.Size, barcode.img.Size);
+            });
+        }
+
+        [Fact]
+        public void AValueTheEncodingRefusesIsToldAndTheBarcodeStaysAsItWas()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Barcode");
+                UserControl2 barcode = Elements(Face).Single();
+                Image before = barcode.img;
+                string told = null;
+                EditBarcode(barcode, "EAN-13", "HAPPYBIRTHDAY", later: () =>
+                {
+                    Answer("OK", fill: f => told = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    Answer("Cancel");
+                });
+                Assert.Contains("digit", told);
+                Assert.Same(before, barcode.img);
+                Assert.Equal("UPC-A", barcode.barencode);
+                Assert.Equal("038000356216", barcode.Text1);
+            });
+        }
+
         [Fact]
         public void TheInvitationMessageAddsItsDetailsAsTextOnTheFace()
         {

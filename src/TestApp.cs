@@ -103,18 +103,10 @@ namespace ZalviLin
             con.barlblloc = comboBox3.Text;
             con.barrotate = comboBox4.Text;
             con.barsource = comboBox5.Text;
-            if (comboBox5.Text == "DataSet")
-            {
-                con.bardataset = comboBox6.Text;
-                con.bardata = dataset.datasetfrm.dataTable1;
-            }
+            con.bardataset = comboBox6.Text;
+            con.bardata = dataset.datasetfrm.dataTable1;
             MainForm.mainfrm.Dirty = true;
             active.Refresh();
-            this.Close();
-        }
-
-        private void button2_Click(object sender, EventArgs e)
-        {
             this.Close();
         }
 
@@ -249,7 +241,6 @@ namespace ZalviLin
             this.button2.TabIndex = 10;
             this.button2.Text = "Cancel";
             this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new EventHandler(this.button2_Click);
             // 
             // TestApp
             // 

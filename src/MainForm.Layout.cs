@@ -125,6 +125,8 @@ namespace ZalviLin
                 }
             }
             libraryimages.libimgfrm.VisibleChanged += new EventHandler(this.libimgfrm_VisibleChanged);
+            // The card commands are off until a card is shown.
+            enableControls();
         }
 
         /// <summary>

@@ -46,7 +46,7 @@ namespace ZalviLin
         public string[] filePaths;
         public Image loadedimage;
         // Whether enableControls turns the card commands on.
-        bool _enable;
+        public bool _enable;
         // Family of the last character button clicked, and the layout of the character grids.
         string font;
         int xLoc;
@@ -80,7 +80,8 @@ namespace ZalviLin
                 Redo.Enabled = false;
                 re.Enabled = false;
                 disablecon();
-                _enable = true;
+                // The wizard's Finish (foldtype) turns the card commands on; a cancelled wizard leaves them off.
+                _enable = false;
                 this.Enabled = false;
                 newlabel.nwlblfrm.TopMost = true;
                 newlabel.nwlblfrm.Show();

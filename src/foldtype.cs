@@ -131,6 +131,8 @@ namespace ZalviLin
             }
             MainForm.mainfrm.panel1.Visible = true;
             MainForm.mainfrm.fronttool();
+            MainForm.mainfrm._enable = true;
+            MainForm.mainfrm.enableControls();
         }
 
         private void foldtype_FormClosed(object sender, FormClosedEventArgs e)

@@ -694,36 +694,42 @@ namespace ZalviLin
             this.leftToolStripMenuItem.Enabled = false;
             this.leftToolStripMenuItem.Name = "leftToolStripMenuItem";
             this.leftToolStripMenuItem.Text = "Left";
+            this.leftToolStripMenuItem.Click += new EventHandler(this.align_Click);
             // 
             // rightToolStripMenuItem
             // 
             this.rightToolStripMenuItem.Enabled = false;
             this.rightToolStripMenuItem.Name = "rightToolStripMenuItem";
             this.rightToolStripMenuItem.Text = "Right";
+            this.rightToolStripMenuItem.Click += new EventHandler(this.align_Click);
             // 
             // topToolStripMenuItem
             // 
             this.topToolStripMenuItem.Enabled = false;
             this.topToolStripMenuItem.Name = "topToolStripMenuItem";
             this.topToolStripMenuItem.Text = "Top";
+            this.topToolStripMenuItem.Click += new EventHandler(this.align_Click);
             // 
             // bottomToolStripMenuItem
             // 
             this.bottomToolStripMenuItem.Enabled = false;
             this.bottomToolStripMenuItem.Name = "bottomToolStripMenuItem";
             this.bottomToolStripMenuItem.Text = "Bottom";
+            this.bottomToolStripMenuItem.Click += new EventHandler(this.align_Click);
             // 
             // hcenterToolStripMenuItem
             // 
             this.hcenterToolStripMenuItem.Enabled = false;
             this.hcenterToolStripMenuItem.Name = "hcenterToolStripMenuItem";
             this.hcenterToolStripMenuItem.Text = "Horizontal Center";
+            this.hcenterToolStripMenuItem.Click += new EventHandler(this.align_Click);
             // 
             // vcenterToolStripMenuItem
             // 
             this.vcenterToolStripMenuItem.Enabled = false;
             this.vcenterToolStripMenuItem.Name = "vcenterToolStripMenuItem";
             this.vcenterToolStripMenuItem.Text = "Vertical Center";
+            this.vcenterToolStripMenuItem.Click += new EventHandler(this.align_Click);
             // 
             // backgroundEffectsToolStripMenuItem
             // 
@@ -1001,6 +1007,7 @@ namespace ZalviLin
             this.leftalign.Name = "leftalign";
             this.leftalign.Text = "L";
             this.leftalign.ToolTipText = "Align Left";
+            this.leftalign.Click += new EventHandler(this.align_Click);
             // 
             // rytalign
             // 
@@ -1009,6 +1016,7 @@ namespace ZalviLin
             this.rytalign.Name = "rytalign";
             this.rytalign.Text = "R";
             this.rytalign.ToolTipText = "Align Right";
+            this.rytalign.Click += new EventHandler(this.align_Click);
             // 
             // topalgn
             // 
@@ -1017,6 +1025,7 @@ namespace ZalviLin
             this.topalgn.Name = "topalgn";
             this.topalgn.Text = "T";
             this.topalgn.ToolTipText = "Align Top";
+            this.topalgn.Click += new EventHandler(this.align_Click);
             // 
             // bottomalign
             // 
@@ -1025,6 +1034,7 @@ namespace ZalviLin
             this.bottomalign.Name = "bottomalign";
             this.bottomalign.Text = "B";
             this.bottomalign.ToolTipText = "Align Bottom";
+            this.bottomalign.Click += new EventHandler(this.align_Click);
             // 
             // halign
             // 
@@ -1033,6 +1043,7 @@ namespace ZalviLin
             this.halign.Name = "halign";
             this.halign.Text = "HC";
             this.halign.ToolTipText = "Horizontal Center";
+            this.halign.Click += new EventHandler(this.align_Click);
             // 
             // valign
             // 
@@ -1041,6 +1052,7 @@ namespace ZalviLin
             this.valign.Name = "valign";
             this.valign.Text = "VC";
             this.valign.ToolTipText = "Vertical Center";
+            this.valign.Click += new EventHandler(this.align_Click);
             // 
             // backgroundeffecttoolStripButton3
             // 

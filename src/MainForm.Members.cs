@@ -434,6 +434,34 @@ namespace ZalviLin
         }
 
         /// <summary>
+        /// The Align items and buttons, told apart by their text's first letter: the selected
+        /// element of the face in panel1 goes against its Left, Right, Top or Bottom edge, or is
+        /// centred across (Horizontal Center, HC) or down (Vertical Center, VC) the face.
+        /// </summary>
+        private void align_Click(object sender, EventArgs e)
+        {
+            Child1 face = shownface();
+            if (face == null || face.selectcontrol == null)
+            {
+                return;
+            }
+            UserControl2 c = face.selectcontrol;
+            switch (((ToolStripItem)sender).Text[0])
+            {
+                case 'L': c.Left = 0; break;
+                case 'R': c.Left = face.Width - c.Width; break;
+                case 'T': c.Top = 0; break;
+                case 'B': c.Top = face.Height - c.Height; break;
+                case 'H': c.Left = (face.Width - c.Width) / 2; break;
+                case 'V': c.Top = (face.Height - c.Height) / 2; break;
+            }
+            // The handles stay behind at the old place: they are taken off until the next click.
+            PickBox.picbox.removehandles();
+            dirty = true;
+            face.Invalidate();
+        }
+
+        /// <summary>
         /// Gives the card the outline named s ("Rectangle", "Rounded Rectangle", "Ellipse",
         /// "Standard Size (120 * 120)" or "Mini Size (80 * 80)") on all four faces.
         /// </summary>

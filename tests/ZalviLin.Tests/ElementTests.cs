@@ -50,6 +50,27 @@ namespace ZalviLin.Tests
         }
 
         [Fact]
+        public void AlignPutsTheSelectedElementAgainstAnEdgeOrInTheMiddleOfTheFace()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Rectangle");
+                UserControl2 element = Elements(Face).Single();
+                Select(element);
+                Click(Main, "leftalign");
+                Click(Main, "topToolStripMenuItem");
+                Assert.Equal(Point.Empty, element.Location);
+                Click(Main, "rightToolStripMenuItem");
+                Click(Main, "bottomalign");
+                Assert.Equal(new Point(Face.Width - element.Width, Face.Height - element.Height), element.Location);
+                Click(Main, "halign");
+                Click(Main, "vcenterToolStripMenuItem");
+                Assert.Equal(new Point((Face.Width - element.Width) / 2, (Face.Height - element.Height) / 2), element.Location);
+            });
+        }
+
+        [Fact]
         public void TheCornerHandleResizesTheSelectedElement()
         {
             Run(() =>

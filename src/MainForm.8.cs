@@ -71,6 +71,9 @@ namespace ZalviLin
                      ele4 = (Template1)b.Deserialize(st);
                     foreach (input i in ele1)
                     {
+                        // The grid is the one the front face saved.
+                        gridview = i.gridview;
+                        gridtype = i.gridtype;
                         if (i.frmval == 1)
                         {
                             sendchildrecord sendrecord;

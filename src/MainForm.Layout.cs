@@ -40,6 +40,7 @@ namespace ZalviLin
         public ToolStripMenuItem backgroundEffectsToolStripMenuItem;
         private ToolStripMenuItem backgroundToolStripMenuItem;
         private ToolStripMenuItem watermarkToolStripMenuItem;
+        private ToolStripMenuItem gridToolStripMenuItem;
         private ToolStripMenuItem messageToolStripMenuItem;
         private ToolStripMenuItem insertToolStripMenuItem;
         private ToolStripMenuItem textToolStripMenuItem;
@@ -398,6 +399,7 @@ namespace ZalviLin
             this.backgroundEffectsToolStripMenuItem = new ToolStripMenuItem();
             this.backgroundToolStripMenuItem = new ToolStripMenuItem();
             this.watermarkToolStripMenuItem = new ToolStripMenuItem();
+            this.gridToolStripMenuItem = new ToolStripMenuItem();
             this.messageToolStripMenuItem = new ToolStripMenuItem();
             this.insertToolStripMenuItem = new ToolStripMenuItem();
             this.textToolStripMenuItem = new ToolStripMenuItem();
@@ -601,7 +603,8 @@ namespace ZalviLin
             new ToolStripSeparator(),
             this.backgroundToolStripMenuItem,
             this.backgroundEffectsToolStripMenuItem,
-            this.watermarkToolStripMenuItem});
+            this.watermarkToolStripMenuItem,
+            this.gridToolStripMenuItem});
             this.editToolStripMenuItem.Name = "editToolStripMenuItem";
             this.editToolStripMenuItem.Text = "&Edit";
             // 
@@ -749,6 +752,15 @@ namespace ZalviLin
             this.watermarkToolStripMenuItem.Name = "watermarkToolStripMenuItem";
             this.watermarkToolStripMenuItem.Text = "Watermark...";
             this.watermarkToolStripMenuItem.Click += new EventHandler(this.watermarkToolStripMenuItem_Click);
+            // 
+            // gridToolStripMenuItem
+            // 
+            this.gridToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            new ToolStripMenuItem("Dotted Grid", null, this.grid_Click),
+            new ToolStripMenuItem("Checked Grid", null, this.grid_Click),
+            new ToolStripMenuItem("No Grid", null, this.grid_Click)});
+            this.gridToolStripMenuItem.Name = "gridToolStripMenuItem";
+            this.gridToolStripMenuItem.Text = "Grid";
             // 
             // messageToolStripMenuItem
             // 

@@ -462,6 +462,21 @@ namespace ZalviLin
         }
 
         /// <summary>
+        /// Edit > Grid: the faces draw the "Dotted Grid" or "Checked Grid" chosen (Child1_Paint);
+        /// "No Grid" turns it off.
+        /// </summary>
+        private void grid_Click(object sender, EventArgs e)
+        {
+            gridtype = ((ToolStripItem)sender).Text;
+            gridview = gridtype != "No Grid";
+            Child1 face = shownface();
+            if (face != null)
+            {
+                face.Invalidate();
+            }
+        }
+
+        /// <summary>
         /// Gives the card the outline named s ("Rectangle", "Rounded Rectangle", "Ellipse",
         /// "Standard Size (120 * 120)" or "Mini Size (80 * 80)") on all four faces.
         /// </summary>

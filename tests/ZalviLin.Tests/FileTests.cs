@@ -5,6 +5,7 @@ namespace ZalviLin.Tests
     using System.IO;
     using System.Linq;
     using System.Text;
+    using System.Windows.Forms;
     using ZalviLin.Controls;
     using Xunit;
     using static Ui;
@@ -47,6 +48,36 @@ namespace ZalviLin.Tests
                 Assert.NotNull(Elements(Child4.child4).Single(e => e.Name == "barcode").img);
                 Assert.Equal(110, Child1.child.wd);
                 Assert.Equal(150, Child1.child.ht);
+            });
+        }
+
+        [Fact]
+        public void TheGridIsDrawnAndComesBackWithTheDesignThatSavedIt()
+        {
+            string file = TempFile(".bdd");
+            Run(() =>
+            {
+                NewCard();
+                Func<float> dot = () =>
+                {
+                    Bitmap face = new Bitmap(Face.Width, Face.Height);
+                    Face.DrawToBitmap(face, new Rectangle(Point.Empty, face.Size));
+                    return face.GetPixel(16, 16).GetBrightness();
+                };
+                Assert.Equal(1f, dot());
+                Field<ToolStripMenuItem>(Main, "gridToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Dotted Grid").PerformClick();
+                Assert.True(dot() < 1f);
+                Answer("Save", file);
+                Answer("OK");
+                Click(Main, "saveDesignLogAsToolStripMenuItem");
+
+                NewCard();
+                Assert.Equal(1f, dot());
+                Answer("No");
+                Answer("Open", file);
+                Click(Main, "openToolStripMenuItem");
+                Assert.Equal("Dotted Grid", Main.gridtype);
+                Assert.True(dot() < 1f);
             });
         }
 

@@ -485,6 +485,9 @@ namespace ZalviLin
             foreach (Child1 face in new Child1[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
             {
                 face.gtshpe = s;
+                // Under Mono a Region set during Paint takes effect at the next paint: Refresh
+                // paints the new outline's Region, Invalidate then paints within it.
+                face.Refresh();
                 face.Invalidate();
             }
             dirty = true;

@@ -9,6 +9,21 @@ namespace ZalviLin
 
     public partial class Child1 : UserControl
     {
+        /// <summary>
+        /// The region of a disc outline: the outer ellipse less the inner disc at (x, y), d across.
+        /// libgdiplus builds new Region(path) over the whole path, ignoring its alternate fill.
+        /// </summary>
+        private Region discregion(int x, int y, int d)
+        {
+            GraphicsPath card = new GraphicsPath();
+            card.AddEllipse(0, 0, width1, height2);
+            GraphicsPath disc = new GraphicsPath();
+            disc.AddEllipse(x, y, d, d);
+            Region region = new Region(card);
+            region.Exclude(disc);
+            return region;
+        }
+
         private void Child1_Paint(object sender, PaintEventArgs e)
         {
             Graphics graphics = e.Graphics;
@@ -81,12 +96,12 @@ namespace ZalviLin
                             path.AddEllipse(x, y, stddisc2, stddisc2);
                             // Both discs go into one path. Under the path's default alternate fill
                             // mode, the overlap of the inner disc with the outer ellipse is left
-                            // unfilled, so the card gets a hole in the middle. The Region built
-                            // from the same path leaves that hole out too, so clicks there reach
-                            // whatever lies underneath.
+                            // unfilled, so the card gets a hole in the middle. discregion leaves
+                            // that hole out of the Region too, so clicks there reach whatever lies
+                            // underneath.
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(this.b, path);
-                            base.Region = new Region(path);
+                            base.Region = discregion(x, y, stddisc2);
                             this.b.Dispose();
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
@@ -100,7 +115,7 @@ namespace ZalviLin
                             path.AddEllipse(num3, num4, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(this.b, path);
-                            base.Region = new Region(path);
+                            base.Region = discregion(num3, num4, mindisc2);
                             this.b.Dispose();
                         }
                     }
@@ -149,7 +164,7 @@ namespace ZalviLin
                             this.b1 = new LinearGradientBrush(new Rectangle(0, 0, width1, height2), clr, clrg, LinearGradientMode.Horizontal);
                             this.b1.RotateTransform(anstyle, MatrixOrder.Prepend);
                             e.Graphics.FillPath(this.b1, path);
-                            base.Region = new Region(path);
+                            base.Region = discregion(num5, num6, stddisc2);
                             this.b1.Dispose();
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
@@ -161,7 +176,7 @@ namespace ZalviLin
                             this.b1 = new LinearGradientBrush(new Rectangle(0, 0, width1, height2), clr, clrg, LinearGradientMode.Horizontal);
                             this.b1.RotateTransform(anstyle, MatrixOrder.Prepend);
                             e.Graphics.FillPath(this.b1, path);
-                            base.Region = new Region(path);
+                            base.Region = discregion(num7, num8, mindisc2);
                             this.b1.Dispose();
                         }
                     }
@@ -233,7 +248,7 @@ namespace ZalviLin
                             path.AddEllipse(num9, num10, stddisc2, stddisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(this.tBrush, path);
-                            base.Region = new Region(path);
+                            base.Region = discregion(num9, num10, stddisc2);
                             this.tBrush.Dispose();
                             image.Dispose();
                         }
@@ -244,7 +259,7 @@ namespace ZalviLin
                             path.AddEllipse(num11, num12, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(this.tBrush, path);
-                            base.Region = new Region(path);
+                            base.Region = discregion(num11, num12, mindisc2);
                             this.tBrush.Dispose();
                             image.Dispose();
                         }
@@ -290,7 +305,7 @@ namespace ZalviLin
                             path.AddEllipse(num13, num14, stddisc2, stddisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(brush6, path);
-                            base.Region = new Region(path);
+                            base.Region = discregion(num13, num14, stddisc2);
                             brush6.Dispose();
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
@@ -301,7 +316,7 @@ namespace ZalviLin
                             path.AddEllipse(num15, num16, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(brush7, path);
-                            base.Region = new Region(path);
+                            base.Region = discregion(num15, num16, mindisc2);
                             brush7.Dispose();
                         }
                     }

@@ -565,9 +565,16 @@ namespace ZalviLin
                 System.Windows.Forms.DialogResult diaresult = System.Windows.Forms.MessageBox.Show(this, "Do you want to Exit?", System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
                 if (diaresult == System.Windows.Forms.DialogResult.Yes)
                 {
-                    System.Diagnostics.Process.Start("http://www.vendor-home.example");
+                    // Process.Start of a web address throws where no browser is found (as under
+                    // Mono here): the program ends all the same.
+                    try
+                    {
+                        System.Diagnostics.Process.Start("http://www.vendor-home.example");
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
+                    }
                     System.Windows.Forms.Application.Exit();
-                    
                 }
                 
             }

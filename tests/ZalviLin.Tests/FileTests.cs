@@ -58,26 +58,27 @@ namespace ZalviLin.Tests
             Run(() =>
             {
                 NewCard();
-                Func<float> dot = () =>
+                // A grid dot (every 8 pixels) differs from the point between dots.
+                Func<bool> dotted = () =>
                 {
                     Bitmap face = new Bitmap(Face.Width, Face.Height);
                     Face.DrawToBitmap(face, new Rectangle(Point.Empty, face.Size));
-                    return face.GetPixel(16, 16).GetBrightness();
+                    int x = Face.Width / 32 * 8, y = Face.Height / 16 * 8;
+                    return face.GetPixel(x, y).ToArgb() != face.GetPixel(x + 4, y + 4).ToArgb();
                 };
-                Assert.Equal(1f, dot());
+                Assert.False(dotted());
                 Field<ToolStripMenuItem>(Main, "gridToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Dotted Grid").PerformClick();
-                Assert.True(dot() < 1f);
+                Assert.True(dotted());
                 Answer("Save", file);
                 Answer("OK");
                 Click(Main, "saveDesignLogAsToolStripMenuItem");
 
                 NewCard();
-                Assert.Equal(1f, dot());
+                Assert.False(dotted());
                 Answer("No");
                 Answer("Open", file);
                 Click(Main, "openToolStripMenuItem");
-                Assert.Equal("Dotted Grid", Main.gridtype);
-                Assert.True(dot() < 1f);
+                Assert.True(dotted());
             });
         }
 

@@ -13,6 +13,9 @@ namespace ZalviLin.Controls
         {
             bar = this;
             this.Name = "barcode";
+            // The print size in millimetres, as Insert > Barcode gives it: designs and undo records
+            // don't keep it, and a data-set barcode prints at that size.
+            barsize = new Size(80, 50);
         }
 
         public string _baralign

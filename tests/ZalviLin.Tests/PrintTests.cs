@@ -128,5 +128,37 @@ namespace ZalviLin.Tests
                 Assert.True(Differences(pages[0], pages[1]) > 150);
             });
         }
+
+        [Fact]
+        public void AnOpenedDataSetBarcodePrintsOneRowOnEachCard()
+        {
+            string design = Path.Combine(Path.GetTempPath(), "zalvilin-" + Guid.NewGuid().ToString("N") + ".bdd");
+            Run(() =>
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "dataset"));
+                File.WriteAllLines(Path.Combine(Application.StartupPath, "dataset", "codes.txt"), new[] { "4006381333931", "5901234123457", "9780201379624" });
+                NewCard(120, 100, "radioButton1");
+                Main.toolshape("Barcode");
+                UserControl2 barcode = Elements(Face).Single();
+                Answer("OK", fill: f =>
+                {
+                    Field<ComboBox>(f, "comboBox1").SelectedItem = "EAN-13";
+                    Field<ComboBox>(f, "comboBox5").SelectedItem = "DataSet";
+                    Field<ComboBox>(f, "comboBox6").SelectedItem = "codes.txt";
+                });
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(barcode, new object[] { EventArgs.Empty });
+                Answer("Save", design);
+                Answer("OK");
+                Click(Main, "saveDesignLogAsToolStripMenuItem");
+                NewCard();
+                Answer("No");
+                Answer("Open", design);
+                Click(Main, "openToolStripMenuItem");
+                PreviewPageInfo[] pages = PreviewPages();
+                Assert.Equal(3, PrintEngine.Count);
+                // The print size is not saved: the opened barcode prints at the size Insert > Barcode gives.
+                Assert.True(Differences(pages[0], pages[1]) > 50);
+            });
+        }
     }
 }

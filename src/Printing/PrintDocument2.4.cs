@@ -492,8 +492,10 @@ namespace ZalviLin.Printing
         {
             printDocument.PrinterSettings.PrinterName = comboBox1.Text;
             // Besides choosing the printer for this document, this changes the Windows default
-            // printer for the whole user session, not only for this program.
-            myPrinters.SetDefaultPrinter(comboBox1.Text);
+            // printer for the whole user session, not only for this program. Where winspool.drv
+            // is missing (Mono), the document's printer is all that changes.
+            try { myPrinters.SetDefaultPrinter(comboBox1.Text); }
+            catch (DllNotFoundException) { }
 
         }
         public static class myPrinters

@@ -268,7 +268,9 @@ namespace ZalviLin.Printing
                 // print routine reads them as running state; a second preview without the reset
                 // would start mid-way.
                 printDocument.DefaultPageSettings = PrintEngine.Format.PageSettings;
-               
+                // Mono's preview keeps the controller it left on the document, which would take
+                // the next preview's pages: each run starts from the standard one.
+                printDocument.PrintController = new StandardPrintController();
                 printPreviewDialog1.Document = printDocument;
                 printPreviewDialog1.ShowDialog();
             }

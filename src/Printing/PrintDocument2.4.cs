@@ -264,15 +264,21 @@ namespace ZalviLin.Printing
                 name2 = 0;
                 name3 = 0;
                 pagecount = 0;
-                // The page counters and name indexes are reset before every preview because the
-                // print routine reads them as running state; a second preview without the reset
+                // The page counters and name indexes are reset before every preview or print because
+                // the print routine reads them as running state; a second preview without the reset
                 // would start mid-way.
                 printDocument.DefaultPageSettings = PrintEngine.Format.PageSettings;
                 // Mono's preview keeps the controller it left on the document, which would take
-                // the next preview's pages: each run starts from the standard one.
+                // the next preview's or Print's pages: each run starts from the standard one.
                 printDocument.PrintController = new StandardPrintController();
-                printPreviewDialog1.Document = printDocument;
-                printPreviewDialog1.ShowDialog();
+                // Print (button3) prints to the printer chosen in the Printer box.
+                if (sender == button3)
+                    printDocument.Print();
+                else
+                {
+                    printPreviewDialog1.Document = printDocument;
+                    printPreviewDialog1.ShowDialog();
+                }
             }
             catch (Exception ex)
             {

@@ -12,6 +12,7 @@ namespace ZalviLin.Printing
         private ListBox listBox1;
         private Button Delete;
         private Button button2;
+        private Button button3;
         private ComboBox comboBox1;
         private CheckBox checkBox2;
         private TextBox tbPaper;
@@ -178,6 +179,7 @@ namespace ZalviLin.Printing
             this.checkBox2 = new CheckBox();
             this.progressBar1 = new ProgressBar();
             this.button2 = new Button();
+            this.button3 = new Button();
             this.printDocument = new PrintDocument();
             this.toolStrip1.SuspendLayout();
             this.groupBox1.SuspendLayout();
@@ -451,7 +453,7 @@ namespace ZalviLin.Printing
             this.progressBar1.Location = new Point(12, 338);
             this.progressBar1.Maximum = 500;
             this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new Size(350, 23);
+            this.progressBar1.Size = new Size(244, 23);
             this.progressBar1.Step = 1;
             this.progressBar1.TabIndex = 5;
             // 
@@ -465,6 +467,16 @@ namespace ZalviLin.Printing
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Click += new EventHandler(this.button2_Click);
             // 
+            // button3
+            // 
+            this.button3.Location = new Point(266, 336);
+            this.button3.Name = "button3";
+            this.button3.Size = new Size(100, 27);
+            this.button3.TabIndex = 7;
+            this.button3.Text = "Print";
+            this.button3.UseVisualStyleBackColor = true;
+            this.button3.Click += new EventHandler(this.button2_Click);
+            // 
             // printDocument
             // 
             this.printDocument.DocumentName = "Card";
@@ -477,6 +489,7 @@ namespace ZalviLin.Printing
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(484, 375);
+            this.Controls.Add(this.button3);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.progressBar1);
             this.Controls.Add(this.checkBox2);

@@ -99,6 +99,40 @@ namespace ZalviLin.Tests
         }
 
         [Fact]
+        public void PrintSendsTheCardToThePrinter()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "card.ps");
+            File.Delete(file);
+            Run(() =>
+            {
+                NewCard(120, 100, "radioButton1");
+                Main.toolshape("Rectangle");
+                // A preview first leaves its own print controller on the document.
+                PreviewPages();
+            });
+            Run(() =>
+            {
+                Answer(null, fill: f =>
+                {
+                    // Mono writes the job to this file before it hands it to CUPS.
+                    PrinterSettings printer = Field<PrintDocument>(f, "printDocument").PrinterSettings;
+                    printer.PrintToFile = true;
+                    printer.PrintFileName = file;
+                    Click(f, "button3");
+                    // Printing to a file has the preview ask for a file name: later tests preview.
+                    printer.PrintToFile = false;
+                });
+                Click(Main, "printToolStripMenuItem1");
+            });
+            string[] printed = File.ReadAllLines(file);
+            Assert.Contains("%%Pages: 1", printed);
+            // What is drawn spans the card, 100 by 120 mm or 283 by 340 points.
+            int[] box = printed.First(l => l.StartsWith("%%BoundingBox:")).Split(' ').Skip(1).Select(int.Parse).ToArray();
+            Assert.InRange(box[2] - box[0], 280, 290);
+            Assert.InRange(box[3] - box[1], 336, 346);
+        }
+
+        [Fact]
         public void ADataSetPrintsOneCardPerRowOnAsManyPagesAsItTakes()
         {
             Run(() =>

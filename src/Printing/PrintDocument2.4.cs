@@ -268,6 +268,10 @@ namespace ZalviLin.Printing
                 // the print routine reads them as running state; a second preview without the reset
                 // would start mid-way.
                 printDocument.DefaultPageSettings = PrintEngine.Format.PageSettings;
+                // A typed gap reaches Value only when the field is validated or Value is read:
+                // it is read here, so the format gets the typed gap.
+                PrintEngine.Format.ColumnsSepWidth = Convert.ToInt32(this.nColSep.Value);
+                PrintEngine.Format.RowsSepHeight = Convert.ToInt32(this.nRowsSep.Value);
                 // Mono's preview keeps the controller it left on the document, which would take
                 // the next preview's or Print's pages: each run starts from the standard one.
                 printDocument.PrintController = new StandardPrintController();

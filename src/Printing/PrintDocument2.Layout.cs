@@ -399,7 +399,6 @@ namespace ZalviLin.Printing
             this.nColSep.Size = new Size(60, 20);
             this.nColSep.TabIndex = 8;
             this.nColSep.ValueChanged += new EventHandler(this.nColSep_ValueChanged);
-            this.nColSep.KeyPress += new KeyPressEventHandler(this.textBox10_KeyPress);
             this.nColSep.TextChanged += new EventHandler(this.textBox10_TextChanged);
             this.nColSep.Leave += new EventHandler(this.nColSep_Leave);
             // 
@@ -417,7 +416,6 @@ namespace ZalviLin.Printing
             this.nRowsSep.Size = new Size(60, 20);
             this.nRowsSep.TabIndex = 9;
             this.nRowsSep.ValueChanged += new EventHandler(this.nRowsSep_ValueChanged);
-            this.nRowsSep.KeyPress += new KeyPressEventHandler(this.textBox11_KeyPress);
             this.nRowsSep.TextChanged += new EventHandler(this.textBox11_TextChanged);
             this.nRowsSep.Leave += new EventHandler(this.nRowsSep_Leave);
             // 

@@ -133,6 +133,26 @@ namespace ZalviLin.Tests
         }
 
         [Fact]
+        public void ATypedRowGapCountsInTheNextPreview()
+        {
+            Run(() =>
+            {
+                NewCard(120, 100, "radioButton1");
+                int perPage = 0;
+                Answer(null, fill: f =>
+                {
+                    TextBox gap = Field<NumericUpDown>(f, "nRowsSep").Controls.OfType<TextBox>().Single();
+                    gap.SelectAll();
+                    Type(gap, "60");
+                    Answer(null, fill: preview => perPage = PrintEngine.DocumentsPerPage);
+                    Click(f, "button2");
+                });
+                Click(Main, "printToolStripMenuItem1");
+                Assert.Equal(1, perPage);
+            });
+        }
+
+        [Fact]
         public void ADataSetPrintsOneCardPerRowOnAsManyPagesAsItTakes()
         {
             Run(() =>

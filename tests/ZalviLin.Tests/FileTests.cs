@@ -29,16 +29,11 @@ namespace ZalviLin.Tests
                 Main.toolshape("Star");
                 Main.toolshape("Text");
                 Main.toolshape("Barcode");
-                Answer("Save", file);
-                Answer("OK");
-                Click(Main, "saveDesignLogAsToolStripMenuItem");
-                Assert.True(File.Exists(file));
-
-                NewCard();
-                Assert.Empty(Elements(Child1.child));
-                Answer("No");
-                Answer("Open", file);
-                Click(Main, "openToolStripMenuItem");
+                SaveAndOpen(file, () =>
+                {
+                    Assert.True(File.Exists(file));
+                    Assert.Empty(Elements(Child1.child));
+                });
                 UserControl2 opened = Elements(Child1.child).Single();
                 Assert.Equal(rectangle.Name, opened.Name);
                 Assert.Equal(new Point(31, 42), opened.Location);
@@ -69,15 +64,7 @@ namespace ZalviLin.Tests
                 Assert.False(dotted());
                 Field<ToolStripMenuItem>(Main, "gridToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Dotted Grid").PerformClick();
                 Assert.True(dotted());
-                Answer("Save", file);
-                Answer("OK");
-                Click(Main, "saveDesignLogAsToolStripMenuItem");
-
-                NewCard();
-                Assert.False(dotted());
-                Answer("No");
-                Answer("Open", file);
-                Click(Main, "openToolStripMenuItem");
+                SaveAndOpen(file, () => Assert.False(dotted()));
                 Assert.True(dotted());
             });
         }
@@ -110,13 +97,7 @@ namespace ZalviLin.Tests
             {
                 NewCard(150, 110);
                 Main.toolshape("Rectangle");
-                Answer("Save", design);
-                Answer("OK");
-                Click(Main, "saveDesignLogAsToolStripMenuItem");
-                NewCard();
-                Answer("No");
-                Answer("Open", design);
-                Click(Main, "openToolStripMenuItem");
+                SaveAndOpen(design);
                 Answer("Save", file);
                 Answer("OK");
                 Click(Main, "saveAsPdfToolStripMenuItem");

@@ -201,13 +201,7 @@ namespace ZalviLin.Tests
                     Field<ComboBox>(f, "comboBox6").SelectedItem = "codes.txt";
                 });
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(barcode, new object[] { EventArgs.Empty });
-                Answer("Save", design);
-                Answer("OK");
-                Click(Main, "saveDesignLogAsToolStripMenuItem");
-                NewCard();
-                Answer("No");
-                Answer("Open", design);
-                Click(Main, "openToolStripMenuItem");
+                SaveAndOpen(design);
                 PreviewPageInfo[] pages = PreviewPages();
                 Assert.Equal(3, PrintEngine.Count);
                 // The print size is not saved: the opened barcode prints at the size Insert > Barcode gives.

@@ -74,6 +74,11 @@ namespace ZalviLin
                         // The grid is the one the front face saved.
                         gridview = i.gridview;
                         gridtype = i.gridtype;
+                        // The face buttons of the card's fold, as the wizard turns them on, also where
+                        // the front has no elements to turn them on below.
+                        toolStripButton64.Enabled = true;
+                        toolStripButton65.Enabled = i.frmval != 1;
+                        toolStripButton66.Enabled = toolStripButton67.Enabled = i.frmval == 4;
                         if (i.frmval == 1)
                         {
                             sendchildrecord sendrecord;

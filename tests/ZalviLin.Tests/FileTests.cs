@@ -96,6 +96,8 @@ namespace ZalviLin.Tests
             Run(() =>
             {
                 NewCard(150, 110);
+                // On the Back face only: the opened card's faces follow its fold, not the front's elements.
+                Click(Main, "toolStripButton67");
                 Main.toolshape("Rectangle");
                 SaveAndOpen(design);
                 Answer("Save", file);

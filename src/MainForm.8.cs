@@ -209,7 +209,7 @@ namespace ZalviLin
                         if (uc3.Name == "barcode" || uc3.Name == "sign")
                         {
                             uc3.BackgroundImage = ab.ControlImage;
-                            uc3.img = ab.Image;
+                            uc3.img = uc3.image = ab.Image;
                             uc3.imgpath = ab.Imagepath;
                         }
                         if (uc3.Name == "UserControlrec" && ab.Image != null || uc3.Name == "UserControl1" && ab.Image != null || uc3.Name == "Arc" && ab.Image != null || uc3.Name == "UserControl_traingle" &&
@@ -446,7 +446,7 @@ namespace ZalviLin
                         if (uc3.Name == "barcode" || uc3.Name == "sign")
                         {
                             uc3.BackgroundImage = ad.ControlImage;
-                            uc3.img = ad.Image;
+                            uc3.img = uc3.image = ad.Image;
                             uc3.imgpath = ad.Imagepath;
                         }
                         if (uc3.Name == "UserControlrec" && ad.Image != null || uc3.Name == "UserControl1" && ad.Image != null || uc3.Name == "Arc" && ad.Image != null || uc3.Name == "UserControl_traingle" && ad.Image != null ||
@@ -691,7 +691,7 @@ namespace ZalviLin
                         if (uc3.Name == "barcode" || uc3.Name == "sign")
                         {
                             uc3.BackgroundImage = ae.ControlImage;
-                            uc3.img = ae.Image;
+                            uc3.img = uc3.image = ae.Image;
                             uc3.imgpath = ae.Imagepath;
                         }
                         if (uc3.Name == "UserControlrec" && ae.Image != null || uc3.Name == "UserControl1" && ae.Image != null || uc3.Name == "Arc" && ae.Image != null || uc3.Name == "UserControl_traingle" && ae.Image != null ||
@@ -936,7 +936,7 @@ namespace ZalviLin
                         if (uc3 == barcode.bar || uc3.Name == "sign")
                         {
                             uc3.BackgroundImage = ag.ControlImage;
-                            uc3.img = ag.Image;
+                            uc3.img = uc3.image = ag.Image;
                             uc3.imgpath = ag.Imagepath;
                         }
                         if (uc3.Name == "UserControlrec" && ag.Image != null || uc3.Name == "UserControl1" && ag.Image != null || uc3.Name == "Arc" && ag.Image != null || uc3.Name == "UserControl_traingle" && ag.Image != null ||

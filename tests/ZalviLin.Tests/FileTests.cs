@@ -43,6 +43,12 @@ namespace ZalviLin.Tests
                 Assert.NotNull(Elements(Child4.child4).Single(e => e.Name == "barcode").img);
                 Assert.Equal(110, Child1.child.wd);
                 Assert.Equal(150, Child1.child.ht);
+                // Deleted and undone, the opened barcode keeps its picture too.
+                Click(Main, "toolStripButton67");
+                Select(Elements(Face).Single(e => e.Name == "barcode"));
+                Click(Main, "deletecon");
+                Click(Main, "undo");
+                Assert.NotNull(Elements(Child4.child4).Single(e => e.Name == "barcode").img);
             });
         }
 

@@ -160,7 +160,7 @@ namespace ZalviLin
 
         /// <summary>
         /// Redoes the last undo on the face in panel1: the newest entry of its redo list is
-        /// applied again and goes back to the face's undo list.
+        /// applied again and goes back to the face's undo list (a changed element as it was before).
         /// </summary>
         public void redocontrol()
         {
@@ -213,6 +213,11 @@ namespace ZalviLin
             }
             if (old != null)
             {
+                // Undo gets a changed element back as it is before the redo.
+                if (rec.frmval == 2)
+                {
+                    PickBox.Record(old, old.Bounds);
+                }
                 face.Controls.Remove(old);
                 if (old == entered)
                 {
@@ -314,7 +319,10 @@ namespace ZalviLin
                 control.Show();
                 control.BringToFront();
             }
-            temp.Add1(rec);
+            if (rec.frmval != 2 || old == null)
+            {
+                temp.Add1(rec);
+            }
             redolist.RemoveAt(y);
             un.Enabled = true;
             undo.Enabled = true;
@@ -436,7 +444,8 @@ namespace ZalviLin
         /// <summary>
         /// The Align items and buttons, told apart by their text's first letter: the selected
         /// element of the face in panel1 goes against its Left, Right, Top or Bottom edge, or is
-        /// centred across (Horizontal Center, HC) or down (Vertical Center, VC) the face.
+        /// centred across (Horizontal Center, HC) or down (Vertical Center, VC) the face. Like a
+        /// mouse move it is recorded for undo, and a locked element stays where it is.
         /// </summary>
         private void align_Click(object sender, EventArgs e)
         {
@@ -446,6 +455,12 @@ namespace ZalviLin
                 return;
             }
             UserControl2 c = face.selectcontrol;
+            if (!c.enable)
+            {
+                MessageBox.Show(this, "Please Unlock Object.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            Rectangle before = c.Bounds;
             switch (((ToolStripItem)sender).Text[0])
             {
                 case 'L': c.Left = 0; break;
@@ -454,6 +469,10 @@ namespace ZalviLin
                 case 'B': c.Top = face.Height - c.Height; break;
                 case 'H': c.Left = (face.Width - c.Width) / 2; break;
                 case 'V': c.Top = (face.Height - c.Height) / 2; break;
+            }
+            if (c.Bounds != before)
+            {
+                PickBox.Record(c, before);
             }
             // The handles stay behind at the old place: they are taken off until the next click.
             PickBox.picbox.removehandles();

@@ -35,6 +35,8 @@ namespace ZalviLin
 				panel1.Controls.Remove(Child4.child4);
 				
 				panel1.Controls.Add(Child1.child);
+				// The keys go to the face shown: the focus is not left in a face taken out of panel1.
+				Child1.child.Focus();
 				
 				Child1.child.Refresh();
 				
@@ -235,6 +237,7 @@ namespace ZalviLin
 					
 					
 					panel1.Controls.Add(Child2.child2);
+					Child2.child2.Focus();
 				
 					Child2.child2.Invalidate();
 				Child2.child2.Refresh();
@@ -327,6 +330,7 @@ namespace ZalviLin
 					panel1.Controls.Remove(Child4.child4);
 
 					panel1.Controls.Add(Child3.child3);
+					Child3.child3.Focus();
 			
 					Child3.child3.Invalidate();
 				Child3.child3.Refresh();
@@ -416,6 +420,7 @@ namespace ZalviLin
 					panel1.Controls.Remove(Child2.child2);
 					panel1.Controls.Remove(Child3.child3);
 					panel1.Controls.Add(Child4.child4);
+					Child4.child4.Focus();
 					Child4.child4.Invalidate();
 				Child4.child4.Refresh();
 				

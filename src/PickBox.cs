@@ -134,14 +134,19 @@ namespace ZalviLin
         // element (2), which undo puts back as it was.
         private void Record()
         {
-            UserControl2 c = (UserControl2)m_control;
-            if (c.Bounds != before)
+            if (m_control.Bounds != before)
             {
-                ((Child1)c.Parent).temp.Add1(new Classinputstore(c.BackgroundImage, c.Name, c.BackColor, c.Wordtext, before.Width, before.Height, before.Location, c.Font, c._wingfonttext, c._wingfontname, c.Color, c.Borderwidth, c.Dashstyle, c.color1, c.color2, c.transparency, c.rotate, c.hatchstyle, c.Hatch, c.gradientrotate, c.forcolor1, c.forcolor2, c.backcolor1, c.backcolor2, c.forangle, c.backangle, c.RotationAngle1, c.Text1, c.textfont, c.Bordercolor1, c.Borderwidth1, c.Borderstyle1, 2, c.Forcolorstyle, c.Backcolorstyle, c.Bordercheck, c.Control, c.imgpath, c.image, c.ID, c.Brightness, c.Gamma, c.Contrast, c.Hue, c.gray, c.invert, c.flipvertical, c.fliphorizontal, c.Picturebordercheck, c.baralign, c.barlblloc, c.barsource, c.bardataset, c.barencode, c.barrotate, c.enable, c.startcap, c.endcap, c.linedirection, c.linepoint1, c.linepoint2, c.linecolor, c.bardata, c.barcount, c.shadowcheck, c.shdwangle1, c.shdwangle2, c.shdwcolr, c.TextOrientation, c.toolbordercheck, c.stringalign, c.txtautochk, c.arcstartangle, c.arcsweepangle, c.toolbordercheck, c.stringalign, c.txtautochk, c.txtshrink, c.dupshdw1, c.dupshdw2, c.barchk, c.pencilshape, c.duptxtfont));
-                MainForm.mainfrm.Dirty = true;
-                MainForm.mainfrm.un.Enabled = true;
-                MainForm.mainfrm.undo.Enabled = true;
+                Record((UserControl2)m_control, before);
             }
+        }
+
+        // Adds element c, with the place and size before, to its face's undo list as a changed element (2).
+        public static void Record(UserControl2 c, Rectangle before)
+        {
+            ((Child1)c.Parent).temp.Add1(new Classinputstore(c.BackgroundImage, c.Name, c.BackColor, c.Wordtext, before.Width, before.Height, before.Location, c.Font, c._wingfonttext, c._wingfontname, c.Color, c.Borderwidth, c.Dashstyle, c.color1, c.color2, c.transparency, c.rotate, c.hatchstyle, c.Hatch, c.gradientrotate, c.forcolor1, c.forcolor2, c.backcolor1, c.backcolor2, c.forangle, c.backangle, c.RotationAngle1, c.Text1, c.textfont, c.Bordercolor1, c.Borderwidth1, c.Borderstyle1, 2, c.Forcolorstyle, c.Backcolorstyle, c.Bordercheck, c.Control, c.imgpath, c.image, c.ID, c.Brightness, c.Gamma, c.Contrast, c.Hue, c.gray, c.invert, c.flipvertical, c.fliphorizontal, c.Picturebordercheck, c.baralign, c.barlblloc, c.barsource, c.bardataset, c.barencode, c.barrotate, c.enable, c.startcap, c.endcap, c.linedirection, c.linepoint1, c.linepoint2, c.linecolor, c.bardata, c.barcount, c.shadowcheck, c.shdwangle1, c.shdwangle2, c.shdwcolr, c.TextOrientation, c.toolbordercheck, c.stringalign, c.txtautochk, c.arcstartangle, c.arcsweepangle, c.toolbordercheck, c.stringalign, c.txtautochk, c.txtshrink, c.dupshdw1, c.dupshdw2, c.barchk, c.pencilshape, c.duptxtfont));
+            MainForm.mainfrm.Dirty = true;
+            MainForm.mainfrm.un.Enabled = true;
+            MainForm.mainfrm.undo.Enabled = true;
         }
 
         private void ctl_MouseDown(object sender, MouseEventArgs e)

@@ -106,6 +106,9 @@ namespace ZalviLin.Controls
             // Opaque stops the framework painting a background, which together with the
             // transparent extended style leaves the canvas under the element visible.
             SetStyle(ControlStyles.Opaque, true);
+            // An element takes no keyboard focus: under Mono a focused element that is taken off its
+            // face (Delete, Cut, Undo) would keep it, and the main window's shortcut keys would go nowhere.
+            SetStyle(ControlStyles.Selectable, false);
             BackColor = Color.Transparent;
         }
 

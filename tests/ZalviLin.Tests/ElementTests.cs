@@ -46,6 +46,8 @@ namespace ZalviLin.Tests
                 Assert.Equal(start, Elements(Face).Single().Location);
                 Click(Main, "Redo");
                 Assert.Equal(new Point(start.X + 20, start.Y + 10), Elements(Face).Single().Location);
+                Click(Main, "undo");
+                Assert.Equal(start, Elements(Face).Single().Location);
             });
         }
 
@@ -67,6 +69,16 @@ namespace ZalviLin.Tests
                 Click(Main, "halign");
                 Click(Main, "vcenterToolStripMenuItem");
                 Assert.Equal(new Point((Face.Width - element.Width) / 2, (Face.Height - element.Height) / 2), element.Location);
+                Click(Main, "undo");
+                Assert.Equal(new Point((Face.Width - element.Width) / 2, Face.Height - element.Height), Elements(Face).Single().Location);
+                // A locked element stays where it is, with a message.
+                element = Elements(Face).Single();
+                Select(element);
+                Click(Main, "lockToolStripMenuItem");
+                Point locked = element.Location;
+                Answer("OK");
+                Click(Main, "leftalign");
+                Assert.Equal(locked, element.Location);
             });
         }
 

@@ -109,6 +109,8 @@ namespace ZalviLin
         {
             mainfrm = this;
             InitializeComponent();
+            // The signature pad's picture is as big as the pad is shown, after the font scaling of InitializeComponent.
+            pictureBox23.BackgroundImage = new Bitmap(pictureBox23.ClientSize.Width, pictureBox23.ClientSize.Height);
             // Elements follow the zoom; they start at 100%.
             controlsizeflag = true;
             removevalue = 100;
@@ -1244,7 +1246,6 @@ namespace ZalviLin
             // pictureBox23
             // 
             // The signature pad: what is drawn on it with the left button is the picture Insert > Signature places.
-            this.pictureBox23.BackgroundImage = new Bitmap(210, 80);
             this.pictureBox23.BackColor = Color.White;
             this.pictureBox23.BorderStyle = BorderStyle.FixedSingle;
             this.pictureBox23.Location = new Point(10, 240);

@@ -565,10 +565,10 @@ namespace ZalviLin
           // reflects whatever has been drawn so far.
           sig.pencilshape = this.DrawingShapes;
           sig.Borderwidth = 2;
-          // The image path is the marker "Default", and the image comes from pictureBox23 on the
-          // main form; image holds it too, where save and undo read it.
+          // The image path is the marker "Default", and the image is a copy of pictureBox23's on the
+          // main form, so later strokes on the pad leave it as it is; image holds it too, where save and undo read it.
           sig.imgpath = "Default";
-          sig.img = sig.image = MainForm.mainfrm.pictureBox23.BackgroundImage;
+          sig.img = sig.image = new Bitmap(MainForm.mainfrm.pictureBox23.BackgroundImage);
           PickBox.picbox.WireControl(sig);
           string _wingdingtextsize = sig._wingfonttext;
           sig.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);

@@ -153,6 +153,29 @@ namespace ZalviLin.Tests
             });
         }
 
+        [Fact]
+        public void TheTextDialogShowsTheTextsOwnTextAfterACancelledDataSetChoice()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Text");
+                Main.toolshape("Text");
+                UserControl2 typed = Elements(Face)[0], other = Elements(Face)[1];
+                string own = other.Text1;
+                MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                Answer("OK", fill: f => Field<TextBox>(f, "textBox1").Text = "Many happy returns");
+                doubleClick.Invoke(typed, new object[] { EventArgs.Empty });
+                Answer("Cancel", fill: f => Field<ComboBox>(f, "comboBox1").SelectedItem = "DataSet");
+                doubleClick.Invoke(typed, new object[] { EventArgs.Empty });
+                string shown = null;
+                Answer("OK", fill: f => shown = Field<TextBox>(f, "textBox1").Text);
+                doubleClick.Invoke(other, new object[] { EventArgs.Empty });
+                Assert.Equal(own, shown);
+                Assert.Equal(own, other.Text1);
+            });
+        }
+
         /// <summary>How many bars cross the barcode's picture a third of the way down.</summary>
         static int Bars(Image picture)
         {

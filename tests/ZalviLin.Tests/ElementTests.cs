@@ -206,15 +206,23 @@ namespace ZalviLin.Tests
             Run(() =>
             {
                 NewCard();
+                int right = Main.pictureBox23.ClientSize.Width - 3;
                 Mouse(Main.pictureBox23, "Down", 10, 40);
                 Mouse(Main.pictureBox23, "Move", 100, 10);
                 Mouse(Main.pictureBox23, "Move", 200, 70);
-                Mouse(Main.pictureBox23, "Up", 200, 70);
+                Mouse(Main.pictureBox23, "Move", right, 70);
+                Mouse(Main.pictureBox23, "Up", right, 70);
                 Main.toolshape("Signature");
-                Bitmap picture = new Bitmap(Elements(Face).Single().img);
+                Image placed = Elements(Face).Single().img;
+                Bitmap picture = new Bitmap(placed);
                 Assert.True(picture.GetPixel(55, 25).A > 0);
                 Assert.True(picture.GetPixel(150, 40).A > 0);
+                Assert.True(picture.GetPixel(right - 1, 70).A > 0);
                 Assert.Equal(0, picture.GetPixel(150, 10).A);
+                Mouse(Main.pictureBox23, "Down", 140, 10);
+                Mouse(Main.pictureBox23, "Move", 160, 10);
+                Mouse(Main.pictureBox23, "Up", 160, 10);
+                Assert.Equal(0, new Bitmap(placed).GetPixel(150, 10).A);
             });
         }
 

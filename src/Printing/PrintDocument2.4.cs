@@ -268,10 +268,11 @@ namespace ZalviLin.Printing
                 // the print routine reads them as running state; a second preview without the reset
                 // would start mid-way.
                 printDocument.DefaultPageSettings = PrintEngine.Format.PageSettings;
-                // A typed gap reaches Value only when the field is validated or Value is read:
-                // it is read here, so the format gets the typed gap.
-                PrintEngine.Format.ColumnsSepWidth = Convert.ToInt32(this.nColSep.Value);
-                PrintEngine.Format.RowsSepHeight = Convert.ToInt32(this.nRowsSep.Value);
+                // The format gets the gaps as the boxes show them, typed or not, and the pages
+                // are laid out for them.
+                PrintEngine.Format.ColumnsSepWidth = Gap(this.nColSep);
+                PrintEngine.Format.RowsSepHeight = Gap(this.nRowsSep);
+                PrintEngine.Prepare();
                 // Mono's preview keeps the controller it left on the document, which would take
                 // the next preview's or Print's pages: each run starts from the standard one.
                 printDocument.PrintController = new StandardPrintController();
@@ -288,6 +289,16 @@ namespace ZalviLin.Printing
             {
                 MessageBox.Show(this, ex.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+        }
+        // A typed gap reaches Value only when the box is validated, and under Mono a one-keystroke
+        // change right after Value was read is not taken as an edit at all: the box's text is read
+        // where it holds a number the box allows, and Value otherwise.
+        private static int Gap(NumericUpDown box)
+        {
+            decimal gap;
+            if (decimal.TryParse(box.Text, out gap) && gap >= box.Minimum && gap <= box.Maximum)
+                return Convert.ToInt32(gap);
+            return Convert.ToInt32(box.Value);
         }
         private void Delete_Click(object sender, EventArgs e)
         {

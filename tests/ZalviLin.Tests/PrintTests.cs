@@ -138,7 +138,7 @@ namespace ZalviLin.Tests
             Run(() =>
             {
                 NewCard(120, 100, "radioButton1");
-                int perPage = 0;
+                int perPage = 0, perPageWithoutGap = 0;
                 Answer(null, fill: f =>
                 {
                     TextBox gap = Field<NumericUpDown>(f, "nRowsSep").Controls.OfType<TextBox>().Single();
@@ -146,9 +146,15 @@ namespace ZalviLin.Tests
                     Type(gap, "60");
                     Answer(null, fill: preview => perPage = PrintEngine.DocumentsPerPage);
                     Click(f, "button2");
+                    // One keystroke after a preview counts as well.
+                    gap.SelectAll();
+                    Type(gap, "0");
+                    Answer(null, fill: preview => perPageWithoutGap = PrintEngine.DocumentsPerPage);
+                    Click(f, "button2");
                 });
                 Click(Main, "printToolStripMenuItem1");
                 Assert.Equal(1, perPage);
+                Assert.Equal(2, perPageWithoutGap);
             });
         }
 

@@ -409,6 +409,7 @@ namespace ZalviLin
         /// </summary>
         private void Child1_MouseClick(object sender, MouseEventArgs e)
         {
+            Focus();
             try
             {
                 if (dskimg != null)

@@ -292,12 +292,15 @@ namespace ZalviLin
 
         /// <summary>
         /// A click on an element selects it on this face; a right click opens the element menu.
+        /// The face takes the keys for its shortcuts here and after each element dialog, since under
+        /// Mono the focus comes back to no control when a dialog or message box closes.
         /// </summary>
         public void click(object sender, MouseEventArgs e)
         {
             selectcontrol = (UserControl2)sender;
             controlflag = true;
             enable();
+            Focus();
             if (e.Button == MouseButtons.Right)
             {
                 contextMenuStrip1.Show(Cursor.Position);
@@ -313,6 +316,7 @@ namespace ZalviLin
             selectcontrol = (UserControl2)sender;
             controlflag = true;
             ToolsProperties.toolsfrm.ShowDialog();
+            Focus();
         }
 
         public void line_click(object sender, MouseEventArgs e)
@@ -336,6 +340,7 @@ namespace ZalviLin
             selectcontrol = (UserControl2)sender;
             controlflag = true;
             TestApp.test.ShowDialog();
+            Focus();
         }
 
         /// <summary>
@@ -346,6 +351,7 @@ namespace ZalviLin
             selectcontrol = (UserControl2)sender;
             controlflag = true;
             WordArtPro.wordprofrm.ShowDialog();
+            Focus();
         }
 
         /// <summary>
@@ -356,6 +362,7 @@ namespace ZalviLin
             selectcontrol = (UserControl2)sender;
             controlflag = true;
             pictureproperty.picturefrm.ShowDialog();
+            Focus();
         }
     }
 }

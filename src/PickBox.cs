@@ -20,7 +20,7 @@ namespace ZalviLin
         private UserControl2[] lbl = new UserControl2[8];
         private Cursor[] arrArrow = new Cursor[] { Cursors.SizeNWSE, Cursors.SizeNS, Cursors.SizeNESW, Cursors.SizeWE, Cursors.SizeNWSE, Cursors.SizeNS, Cursors.SizeNESW, Cursors.SizeWE };
         private Cursor oldCursor;
-        private bool dragging, sizing;
+        private bool dragging, sizing, moved;
         private int startl, startt, startw, starth, startx, starty;
         private Rectangle before;
 
@@ -157,6 +157,7 @@ namespace ZalviLin
             }
             SelectControl((Control)sender);
             dragging = !Locked();
+            moved = false;
             before = m_control.Bounds;
             startx = e.X;
             starty = e.Y;
@@ -168,6 +169,7 @@ namespace ZalviLin
             {
                 int l = m_control.Left + e.X - startx;
                 int t = m_control.Top + e.Y - starty;
+                moved |= m_control.Location != new Point(l, t);
                 HideHandles();
                 m_control.Location = new Point(l, t);
                 m_control.Parent.Invalidate();
@@ -179,7 +181,11 @@ namespace ZalviLin
             dragging = false;
             if (m_control != null && m_control.Parent != null)
             {
-                Record();
+                // Only a drag is a move: a double-click's release comes after its dialog, which may have changed the element.
+                if (moved)
+                {
+                    Record();
+                }
                 MoveHandles();
                 ShowHandles();
                 m_control.Parent.Invalidate();

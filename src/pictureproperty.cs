@@ -66,7 +66,7 @@ namespace ZalviLin
             checkBox3.Checked = con.fliphorizontal;
             checkBox4.Checked = con.flipvertical;
             checkBox5.Checked = con.Picturebordercheck;
-            textBox1.BackColor = con.Bordercolor1;
+            ToolsProperties.showcolor(textBox1, con.Bordercolor1);
             numericUpDown5.Value = inrange(numericUpDown5, con.Borderwidth1);
             comboBox1.SelectedItem = con.Borderstyle1.ToString();
         }

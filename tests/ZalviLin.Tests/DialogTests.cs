@@ -145,11 +145,36 @@ namespace ZalviLin.Tests
                 NewCard();
                 Main.toolshape("Text");
                 UserControl2 text = Elements(Face).Single();
+                int recorded = Face.temp.Count;
                 Answer("OK", fill: f => Field<TextBox>(f, "textBox1").Text = "Many happy returns");
+                // A double-click as the mouse gives it: its second release comes after the dialog.
+                Select(text);
+                Mouse(text, "Down");
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { EventArgs.Empty });
+                Mouse(text, "Up");
                 Assert.Equal("Many happy returns", text.Text1);
                 using (Graphics g = Face.CreateGraphics())
                     Assert.True(text.Width >= g.MeasureString("Many happy returns", text.tfont).Width);
+                Assert.Equal(recorded, Face.temp.Count);
+            });
+        }
+
+        [Fact]
+        public void TheTextDialogOpensOnATextBroughtBackByUndo()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Main.toolshape("Text");
+                UserControl2 text = Elements(Face).Single();
+                Mouse(text, "Down", 5, 5);
+                Mouse(text, "Move", 25, 15);
+                Mouse(text, "Up", 25, 15);
+                Click(Main, "undo");
+                text = Elements(Face).Single();
+                Answer("OK", fill: f => Field<TextBox>(f, "textBox1").Text = "Many happy returns");
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { EventArgs.Empty });
+                Assert.Equal("Many happy returns", text.Text1);
             });
         }
 

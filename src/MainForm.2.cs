@@ -32,9 +32,10 @@ namespace ZalviLin
                 method.Invoke(activechild, status);
                 method = null;
                 method -= new sendformid(changebackground.chngebackfrm.retformid);
-                // Clears any image left over from an earlier use of the dialog, so only an Image
-                // page supplies backimg below.
+                // Clears any image left over from an earlier use of the dialog or another page, so
+                // only an Image page supplies backimg below.
                 changebackground.chngebackfrm.newimage = null;
+                changebackground.chngebackfrm.backimg = null;
                 // The four page checks are independent ifs. If more than one page were in panel1,
                 // the last one checked would win.
                 if (panel1.Controls.Contains(Child1.child))
@@ -587,6 +588,7 @@ namespace ZalviLin
             // at full size therefore line up pixel for pixel with the source.
             TextureBrush txtrbrsh = new TextureBrush(image, new Rectangle(0,0,image.Width,image.Height));          
             Graphics gr = Child1.child.CreateGraphics();
+            gr.Dispose();
             // All drawing goes to the bitmap copy, not to the screen.
             gr = Graphics.FromImage(image);
             // Anti-aliasing softens the cut edge instead of leaving a jagged outline.
@@ -610,6 +612,7 @@ namespace ZalviLin
             {               
            // The corner value 15 is passed to RoundedRectangle.Create and is not scaled by ft or
            // by the image size.
+           grphc.Dispose();
            grphc = RoundedRectangle.Create(0, 0, image.Width, image.Height, 15);               
            gr.FillPath(txtrbrsh, grphc);                
             }

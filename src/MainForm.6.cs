@@ -77,11 +77,14 @@ namespace ZalviLin
                     // This only changes the local parameter and has no effect on the caller.
                     Cut = false;
                     // After a cut nothing stays selected, so commands that need a selection are
-                    // turned off. Cut commands stay enabled here, but Copy turns them off.
+                    // turned off, Cut with them, so the removed element is not cut again.
                     copycon.Enabled = false;
                     Child1.child.Copy.Enabled = false;
                     CopyControl.Enabled = false;
                     deletecon.Enabled = false;
+                    cutcon.Enabled = false;
+                    CutControl.Enabled = false;
+                    Child1.child.Cut.Enabled = false;
                     Child1.child.Delete.Enabled = false;
                     DeleteControl.Enabled = false;
                     Child1.child.BringToFront.Enabled = false;
@@ -127,8 +130,8 @@ namespace ZalviLin
                     // and a non-numeric rest makes Convert.ToInt32 throw FormatException.
                     string temp = tZoom.Text.Remove(tZoom.Text.LastIndexOf('%'));
                     controlvalue = Convert.ToInt32(temp);
-                    // Copy also turns off the cut and lock commands on the page, which the cut
-                    // branch does not do.
+                    // Copy also turns off the lock commands on the page, which the cut branch does
+                    // not do.
                     copycon.Enabled = false;
                     Child1.child.Copy.Enabled = false;
                     CopyControl.Enabled = false;
@@ -222,9 +225,6 @@ namespace ZalviLin
                         // the original exactly. For example, an element at (100, 50) lands at
                         // (120, 70).
                         ctrl.SetBounds(ctrl.Bounds.X + 20, ctrl.Bounds.Y + 20, ctrl.Width, ctrl.Height);
-                        // This undo record is taken before resizepaste, so it holds the size from
-                        // the clipboard, not the size after scaling for the zoom.
-                        Child1.child.temp.Add1(new Classinputstore(ctrl.BackgroundImage, ctrl.Name, ctrl.BackColor, ctrl.Wordtext, ctrl.Width, ctrl.Height, ctrl.Location, ctrl.Font, ctrl._wingfonttext, ctrl._wingfontname, ctrl.Color, ctrl.Borderwidth, ctrl.Dashstyle, ctrl.color1, ctrl.color2, ctrl.transparency, ctrl.rotate, ctrl.hatchstyle, ctrl.Hatch, ctrl.gradientrotate, ctrl.forcolor1, ctrl.forcolor2, ctrl.backcolor1, ctrl.backcolor2, ctrl.forangle, ctrl.backangle, ctrl.RotationAngle1, ctrl.Text1, ctrl.textfont, ctrl.Bordercolor1, ctrl.Borderwidth1, ctrl.Borderstyle1, 1, ctrl.Forcolorstyle, ctrl.Backcolorstyle, ctrl.Bordercheck, ctrl.Control, ctrl.imgpath, ctrl.image, ctrl.ID, ctrl.Brightness, ctrl.Gamma, ctrl.Contrast, ctrl.Hue, ctrl.gray, ctrl.invert, ctrl.flipvertical, ctrl.fliphorizontal, ctrl.Picturebordercheck, ctrl.baralign, ctrl.barlblloc, ctrl.barsource, ctrl.bardataset, ctrl.barencode, ctrl.barrotate, ctrl.enable, ctrl.startcap, ctrl.endcap, ctrl.linedirection, ctrl.linepoint1, ctrl.linepoint2, ctrl.linecolor, ctrl.bardata, ctrl.barcount, ctrl.shadowcheck, ctrl.shdwangle1, ctrl.shdwangle2, ctrl.shdwcolr, ctrl.TextOrientation, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.arcstartangle, ctrl.arcsweepangle, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.txtshrink, ctrl.dupshdw1, ctrl.dupshdw2, ctrl.barchk, ctrl.pencilshape, ctrl.duptxtfont));
                         temp = tZoom.Text.Remove(tZoom.Text.LastIndexOf('%'));
                         controlzoom = Convert.ToInt32(temp);
                         {
@@ -233,6 +233,9 @@ namespace ZalviLin
                             // swapped, the scaling is applied in the wrong direction.
                             resizepaste(controlvalue, controlzoom, ctrl);
                         }
+                        // The undo record is taken after resizepaste, so it holds the size shown
+                        // at the current zoom, which undo and redo give back.
+                        Child1.child.temp.Add1(new Classinputstore(ctrl.BackgroundImage, ctrl.Name, ctrl.BackColor, ctrl.Wordtext, ctrl.Width, ctrl.Height, ctrl.Location, ctrl.Font, ctrl._wingfonttext, ctrl._wingfontname, ctrl.Color, ctrl.Borderwidth, ctrl.Dashstyle, ctrl.color1, ctrl.color2, ctrl.transparency, ctrl.rotate, ctrl.hatchstyle, ctrl.Hatch, ctrl.gradientrotate, ctrl.forcolor1, ctrl.forcolor2, ctrl.backcolor1, ctrl.backcolor2, ctrl.forangle, ctrl.backangle, ctrl.RotationAngle1, ctrl.Text1, ctrl.textfont, ctrl.Bordercolor1, ctrl.Borderwidth1, ctrl.Borderstyle1, 1, ctrl.Forcolorstyle, ctrl.Backcolorstyle, ctrl.Bordercheck, ctrl.Control, ctrl.imgpath, ctrl.image, ctrl.ID, ctrl.Brightness, ctrl.Gamma, ctrl.Contrast, ctrl.Hue, ctrl.gray, ctrl.invert, ctrl.flipvertical, ctrl.fliphorizontal, ctrl.Picturebordercheck, ctrl.baralign, ctrl.barlblloc, ctrl.barsource, ctrl.bardataset, ctrl.barencode, ctrl.barrotate, ctrl.enable, ctrl.startcap, ctrl.endcap, ctrl.linedirection, ctrl.linepoint1, ctrl.linepoint2, ctrl.linecolor, ctrl.bardata, ctrl.barcount, ctrl.shadowcheck, ctrl.shdwangle1, ctrl.shdwangle2, ctrl.shdwcolr, ctrl.TextOrientation, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.arcstartangle, ctrl.arcsweepangle, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.txtshrink, ctrl.dupshdw1, ctrl.dupshdw2, ctrl.barchk, ctrl.pencilshape, ctrl.duptxtfont));
                         ctrl.Show();
                         // Gives the element the tab index that tabindx works out for this page.
                         int tabindex = tabindx(Child1.child);
@@ -270,12 +273,12 @@ namespace ZalviLin
                         Child2.child2.Controls.Add(ctrl);
                         ctrl.Text = "created by copy&paste";
                         ctrl.SetBounds(ctrl.Bounds.X + 20, ctrl.Bounds.Y + 20, ctrl.Width, ctrl.Height);
-                        Child2.child2.temp1.Add1(new Classinputstore(ctrl.BackgroundImage, ctrl.Name, ctrl.BackColor, ctrl.Wordtext, ctrl.Width, ctrl.Height, ctrl.Location, ctrl.Font, ctrl._wingfonttext, ctrl._wingfontname, ctrl.Color, ctrl.Borderwidth, ctrl.Dashstyle, ctrl.color1, ctrl.color2, ctrl.transparency, ctrl.rotate, ctrl.hatchstyle, ctrl.Hatch, ctrl.gradientrotate, ctrl.forcolor1, ctrl.forcolor2, ctrl.backcolor1, ctrl.backcolor2, ctrl.forangle, ctrl.backangle, ctrl.RotationAngle1, ctrl.Text1, ctrl.textfont, ctrl.Bordercolor1, ctrl.Borderwidth1, ctrl.Borderstyle1, 1, ctrl.Forcolorstyle, ctrl.Backcolorstyle, ctrl.Bordercheck, ctrl.Control, ctrl.imgpath, ctrl.image, ctrl.ID, ctrl.Brightness, ctrl.Gamma, ctrl.Contrast, ctrl.Hue, ctrl.gray, ctrl.invert, ctrl.flipvertical, ctrl.fliphorizontal, ctrl.Picturebordercheck, ctrl.baralign, ctrl.barlblloc, ctrl.barsource, ctrl.bardataset, ctrl.barencode, ctrl.barrotate, ctrl.enable, ctrl.startcap, ctrl.endcap, ctrl.linedirection, ctrl.linepoint1, ctrl.linepoint2, ctrl.linecolor, ctrl.bardata, ctrl.barcount, ctrl.shadowcheck, ctrl.shdwangle1, ctrl.shdwangle2, ctrl.shdwcolr, ctrl.TextOrientation, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.arcstartangle, ctrl.arcsweepangle, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.txtshrink, ctrl.dupshdw1, ctrl.dupshdw2, ctrl.barchk, ctrl.pencilshape, ctrl.duptxtfont));
                         temp = tZoom.Text.Remove(tZoom.Text.LastIndexOf('%'));
                         controlzoom = Convert.ToInt32(temp);
                         {
                             resizepaste(controlvalue, controlzoom, ctrl);
                         }
+                        Child2.child2.temp1.Add1(new Classinputstore(ctrl.BackgroundImage, ctrl.Name, ctrl.BackColor, ctrl.Wordtext, ctrl.Width, ctrl.Height, ctrl.Location, ctrl.Font, ctrl._wingfonttext, ctrl._wingfontname, ctrl.Color, ctrl.Borderwidth, ctrl.Dashstyle, ctrl.color1, ctrl.color2, ctrl.transparency, ctrl.rotate, ctrl.hatchstyle, ctrl.Hatch, ctrl.gradientrotate, ctrl.forcolor1, ctrl.forcolor2, ctrl.backcolor1, ctrl.backcolor2, ctrl.forangle, ctrl.backangle, ctrl.RotationAngle1, ctrl.Text1, ctrl.textfont, ctrl.Bordercolor1, ctrl.Borderwidth1, ctrl.Borderstyle1, 1, ctrl.Forcolorstyle, ctrl.Backcolorstyle, ctrl.Bordercheck, ctrl.Control, ctrl.imgpath, ctrl.image, ctrl.ID, ctrl.Brightness, ctrl.Gamma, ctrl.Contrast, ctrl.Hue, ctrl.gray, ctrl.invert, ctrl.flipvertical, ctrl.fliphorizontal, ctrl.Picturebordercheck, ctrl.baralign, ctrl.barlblloc, ctrl.barsource, ctrl.bardataset, ctrl.barencode, ctrl.barrotate, ctrl.enable, ctrl.startcap, ctrl.endcap, ctrl.linedirection, ctrl.linepoint1, ctrl.linepoint2, ctrl.linecolor, ctrl.bardata, ctrl.barcount, ctrl.shadowcheck, ctrl.shdwangle1, ctrl.shdwangle2, ctrl.shdwcolr, ctrl.TextOrientation, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.arcstartangle, ctrl.arcsweepangle, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.txtshrink, ctrl.dupshdw1, ctrl.dupshdw2, ctrl.barchk, ctrl.pencilshape, ctrl.duptxtfont));
                         ctrl.Show();
                         int tabindex = tabindx(Child2.child2);
                         ctrl.TabIndex = tabindex;
@@ -316,8 +319,6 @@ namespace ZalviLin
                         {
                             resizepaste(controlvalue, controlzoom, ctrl);
                         }
-                        // Here the undo record is taken after resizepaste, so it holds the size
-                        // already scaled for the current zoom.
                         Child3.child3.temp2.Add1(new Classinputstore(ctrl.BackgroundImage, ctrl.Name, ctrl.BackColor, ctrl.Wordtext, ctrl.Width, ctrl.Height, ctrl.Location, ctrl.Font, ctrl._wingfonttext, ctrl._wingfontname, ctrl.Color, ctrl.Borderwidth, ctrl.Dashstyle, ctrl.color1, ctrl.color2, ctrl.transparency, ctrl.rotate, ctrl.hatchstyle, ctrl.Hatch, ctrl.gradientrotate, ctrl.forcolor1, ctrl.forcolor2, ctrl.backcolor1, ctrl.backcolor2, ctrl.forangle, ctrl.backangle, ctrl.RotationAngle1, ctrl.Text1, ctrl.textfont, ctrl.Bordercolor1, ctrl.Borderwidth1, ctrl.Borderstyle1, 1, ctrl.Forcolorstyle, ctrl.Backcolorstyle, ctrl.Bordercheck, ctrl.Control, ctrl.imgpath, ctrl.image, ctrl.ID, ctrl.Brightness, ctrl.Gamma, ctrl.Contrast, ctrl.Hue, ctrl.gray, ctrl.invert, ctrl.flipvertical, ctrl.fliphorizontal, ctrl.Picturebordercheck, ctrl.baralign, ctrl.barlblloc, ctrl.barsource, ctrl.bardataset, ctrl.barencode, ctrl.barrotate, ctrl.enable, ctrl.startcap, ctrl.endcap, ctrl.linedirection, ctrl.linepoint1, ctrl.linepoint2, ctrl.linecolor, ctrl.bardata, ctrl.barcount, ctrl.shadowcheck, ctrl.shdwangle1, ctrl.shdwangle2, ctrl.shdwcolr, ctrl.TextOrientation, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.arcstartangle, ctrl.arcsweepangle, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.txtshrink, ctrl.dupshdw1, ctrl.dupshdw2, ctrl.barchk, ctrl.pencilshape, ctrl.duptxtfont));
                         ctrl.Show();
                         int tabindex = tabindx(Child3.child3);
@@ -354,12 +355,12 @@ namespace ZalviLin
                         Child4.child4.Controls.Add(ctrl);
                         ctrl.Text = "created by copy&paste";
                         ctrl.SetBounds(ctrl.Bounds.X + 20, ctrl.Bounds.Y + 20, ctrl.Width, ctrl.Height);
-                        Child4.child4.temp3.Add1(new Classinputstore(ctrl.BackgroundImage, ctrl.Name, ctrl.BackColor, ctrl.Wordtext, ctrl.Width, ctrl.Height, ctrl.Location, ctrl.Font, ctrl._wingfonttext, ctrl._wingfontname, ctrl.Color, ctrl.Borderwidth, ctrl.Dashstyle, ctrl.color1, ctrl.color2, ctrl.transparency, ctrl.rotate, ctrl.hatchstyle, ctrl.Hatch, ctrl.gradientrotate, ctrl.forcolor1, ctrl.forcolor2, ctrl.backcolor1, ctrl.backcolor2, ctrl.forangle, ctrl.backangle, ctrl.RotationAngle1, ctrl.Text1, ctrl.textfont, ctrl.Bordercolor1, ctrl.Borderwidth1, ctrl.Borderstyle1, 1, ctrl.Forcolorstyle, ctrl.Backcolorstyle, ctrl.Bordercheck, ctrl.Control, ctrl.imgpath, ctrl.image, ctrl.ID, ctrl.Brightness, ctrl.Gamma, ctrl.Contrast, ctrl.Hue, ctrl.gray, ctrl.invert, ctrl.flipvertical, ctrl.fliphorizontal, ctrl.Picturebordercheck, ctrl.baralign, ctrl.barlblloc, ctrl.barsource, ctrl.bardataset, ctrl.barencode, ctrl.barrotate, ctrl.enable, ctrl.startcap, ctrl.endcap, ctrl.linedirection, ctrl.linepoint1, ctrl.linepoint2, ctrl.linecolor, ctrl.bardata, ctrl.barcount, ctrl.shadowcheck, ctrl.shdwangle1, ctrl.shdwangle2, ctrl.shdwcolr, ctrl.TextOrientation, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.arcstartangle, ctrl.arcsweepangle, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.txtshrink, ctrl.dupshdw1, ctrl.dupshdw2, ctrl.barchk, ctrl.pencilshape, ctrl.duptxtfont));
                         temp = tZoom.Text.Remove(tZoom.Text.LastIndexOf('%'));
                         controlzoom = Convert.ToInt32(temp);
                         {
                             resizepaste(controlvalue, controlzoom, ctrl);
                         }
+                        Child4.child4.temp3.Add1(new Classinputstore(ctrl.BackgroundImage, ctrl.Name, ctrl.BackColor, ctrl.Wordtext, ctrl.Width, ctrl.Height, ctrl.Location, ctrl.Font, ctrl._wingfonttext, ctrl._wingfontname, ctrl.Color, ctrl.Borderwidth, ctrl.Dashstyle, ctrl.color1, ctrl.color2, ctrl.transparency, ctrl.rotate, ctrl.hatchstyle, ctrl.Hatch, ctrl.gradientrotate, ctrl.forcolor1, ctrl.forcolor2, ctrl.backcolor1, ctrl.backcolor2, ctrl.forangle, ctrl.backangle, ctrl.RotationAngle1, ctrl.Text1, ctrl.textfont, ctrl.Bordercolor1, ctrl.Borderwidth1, ctrl.Borderstyle1, 1, ctrl.Forcolorstyle, ctrl.Backcolorstyle, ctrl.Bordercheck, ctrl.Control, ctrl.imgpath, ctrl.image, ctrl.ID, ctrl.Brightness, ctrl.Gamma, ctrl.Contrast, ctrl.Hue, ctrl.gray, ctrl.invert, ctrl.flipvertical, ctrl.fliphorizontal, ctrl.Picturebordercheck, ctrl.baralign, ctrl.barlblloc, ctrl.barsource, ctrl.bardataset, ctrl.barencode, ctrl.barrotate, ctrl.enable, ctrl.startcap, ctrl.endcap, ctrl.linedirection, ctrl.linepoint1, ctrl.linepoint2, ctrl.linecolor, ctrl.bardata, ctrl.barcount, ctrl.shadowcheck, ctrl.shdwangle1, ctrl.shdwangle2, ctrl.shdwcolr, ctrl.TextOrientation, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.arcstartangle, ctrl.arcsweepangle, ctrl.toolbordercheck, ctrl.stringalign, ctrl.txtautochk, ctrl.txtshrink, ctrl.dupshdw1, ctrl.dupshdw2, ctrl.barchk, ctrl.pencilshape, ctrl.duptxtfont));
                         ctrl.Show();
                         int tabindex = tabindx(Child4.child4);
                         ctrl.TabIndex = tabindex;

@@ -553,7 +553,7 @@ public bool Dirty{
 			{
 				// Cancelling the close keeps the form open. The return also skips the step that
 				// follows.
-				if(!CloseDocument() ){
+				if(!CloseDocument1() ){
 					e.Cancel = true;
 					return;
 				}

@@ -137,6 +137,7 @@ namespace ZalviLin {
                                         control.BringToFront();
                                         Child1.child.temp.RemoveAt(y);
                                         Child1.child.Invalidate();
+                                        k.Dispose();
                                         break;
                                     } else {
                                         if (Child1.child.temp[y].frmval == 4) {
@@ -370,6 +371,7 @@ namespace ZalviLin {
                         }
                     } else {
                         Child1.child.Controls.Remove(enteredcontrol);
+                        enteredcontrol.Dispose();
                         enteredcontrol = null;
                         if (Child1.child.temp.Count == 0) {
                             this.un.Enabled = false;
@@ -502,6 +504,7 @@ namespace ZalviLin {
                                         control.BringToFront();
                                         Child2.child2.temp1.RemoveAt(y);
                                         Child2.child2.Invalidate();
+                                        k.Dispose();
                                         break;
                                     } else {
                                         if (Child2.child2.temp1[y].frmval == 4) {
@@ -735,6 +738,7 @@ namespace ZalviLin {
                         }
                     } else {
                         Child2.child2.Controls.Remove(enteredcontrol1);
+                        enteredcontrol1.Dispose();
                         enteredcontrol1 = null;
                         if (Child2.child2.temp1.Count == 0) {
                             this.un.Enabled = false;
@@ -866,6 +870,7 @@ namespace ZalviLin {
                                         control.BringToFront();
                                         Child3.child3.temp2.RemoveAt(y);
                                         Child3.child3.Invalidate();
+                                        k.Dispose();
                                         break;
                                     } else {
                                         if (Child3.child3.temp2[y].frmval == 4) {
@@ -1099,6 +1104,7 @@ namespace ZalviLin {
                         }
                     } else {
                         Child3.child3.Controls.Remove(enteredcontrol2);
+                        enteredcontrol2.Dispose();
                         enteredcontrol2 = null;
                         if (Child3.child3.temp2.Count == 0) {
                             this.un.Enabled = false;
@@ -1236,6 +1242,7 @@ namespace ZalviLin {
                                         control.BringToFront();
                                         Child4.child4.temp3.RemoveAt(y);
                                         Child4.child4.Invalidate();
+                                        k.Dispose();
                                         break;
                                     } else {
                                         if (Child4.child4.temp3[y].frmval == 4) {
@@ -1481,6 +1488,7 @@ namespace ZalviLin {
                         }
                     } else {
                         Child4.child4.Controls.Remove(enteredcontrol3);
+                        enteredcontrol3.Dispose();
                         enteredcontrol3 = null;
                         if (Child4.child4.temp3.Count == 0) {
                             this.un.Enabled = false;

@@ -87,6 +87,7 @@ namespace ZalviLin
 				    // The new grid is laid out from the top again regardless.
 				    if (button != null)
 				    {
+				        button.Font.Dispose();
 				        button.Dispose();
 				    }
 				}
@@ -289,6 +290,7 @@ namespace ZalviLin
 				    var button = panel3.Controls[i] as Button;
 				    if (button != null)
 				    {
+				        button.Font.Dispose();
 				        button.Dispose();
 				    }
 				}
@@ -468,6 +470,7 @@ namespace ZalviLin
 				    var button = panel3.Controls[i] as Button;
 				    if (button != null)
 				    {
+				        button.Font.Dispose();
 				        button.Dispose();
 				    }
 				}
@@ -579,6 +582,7 @@ namespace ZalviLin
 				    var button = panel3.Controls[i] as Button;
 				    if (button != null)
 				    {
+				        button.Font.Dispose();
 				        button.Dispose();
 				    }
 				}
@@ -632,6 +636,7 @@ namespace ZalviLin
 				    var button = panel3.Controls[i] as Button;
 				    if (button != null)
 				    {
+				        button.Font.Dispose();
 				        button.Dispose();
 				    }
 				}

@@ -303,6 +303,7 @@ namespace ZalviLin.Printing
                         {
                             StreamReader FN = new StreamReader(itepath);
                             string s1 = FN.ReadLine();
+                            FN.Close();
 
 
                             // The image is encoded at exactly the control's current size. A 200 x
@@ -479,9 +480,6 @@ namespace ZalviLin.Printing
                                 }
 
                             }
-
-
-                            FN.Close();
                         }
 
                         pb.Width = pb.Width;
@@ -547,6 +545,7 @@ namespace ZalviLin.Printing
                         {
                             StreamReader FN = new StreamReader(itepath);
                             string s1 = FN.ReadLine();
+                            FN.Close();
 
 
                             int w = Convert.ToInt32(pb.Size.Width);
@@ -692,9 +691,6 @@ namespace ZalviLin.Printing
                                 }
 
                             }
-
-
-                            FN.Close();
                         }
 
                         pb.Width = pb.Width;
@@ -754,6 +750,7 @@ namespace ZalviLin.Printing
                         {
                             StreamReader FN = new StreamReader(itepath);
                             string s1 = FN.ReadLine();
+                            FN.Close();
 
 
                             int w = Convert.ToInt32(pb.Size.Width);
@@ -899,9 +896,6 @@ namespace ZalviLin.Printing
                                 }
 
                             }
-
-
-                            FN.Close();
                         }
                         pb.Width = pb.Width;
                         pb.Height = pb.Height;
@@ -960,6 +954,7 @@ namespace ZalviLin.Printing
                         {
                             StreamReader FN = new StreamReader(itepath);
                             string s1 = FN.ReadLine();
+                            FN.Close();
 
 
                             int w = Convert.ToInt32(pb.Size.Width);
@@ -1105,9 +1100,6 @@ namespace ZalviLin.Printing
                                 }
 
                             }
-
-
-                            FN.Close();
                         }
                         pb.Width = pb.Width;
                         pb.Height = pb.Height;

@@ -38,6 +38,7 @@ namespace ZalviLin.Printing
             // back the original pixels inside the outline.
             TextureBrush texture_Brush = new TextureBrush(newbmp, new Rectangle(0, 0, newbmp.Width, newbmp.Height));
             Graphics g = Child1.child.CreateGraphics();
+            g.Dispose();
             g = Graphics.FromImage(newbmp);
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
@@ -59,6 +60,7 @@ namespace ZalviLin.Printing
             if (Child1.child.gtshpe == "Rounded Rectangle")
             {
 
+                p1.Dispose();
                 p1 = RoundedRectangle.Create(0, 0, newbmp.Width, newbmp.Height, 15);
                 g.FillPath(texture_Brush, p1);
             }
@@ -142,6 +144,7 @@ namespace ZalviLin.Printing
             Bitmap newbmp = new Bitmap(b);
             TextureBrush texture_Brush = new TextureBrush(newbmp, new Rectangle(0, 0, newbmp.Width, newbmp.Height));
             Graphics g = Child1.child.CreateGraphics();
+            g.Dispose();
             g = Graphics.FromImage(newbmp);
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
@@ -160,6 +163,7 @@ namespace ZalviLin.Printing
             if (Child1.child.gtshpe == "Rounded Rectangle")
             {
 
+                p1.Dispose();
                 p1 = RoundedRectangle.Create(0, 0, newbmp.Width, newbmp.Height, 10);
                 g.FillPath(texture_Brush, p1);
             }
@@ -284,6 +288,7 @@ namespace ZalviLin.Printing
                     printPreviewDialog1.Document = printDocument;
                     printPreviewDialog1.ShowDialog();
                 }
+                printPreviewDialog1.Dispose();
             }
             catch (Exception ex)
             {
@@ -303,8 +308,8 @@ namespace ZalviLin.Printing
         private void Delete_Click(object sender, EventArgs e)
         {
 
-            // SelectedItem is cast without a check; with nothing selected Print is null and
-            // reading Print.Name throws.
+            // Delete is enabled only while a saved profile is selected (cbFormats_SelectedIndexChanged),
+            // so Print is that profile.
             PrintFormat Print = (PrintFormat)this.listBox1.SelectedItem;
             string formatsPath = GetFormatsPath();
 

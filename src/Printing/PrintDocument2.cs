@@ -46,8 +46,9 @@ namespace ZalviLin.Printing
                 MessageBox.Show("Printer not installed", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             // This runs even when the try block failed. Delete stays disabled for the profile
-            // named "Default Profile" and whenever the list holds one entry or fewer.
-            if (listBox1.Items.Count > 1 && ((PrintFormat)listBox1.SelectedItem).Name != "Default Profile")
+            // named "Default Profile", while no profile is selected, and whenever the list holds
+            // one entry or fewer.
+            if (listBox1.Items.Count > 1 && listBox1.SelectedItem != null && ((PrintFormat)listBox1.SelectedItem).Name != "Default Profile")
                 Delete.Enabled = true;
             else
                 Delete.Enabled = false;

@@ -156,9 +156,11 @@ namespace ZalviLin
             {
                 Font font = new Font(wingfonttype, miniwidth);
                 SizeF fontSize = g.MeasureString(wingfont, font);
+                font.Dispose();
                 // Convert.ToInt32 rounds halves to even, so 40.5 becomes 40 and 41.5 becomes 42.
                 wfont.Size = new Size(Convert.ToInt32(fontSize.Width), Convert.ToInt32(fontSize.Height));
             }
+            g.Dispose();
             // The pick box is wired before resizecontrol runs, so the resize acts on a control
             // that already has its handles.
             PickBox.picbox.WireControl(wfont);

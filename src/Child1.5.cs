@@ -465,6 +465,8 @@ namespace ZalviLin
                     // Drops any diagonal watermark rotation so that it does not carry into the
                     // grid-free element pass that follows.
                     e.Graphics.ResetTransform();
+                    brush.Dispose();
+                    format.Dispose();
                     // sze is derived from wd and ht. When both are 200 or less, each is scaled by
                     // 1.5, so 100 x 150 becomes 150 x 225. When both exceed 200, each is halved,
                     // so 400 x 300 becomes 200 x 150. Mixed cases grow by a quarter, so 300 x 100
@@ -536,6 +538,7 @@ namespace ZalviLin
                 // Every child is cast to Controls.UserControl2. A child of any other type throws
                 // InvalidCastException, which the catch at the end reports, and no element is
                 // drawn for that paint.
+                mainlist.Clear();
                 foreach (Controls.UserControl2 control in base.Controls)
                 {
                     // A child whose Name is exactly "UserControl2" is left out of the draw list.
@@ -545,8 +548,8 @@ namespace ZalviLin
                     }
                 }
                 // sortMyInputs decides the paint order. Elements later in mainlist are drawn over
-                // earlier ones. mainlist is cleared after the loop so the next paint does not draw
-                // duplicates; if an exception interrupts the loop, it is not cleared.
+                // earlier ones. mainlist is emptied before it is filled and again after the loop, so
+                // the next paint does not draw duplicates, also when an exception interrupted the loop.
                 mainlist.Sort(new Comparison<Controls.UserControl2>(sortMyInputs));
                 foreach (Controls.UserControl2 control2 in mainlist)
                 {
@@ -735,6 +738,7 @@ namespace ZalviLin
                             {
                                 graphics.DrawPath(pen2, path4);
                             }
+                            brush6.Dispose();
                             bitmap2.Dispose();
                         }
                         e.Graphics.ResetTransform();
@@ -752,6 +756,7 @@ namespace ZalviLin
                         int num = Math.Min(this.nwrec.Width, this.nwrec.Height);
                         if (num != 0)
                         {
+                            font.Dispose();
                             font = new Font(control2.Wingfontname, (float) num);
                         }
                         // This first AddString is discarded by the Reset calls below; each fill
@@ -783,14 +788,15 @@ namespace ZalviLin
                                 graphics.FillPath(brush7, path4);
                                 // The shadow sequence works in three steps. It fills the glyph,
                                 // then adds the offset glyph to the same path and fills everything
-                                // with the shadow colour. It then adds the glyph once more and
-                                // fills again, so the main glyph ends up on top of its shadow.
+                                // with the shadow colour. It then empties the path, adds the glyph
+                                // alone and fills it, so the main glyph ends up on top of its shadow.
                                 path4.AddString(control2.Wingfonttext, font.FontFamily, (int) font.Style, (int) font.Size, rect, format2);
                                 if (control2.toolbordercheck)
                                 {
                                     graphics.DrawPath(pen3, path4);
                                 }
                                 graphics.FillPath(brush8, path4);
+                                path4.Reset();
                                 path4.AddString(control2.Wingfonttext, font.FontFamily, (int) font.Style, (int) font.Size, this.nwrec, format2);
                                 graphics.FillPath(brush7, path4);
                             }
@@ -817,6 +823,7 @@ namespace ZalviLin
                                 graphics.FillPath(brush7, path4);
                             }
                             brush7.Dispose();
+                            brush8.Dispose();
                         }
                         if (control2.hatchstyle == "Fill Style :")
                         {
@@ -838,6 +845,7 @@ namespace ZalviLin
                                     graphics.DrawPath(pen3, path4);
                                 }
                                 graphics.FillPath(brush10, path4);
+                                path4.Reset();
                                 path4.AddString(control2.Wingfonttext, font.FontFamily, (int) font.Style, (int) font.Size, this.nwrec, format2);
                                 graphics.FillPath(brush9, path4);
                             }
@@ -861,6 +869,7 @@ namespace ZalviLin
                                 graphics.FillPath(brush9, path4);
                             }
                             brush9.Dispose();
+                            brush10.Dispose();
                         }
                         if ((control2.hatchstyle == "None") || (control2.hatchstyle == ""))
                         {
@@ -882,6 +891,7 @@ namespace ZalviLin
                                     graphics.DrawPath(pen3, path4);
                                 }
                                 graphics.FillPath(brush12, path4);
+                                path4.Reset();
                                 path4.AddString(control2.Wingfonttext, font.FontFamily, (int) font.Style, (int) font.Size, this.nwrec, format2);
                                 graphics.FillPath(brush11, path4);
                             }
@@ -905,6 +915,7 @@ namespace ZalviLin
                                 graphics.FillPath(brush11, path4);
                             }
                             brush11.Dispose();
+                            brush12.Dispose();
                         }
                         if (control2.hatchstyle == "Image :")
                         {
@@ -929,6 +940,7 @@ namespace ZalviLin
                                     graphics.DrawPath(pen3, path4);
                                 }
                                 graphics.FillPath(brush14, path4);
+                                path4.Reset();
                                 path4.AddString(control2.Wingfonttext, font.FontFamily, (int) font.Style, (int) font.Size, this.nwrec, format2);
                                 graphics.FillPath(brush13, path4);
                             }
@@ -953,6 +965,7 @@ namespace ZalviLin
                                 graphics.DrawPath(pen3, path4);
                             }
                             brush13.Dispose();
+                            brush14.Dispose();
                             bitmap3.Dispose();
                         }
                         e.Graphics.ResetTransform();
@@ -1083,6 +1096,7 @@ namespace ZalviLin
                                 Pen pen7 = new Pen(control2.Bordercolor1, (float) control2.Borderwidth1);
                                 pen7.DashStyle = control2.Borderstyle1;
                                 graphics.DrawRectangle(pen7, rectangle6);
+                                pen7.Dispose();
                             }
                             graphics.ResetTransform();
                         }
@@ -1091,6 +1105,7 @@ namespace ZalviLin
                         format3.Dispose();
                     }
                     e.Graphics.ResetTransform();
+                    font.Dispose();
                 }
                 mainlist.Clear();
                 format2.Dispose();

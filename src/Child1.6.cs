@@ -370,7 +370,7 @@ namespace ZalviLin
                     break;
 
                 case "LargeCheckerBoard":
-                    style = HatchStyle.DashedVertical;
+                    style = HatchStyle.LargeCheckerBoard;
                     break;
 
                 case "OutlinedDiamond":

@@ -43,6 +43,9 @@ namespace ZalviLin
             {
                 fsize = 16;
             }
+            // The message label is msglines lines tall; the details below it are moved down by that
+            // many lines.
+            int msglines = 1;
             // The guest name is the only label whose ID is also kept in nameid, so later code can
             // find the name label apart from the others.
             if (toname != "")
@@ -188,6 +191,7 @@ namespace ZalviLin
                     // Any width above 1520 is capped at five times the line height.
                     rect2.Size = new Size(Convert.ToInt32(labelWidth + 2), Convert.ToInt32(labelHeight * 5));
                 }
+                msglines = Math.Min(5, Convert.ToInt32(Math.Ceiling(labelWidth / 380)));
                 resizecontrol(rect2, current, ft);
                 PickBox.picbox.WireControl(rect2);
                 // Unlike the other details, the message sets its source after resizecontrol and
@@ -233,9 +237,10 @@ namespace ZalviLin
                 rect3._backclrstyle = "Set Transparent";
                 rect3._bordercheck = false;
                 rect3.Control = false;
-                // Every label below the message is pushed down by the message's measured height,
-                // so a taller message moves all later details down together.
-                float labelHeight = g.MeasureString(msg, rect3.tfont).Height;
+                // Every label below the message is pushed down by the message label's height, its
+                // measured line height times msglines, so a taller message moves all later details
+                // down together.
+                float labelHeight = g.MeasureString(msg, rect3.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(birthdate, rect3.tfont).Width;
                 float labelHeight1 = g.MeasureString(birthdate, rect3.tfont).Height;
                 // The date goes at the message height plus 100. For example, a message height of
@@ -286,7 +291,7 @@ namespace ZalviLin
                 rect4._backclrstyle = "Set Transparent";
                 rect4._bordercheck = false;
                 rect4.Control = false;
-                float labelHeight = g.MeasureString(msg, rect4.tfont).Height;
+                float labelHeight = g.MeasureString(msg, rect4.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(time, rect4.tfont).Width;
                 float labelHeight1 = g.MeasureString(time, rect4.tfont).Height;
                 // The time label adds 20 to its height instead of the usual 10.
@@ -336,7 +341,7 @@ namespace ZalviLin
                 rect5._backclrstyle = "Set Transparent";
                 rect5._bordercheck = false;
                 rect5.Control = false;
-                float labelHeight = g.MeasureString(msg, rect5.tfont).Height;
+                float labelHeight = g.MeasureString(msg, rect5.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(address, rect5.tfont).Width;
                 float labelHeight1 = g.MeasureString(address, rect5.tfont).Height;
                 rect5.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
@@ -385,7 +390,7 @@ namespace ZalviLin
                 rect6._forclrstyle = "Solid Color";
                 rect6._backclrstyle = "Set Transparent";
                 rect6._bordercheck = false;
-                float labelHeight = g.MeasureString(msg, rect6.tfont).Height;
+                float labelHeight = g.MeasureString(msg, rect6.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(location, rect6.tfont).Width;
                 float labelHeight1 = g.MeasureString(location, rect6.tfont).Height;
                 rect6.Control = false;
@@ -434,7 +439,7 @@ namespace ZalviLin
                 rect7._backclrstyle = "Set Transparent";
                 rect7._bordercheck = false;
                 rect7.Control = false;
-                float labelHeight = g.MeasureString(msg, rect7.tfont).Height;
+                float labelHeight = g.MeasureString(msg, rect7.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(hostname, rect7.tfont).Width;
                 float labelHeight1 = g.MeasureString(hostname, rect7.tfont).Height;
                 rect7.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
@@ -484,7 +489,7 @@ namespace ZalviLin
                 rect8._backclrstyle = "Set Transparent";
                 rect8._bordercheck = false;
                 rect8.Control = false;
-                float labelHeight = g.MeasureString(msg, rect8.tfont).Height;
+                float labelHeight = g.MeasureString(msg, rect8.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(conname, rect8.tfont).Width;
                 float labelHeight1 = g.MeasureString(conname, rect8.tfont).Height;
                 rect8.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
@@ -534,7 +539,7 @@ namespace ZalviLin
                 rect9._backclrstyle = "Set Transparent";
                 rect9._bordercheck = false;
                 rect9.Control = false;
-                float labelHeight = g.MeasureString(msg, rect9.tfont).Height;
+                float labelHeight = g.MeasureString(msg, rect9.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(contactno, rect9.tfont).Width;
                 float labelHeight1 = g.MeasureString(contactno, rect9.tfont).Height;
                 rect9.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
@@ -584,7 +589,7 @@ namespace ZalviLin
                 rect11._backclrstyle = "Set Transparent";
                 rect11._bordercheck = false;
                 rect11.Control = false;
-                float labelHeight = g.MeasureString(msg, rect11.tfont).Height;
+                float labelHeight = g.MeasureString(msg, rect11.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(rplydate, rect11.tfont).Width;
                 float labelHeight1 = g.MeasureString(rplydate, rect11.tfont).Height;
                 rect11.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
@@ -614,6 +619,7 @@ namespace ZalviLin
                 rect11.BringToFront();
                 MainForm.mainfrm.dynamicflag = true;
             }
+            g.Dispose();
         }
 
     }

@@ -58,6 +58,10 @@ namespace ZalviLin
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				path.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -310,6 +310,7 @@ namespace ZalviLin
           word.tfont = new Font("Microsoft Sans Serif", 48, FontStyle.Bold);
           float fWidth = g.MeasureString(word.Wordtext, word.tfont).Width;
           float fHeight = g.MeasureString(word.Wordtext, word.tfont).Height;
+          g.Dispose();
           // Measured size plus 5 pixels in each direction, rounded by Convert.ToInt32. For
           // example, 180.4 by 73.6 becomes 185 by 79.
           word.Size = new Size(Convert.ToInt32(fWidth + 5), Convert.ToInt32(fHeight + 5));
@@ -366,6 +367,7 @@ namespace ZalviLin
           Graphics g1 = text.CreateGraphics();
           float fWidth = g1.MeasureString(text.Text1, text.tfont).Width;
           float fHeight = g1.MeasureString(text.Text1, text.tfont).Height;
+          g1.Dispose();
           text.Size = new Size(Convert.ToInt32(fWidth + 3), Convert.ToInt32(fHeight + 5));
           String _wingdingtextsize = text._wingfonttext;
           String _wingdingtype1 = text._wingfontname;

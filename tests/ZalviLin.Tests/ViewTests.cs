@@ -2,6 +2,7 @@ namespace ZalviLin.Tests
 {
     using System;
     using System.Drawing;
+    using System.Drawing.Drawing2D;
     using System.Drawing.Imaging;
     using System.IO;
     using System.Linq;
@@ -69,6 +70,48 @@ namespace ZalviLin.Tests
                 UserControl2 element = Elements(Face).Single();
                 Assert.Equal(symbol.Text, element._wingfonttext);
                 Assert.Equal(symbol.Font.Name, element._wingfontname);
+                // With a shadow the symbol lies over its shadow: where the symbol alone lies it keeps
+                // its own colour, and where the shadow alone lies it takes the shadow colour.
+                Func<Bitmap> render = () =>
+                {
+                    Bitmap picture = new Bitmap(Face.Width, Face.Height);
+                    Face.DrawToBitmap(picture, new Rectangle(Point.Empty, Face.Size));
+                    return picture;
+                };
+                element.shdwcolr = Color.Red;
+                element.dupshdw1 = element.dupshdw2 = 6;
+                Bitmap plain = render();
+                element.shadowcheck = true;
+                Bitmap shadowed = render();
+                Func<Color, bool> blue = c => c.B > c.R + 60, red = c => c.R > c.B + 60;
+                int glyph = 0, glyphRed = 0, shadow = 0, shadowRed = 0;
+                for (int x = element.Left + 6; x < Math.Min(element.Right, Face.Width); x++)
+                    for (int y = element.Top + 6; y < Math.Min(element.Bottom, Face.Height); y++)
+                    {
+                        bool here = blue(plain.GetPixel(x, y)), behind = blue(plain.GetPixel(x - 6, y - 6));
+                        if (here && !behind) { glyph++; if (red(shadowed.GetPixel(x, y))) glyphRed++; }
+                        if (!here && behind) { shadow++; if (red(shadowed.GetPixel(x, y))) shadowRed++; }
+                    }
+                Assert.True(glyph > 20 && shadow > 20);
+                Assert.Equal(0, glyphRed);
+                Assert.InRange(shadowRed, shadow * 9 / 10, shadow);
+            });
+        }
+
+        [Fact]
+        public void TheLargeCheckerBoardPatternFillsTheFaceWithLargeChecks()
+        {
+            Run(() =>
+            {
+                NewCard();
+                Answer("OK", fill: f =>
+                {
+                    Field<RadioButton>(f, "radioButton4").Checked = true;
+                    Field<ComboBox>(f, "comboBox2").SelectedItem = "LargeCheckerBoard";
+                });
+                Click(Main, "backgroundToolStripMenuItem");
+                Assert.Equal("Style", Face.ctype);
+                Assert.Equal(HatchStyle.LargeCheckerBoard, Face.style);
             });
         }
 

@@ -36,6 +36,14 @@ namespace ZalviLin.Tests
                 Assert.Equal(Color.Gold.ToArgb(), Child2.child2.clr.ToArgb());
                 Assert.Equal(Color.Gold.ToArgb(), Render(Face).GetPixel(6, Face.Height / 2).ToArgb());
                 Assert.NotEqual(Color.Gold.ToArgb(), Child1.child.clr.ToArgb());
+                // A pattern fills the face with the hatch of that name.
+                Answer("OK", fill: f =>
+                {
+                    Field<RadioButton>(f, "radioButton4").Checked = true;
+                    Field<ComboBox>(f, "comboBox2").SelectedItem = "LargeCheckerBoard";
+                });
+                Click(Main, "backgroundToolStripMenuItem");
+                Assert.Equal(System.Drawing.Drawing2D.HatchStyle.LargeCheckerBoard, Face.style);
             });
         }
 

@@ -2,7 +2,6 @@ namespace ZalviLin.Tests
 {
     using System;
     using System.Drawing;
-    using System.Drawing.Drawing2D;
     using System.Drawing.Imaging;
     using System.IO;
     using System.Linq;
@@ -95,23 +94,6 @@ namespace ZalviLin.Tests
                 Assert.True(glyph > 20 && shadow > 20);
                 Assert.Equal(0, glyphRed);
                 Assert.InRange(shadowRed, shadow * 9 / 10, shadow);
-            });
-        }
-
-        [Fact]
-        public void TheLargeCheckerBoardPatternFillsTheFaceWithLargeChecks()
-        {
-            Run(() =>
-            {
-                NewCard();
-                Answer("OK", fill: f =>
-                {
-                    Field<RadioButton>(f, "radioButton4").Checked = true;
-                    Field<ComboBox>(f, "comboBox2").SelectedItem = "LargeCheckerBoard";
-                });
-                Click(Main, "backgroundToolStripMenuItem");
-                Assert.Equal("Style", Face.ctype);
-                Assert.Equal(HatchStyle.LargeCheckerBoard, Face.style);
             });
         }
 

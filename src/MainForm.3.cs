@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Resources;
@@ -124,6 +125,7 @@ namespace ZalviLin
             // and everything outside the outline stays transparent.
             TextureBrush image = new TextureBrush(ngon, new Rectangle(0, 0, ngon.Width, ngon.Height));
             Graphics g = Child1.child.CreateGraphics();
+            g.Dispose();
             g = Graphics.FromImage(ngon);
 
             g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -210,8 +212,8 @@ namespace ZalviLin
         /// <summary>
         /// Saves the visible design as one image file. Every face is first rendered at 100% zoom,
         /// then watermarked, clipped by shape2 and composed into one bitmap. Afterwards the zoom is
-        /// restored from the tZoom text. Any exception, including a non-numeric zoom text, is
-        /// reported in a message box and nothing more is restored.
+        /// restored from the tZoom text and the file is written. Any exception, including a
+        /// non-numeric zoom text, is reported in a message box and nothing more is restored.
         /// </summary>
         public void saveimage()
         {
@@ -231,6 +233,8 @@ namespace ZalviLin
                     Graphics gr = Child1.child.CreateGraphics();
                     SizeF a = new SizeF();
                     a = gr.MeasureString(image1, arialFont1);
+                    gr.Dispose();
+                    graph.Dispose();
                     saveFileDialog1.FileName = "";
 
                     saveFileDialog1.Filter = "JPEG Images|*.jpeg|GIF Images|*.gif|PNG Images|*.png|TIFF Images|*.tiff|BITMAP Images|*.bmp|Icon Images|*.ico";
@@ -242,10 +246,10 @@ namespace ZalviLin
                         string imageext = file_extension.ToLower();
 
                         // The filter extension is appended only when the typed name lacks one of
-                        // the six supported extensions. FilterIndex is 1-based, so case 1 is the
-                        // first filter entry, JPEG. A name that already has a supported extension
+                        // the six supported extensions or .jpg. FilterIndex is 1-based, so case 1 is
+                        // the first filter entry, JPEG. A name that already has a supported extension
                         // keeps it, even if a different filter is selected.
-                        if (imageext != ".jpeg" && imageext != ".gif" && imageext != ".png" && imageext != ".tiff" && imageext != ".bmp" && imageext != ".ico")
+                        if (imageext != ".jpeg" && imageext != ".jpg" && imageext != ".gif" && imageext != ".png" && imageext != ".tiff" && imageext != ".bmp" && imageext != ".ico")
                         {
                             switch (saveFileDialog1.FilterIndex)
                             {
@@ -270,9 +274,13 @@ namespace ZalviLin
                             }
                             saveFileDialog1.FileName = saveFileDialog1.FileName + extension;
                         }
+                        // The image is written by the encoder that owns the file's extension. The
+                        // icon has none, so an .ico file gets PNG data.
+                        ImageCodecInfo codec = Array.Find(ImageCodecInfo.GetImageEncoders(), c => Array.IndexOf(c.FilenameExtension.ToLower().Split(';'), "*" + Path.GetExtension(saveFileDialog1.FileName).ToLower()) >= 0);
+                        ImageFormat format = codec == null ? ImageFormat.Png : new ImageFormat(codec.FormatID);
 
                         // Zoom is forced to 1 on all four children so the capture is taken at true
-                        // size. The on-screen zoom is reapplied from tZoom after saving.
+                        // size. The on-screen zoom is reapplied from tZoom after the capture.
                         Child1.child.wd1 = Child1.child.wd;
                         Child1.child.ht1 = Child1.child.ht;
                         Child1.child.zoomper = 1;
@@ -354,7 +362,6 @@ namespace ZalviLin
                             Bitmap image3 = shape2(workingImage);
 
                             watermarkedGraphic.DrawImage(image3, 0, 0, workingImage.Width, workingImage.Height);
-                            watermarkedImage.Save(imgLocation);
                             bitmap1.Dispose();
                             workingImage.Dispose();
                             image3.Dispose();
@@ -382,8 +389,12 @@ namespace ZalviLin
 
                             Child1.child.CenterDrawingArea((double)Child1.child.zoomper);
                             Child1.child.ZoomInOutfittowindow(100, removevalue);
-                            brush1.Dispose();
                             whiteoutlineanddiamond.Dispose();
+                            // The file is written after the view is restored, so a failed save
+                            // leaves the faces at the zoom the zoom box shows.
+                            watermarkedImage.Save(imgLocation, format);
+                            watermarkedGraphic.Dispose();
+                            watermarkedImage.Dispose();
                         }
                         if (toolStripButton64.Enabled && toolStripButton65.Enabled && toolStripButton66.Enabled == false && toolStripButton67.Enabled == false)
                         {
@@ -455,7 +466,6 @@ namespace ZalviLin
                             watermarkedGraphic.DrawImage(Image3, 0, 0, workingImage1.Width, height / 2);
                             watermarkedGraphic.DrawImage(Image4, 0, height / 2, workingImage2.Width, height / 2);
 
-                            watermarkedImage.Save(imgLocation);
                             bitmap1.Dispose();
                             workingImage1.Dispose();
                             Image3.Dispose();
@@ -504,6 +514,9 @@ namespace ZalviLin
                             Child2.child2.ZoomInOutfittowindow(100, removevalue);
                             watermarkedGraphic1.Dispose();
                             watermarkedGraphic2.Dispose();
+                            watermarkedImage.Save(imgLocation, format);
+                            watermarkedGraphic.Dispose();
+                            watermarkedImage.Dispose();
                         }
                         if (toolStripButton64.Enabled && toolStripButton65.Enabled && toolStripButton66.Enabled && toolStripButton67.Enabled)
                         {
@@ -605,7 +618,6 @@ namespace ZalviLin
                             watermarkedGraphic.DrawImage(image6, 0, height / 2, workingImage2.Width, height / 2);
                             watermarkedGraphic.DrawImage(image7, workingImage1.Width, 0, workingImage1.Width, height / 2);
                             watermarkedGraphic.DrawImage(image8, workingImage3.Width, height / 2, workingImage2.Width, height / 2);
-                            watermarkedImage.Save(imgLocation);
                             bitmap1.Dispose();
                             workingImage1.Dispose();
                             image5.Dispose();
@@ -689,12 +701,17 @@ namespace ZalviLin
 
                             Child4.child4.CenterDrawingArea((double)Child4.child4.zoomper);
                             Child4.child4.ZoomInOutfittowindow(100, removevalue);
+                            watermarkedImage.Save(imgLocation, format);
+                            watermarkedGraphic.Dispose();
+                            watermarkedImage.Dispose();
                         }
-                        // The success message is shown only after a file was chosen. If the dialog
-                        // is cancelled, nothing is saved and no message appears.
-                        MessageBox.Show(this, "Image saved sucessfully.", Application.ProductName,
-                                      MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        // The success message is shown only after a file was written. If the dialog
+                        // is cancelled, or the face buttons match no layout, no message appears.
+                        if (imgLocation != "")
+                            MessageBox.Show(this, "Image saved sucessfully.", Application.ProductName,
+                                          MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
+                    brush1.Dispose();
                 }
             }
             catch (Exception ex)

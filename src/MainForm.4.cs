@@ -28,8 +28,8 @@ namespace ZalviLin
         /// <summary>
         /// Exports the open design to a PDF file, with one page per card side. The layout is picked
         /// from which of toolStripButton64..67 are enabled: only 64 gives one page, 64 and 65 give
-        /// two, and all four give four. Any other mix writes no file, but the success message is
-        /// still shown. Zoom is forced to 100% for capture and restored from tZoom afterwards.
+        /// two, and all four give four. Any other mix writes no file and shows no success
+        /// message. Zoom is forced to 100% for capture and restored from tZoom afterwards.
         /// </summary>
         public void savepdf()
         {
@@ -37,7 +37,7 @@ namespace ZalviLin
             int width, height;
             double widthCenter, heightCenter;
             string strZoomFactor = "";
-            Child1.child.CreateGraphics();
+            Child1.child.CreateGraphics().Dispose();
             try
             { 
                 using (Bitmap bitmap1 = new Bitmap(childwd, childht))
@@ -48,6 +48,7 @@ namespace ZalviLin
                     XBrush simpleBrush = new XLinearGradientBrush(new XRect(0, 0, Child1.child.Width, Child1.child.Height), XColors.Black, XColors.Red, XLinearGradientMode.Horizontal);
                     Graphics g = Child1.child.CreateGraphics();
                     SizeF stringSize = g.MeasureString(s1, arialFont1);
+                    g.Dispose();
                     saveFileDialog1.FileName = "";
                     saveFileDialog1.Filter = "Pdf File|*.pdf";
                     if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null) PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfFontResolver();
@@ -89,14 +90,14 @@ namespace ZalviLin
 
                         }
                         else
-                            if (inchht > 1025 && inchwd < 775)
+                            if (inchht > 1025 && inchwd <= 775)
                             {
                                 this.inchwd = inchwd;
                                 this.inchht = 1025;
 
                             }
                             else
-                                if (inchht < 1025 && inchwd > 775)
+                                if (inchht <= 1025 && inchwd > 775)
                                 {
                                     this.inchwd = 775;
                                     this.inchht = inchht;
@@ -526,9 +527,9 @@ namespace ZalviLin
 
 
                         }
-                        // Shown after any completed dialog, even if no layout branch matched and
-                        // no file was written.
-                        MessageBox.Show(this, "Pdf saved sucessfully.", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        // Shown only when a layout branch wrote the file.
+                        if (name != "")
+                            MessageBox.Show(this, "Pdf saved sucessfully.", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
             }

@@ -120,12 +120,16 @@ namespace ZalviLin.Tests
         [Fact]
         public void ImageExportWritesTheCardAtItsSize()
         {
-            string file = TempFile(".png");
+            string file = TempFile(".png"), jpeg = TempFile(".jpg");
             Run(() =>
             {
                 NewCard();
                 Main.toolshape("Rectangle");
                 Answer("Save", file);
+                Answer("OK");
+                Click(Main, "saveAsImageToolStripMenuItem");
+                // A .jpg name keeps its extension and gets JPEG data.
+                Answer("Save", jpeg);
                 Answer("OK");
                 Click(Main, "saveAsImageToolStripMenuItem");
             });
@@ -134,6 +138,7 @@ namespace ZalviLin.Tests
                 Assert.InRange(image.Width, 370, 390);
                 Assert.InRange(image.Height, 445, 465);
             }
+            Assert.Equal(new byte[] { 0xFF, 0xD8, 0xFF }, File.ReadAllBytes(jpeg).Take(3));
         }
     }
 }

@@ -12,6 +12,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using BarcodeLib;
 using System.Drawing.Printing;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Linq.Expressions;
 using Application = System.Windows.Forms.Application;
@@ -57,10 +58,12 @@ namespace ZalviLin
                 Template1 ele2 = new Template1();
                 Template1 ele3 = new Template1();
                 Template1 ele4 = new Template1();
-                FileStream st = new FileStream(s1, FileMode.Open, FileAccess.Read);
+                FileStream st = null;
                 try
                 {
+                    st = new FileStream(s1, FileMode.Open, FileAccess.Read);
                     BinaryFormatter b = new BinaryFormatter();
+                    b.Binder = new DesignBinder();
                      t1 = (Template)b.Deserialize(st);
                      t2 = (Template)b.Deserialize(st);
                      t3 = (Template)b.Deserialize(st);
@@ -1169,7 +1172,10 @@ namespace ZalviLin
                 }
                 catch (Exception)
                 {
-                    st.Dispose();
+                    if (st != null)
+                    {
+                        st.Dispose();
+                    }
                     panel1.Controls.Remove(Child1.child);
                     panel1.Controls.Remove(Child2.child2);
                     panel1.Controls.Remove(Child3.child3);
@@ -1183,6 +1189,26 @@ namespace ZalviLin
             }
             catch (Exception )
             {
+            }
+        }
+
+        // A design file holds only its records and the framework types in their fields (a barcode's
+        // data set table writes a Version); a file that names any other type is refused.
+        static readonly Type[] designtypes = { typeof(Template), typeof(Template1), typeof(Classinputstore), typeof(input),
+            typeof(System.Collections.ArrayList), typeof(Bitmap), typeof(Font), typeof(FontStyle), typeof(GraphicsUnit), typeof(Color),
+            typeof(Point), typeof(Size), typeof(DashStyle), typeof(HatchStyle), typeof(LineCap), typeof(DataTable), typeof(Version) };
+
+        class DesignBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                string assembly = new System.Reflection.AssemblyName(assemblyName).Name;
+                Type type = designtypes.FirstOrDefault(t => t.FullName == typeName && t.Assembly.GetName().Name == assembly);
+                if (type == null)
+                {
+                    throw new SerializationException("Not a design type: " + typeName);
+                }
+                return type;
             }
         }
     }

@@ -18,7 +18,10 @@ namespace ZalviLin
                 int k = savefile2.LastIndexOf('\\');
                 System.String s = savefile2.Substring(k + 1);
                 this.Text = "ELTETIX Birthday Card Designer Software (" + s + ")";
-                SerializeData1(savefile2);
+                if (!SerializeData1(savefile2))
+                {
+                    return false;
+                }
                 System.Windows.Forms.MessageBox.Show(this, "File saved sucessfully.", System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             }
             else
@@ -28,7 +31,7 @@ namespace ZalviLin
             return true;
         }
 
-        private void SerializeData1(System.String filename)
+        private bool SerializeData1(System.String filename)
         {
                 PickBox.picbox.Remove();
 
@@ -116,9 +119,10 @@ namespace ZalviLin
                 }
 
                 {
-                    System.IO.FileStream fs=new System.IO.FileStream(filename, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                    System.IO.FileStream fs = null;
                     try
                     {
+                        fs = new System.IO.FileStream(filename, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                         formatter.Serialize(fs, temp);
                         formatter.Serialize(fs, temp1);
@@ -182,16 +186,22 @@ namespace ZalviLin
                             formatter.Serialize(fs, temp7);
                         }
 
+                        fs.Flush();
                         this.dirty = false;
                         this.tempflag = false;
+                        return true;
                     }
                     catch (System.Exception exp)
                     {
                         System.Windows.Forms.MessageBox.Show(this, "Error in SerializeData. " + exp.Message, System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        return false;
                     }
                     finally
                     {
-                        fs.Close();
+                        if (fs != null)
+                        {
+                            fs.Close();
+                        }
                     }
                 }
             
@@ -325,9 +335,9 @@ namespace ZalviLin
         private void Insert_image_Click(System.Object sender, System.EventArgs e)
         {
             openFileDialog1.FileName = "";
+            openFileDialog1.Filter = "png files (*.png)" + "|*.png|jpg files (*.jpg)" + "|*.jpg|jpeg files (*.jpeg)" + "|*.jpeg|gif files (*.gif)" + "|*.gif|icon image (*.ico)|*.ico";
             if (openFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
-                openFileDialog1.Filter = "png files (*.png)" + "|*.png|jpg files (*.jpg)" + "|*.jpg|jpeg files (*.jpeg)" + "|*.jpeg|gif files (*.gif)" + "|*.gif|icon image (*.ico)|*.ico";
                 try
                 {
                     System.Drawing.Image image = System.Drawing.Image.FromFile(openFileDialog1.FileName);
@@ -341,7 +351,12 @@ namespace ZalviLin
                 catch (System.Exception)
                 {
                     System.Windows.Forms.MessageBox.Show(this, "Invalid image file.", System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                    return;
                 }
+            }
+            else
+            {
+                return;
             }
             
             System.String imagepath = label1.Text;
@@ -515,7 +530,7 @@ namespace ZalviLin
             Child1.child.watermarktext = "";
             Child1.child.watermarkpath = "";
             Child1.child.watermarkcheck = false;
-            Child1.child.watermarkfont = new System.Drawing.Font("Ariel", 12f, System.Drawing.FontStyle.Regular);
+            Child1.child.watermarkfont = new System.Drawing.Font("Arial", 12f, System.Drawing.FontStyle.Regular);
             Child1.child.watermarkimage = null;
             Child1.child.watermarkposition = "Center";
             Child1.child.watermrkclr = System.Drawing.Color.Black;

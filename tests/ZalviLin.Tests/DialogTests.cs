@@ -76,6 +76,15 @@ namespace ZalviLin.Tests
                 Answer("Open", files[1]);
                 Click(Main, "SelectImage");
                 Assert.All(swatches.Select(shown).Zip(red, (now, before) => now != before), Assert.True);
+                // Insert Image puts its picture on the shown face; cancelled on another face, it puts nothing there.
+                Answer("Open", files[0]);
+                Click(Main, "Insert_image");
+                Assert.Equal(Color.Red.ToArgb(), new Bitmap(Face.dskimg).GetPixel(5, 5).ToArgb());
+                Click(Main, "toolStripButton64");
+                Image front = Face.dskimg;
+                Answer("Cancel");
+                Click(Main, "Insert_image");
+                Assert.Same(front, Face.dskimg);
             });
         }
 

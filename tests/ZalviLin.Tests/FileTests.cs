@@ -49,6 +49,16 @@ namespace ZalviLin.Tests
                 Click(Main, "deletecon");
                 Click(Main, "undo");
                 Assert.NotNull(Elements(Child4.child4).Single(e => e.Name == "barcode").img);
+                // Saved as a file that another program holds open, the design is told as not saved.
+                string locked = TempFile(".bdd"), told = null;
+                using (new FileStream(locked, FileMode.Create, FileAccess.Write, FileShare.None))
+                {
+                    Answer("Save", locked);
+                    Answer("OK");
+                    Answer("OK", fill: f => told = Field<string>(f, "msgbox_text"));
+                    Click(Main, "saveDesignlogAsToolStripMenuItem1");
+                }
+                Assert.StartsWith("Error in SerializeData.", told);
             });
         }
 
@@ -78,20 +88,30 @@ namespace ZalviLin.Tests
         [Fact]
         public void AFileThatIsNotADesignIsRefusedAndNothingIsShown()
         {
-            string file = TempFile(".bdd");
+            string file = TempFile(".bdd"), foreign = TempFile(".bdd");
             File.WriteAllText(file, "not a design");
             Run(() =>
             {
+                // A design file whose element holds an object of a type that no design holds.
                 NewCard();
                 Main.toolshape("Ellipse");
-                Main.Dirty = false;
-                bool told = false;
-                Answer("Open", file);
-                Answer("OK", fill: f => told = true);
-                Click(Main, "openToolStripMenuItem");
-                Assert.True(told);
-                Assert.Empty(Main.panel1.Controls.OfType<Child1>());
-                Assert.False(Field<System.Windows.Forms.ToolStripMenuItem>(Main, "saveAsPdfToolStripMenuItem").Enabled);
+                Elements(Face).Single().pencilshape = new StringBuilder("not a design type");
+                Answer("Save", foreign);
+                Answer("OK");
+                Click(Main, "saveDesignLogAsToolStripMenuItem");
+                foreach (string refused in new[] { file, foreign })
+                {
+                    NewCard();
+                    Main.toolshape("Ellipse");
+                    Main.Dirty = false;
+                    bool told = false;
+                    Answer("Open", refused);
+                    Answer("OK", fill: f => told = true);
+                    Click(Main, "openToolStripMenuItem");
+                    Assert.True(told);
+                    Assert.Empty(Main.panel1.Controls.OfType<Child1>());
+                    Assert.False(Field<System.Windows.Forms.ToolStripMenuItem>(Main, "saveAsPdfToolStripMenuItem").Enabled);
+                }
             });
         }
 

@@ -13,13 +13,6 @@ namespace ZalviLin.Tests
 
     public class DialogTests
     {
-        static Bitmap Render(Control control)
-        {
-            Bitmap picture = new Bitmap(control.Width, control.Height);
-            control.DrawToBitmap(picture, new Rectangle(Point.Empty, control.Size));
-            return picture;
-        }
-
         [Fact]
         public void TheBackgroundDialogFillsOnlyTheShownFace()
         {

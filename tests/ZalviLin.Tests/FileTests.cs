@@ -72,8 +72,7 @@ namespace ZalviLin.Tests
                 // A grid dot (every 8 pixels) differs from the point between dots.
                 Func<bool> dotted = () =>
                 {
-                    Bitmap face = new Bitmap(Face.Width, Face.Height);
-                    Face.DrawToBitmap(face, new Rectangle(Point.Empty, face.Size));
+                    Bitmap face = Render(Face);
                     int x = Face.Width / 32 * 8, y = Face.Height / 16 * 8;
                     return face.GetPixel(x, y).ToArgb() != face.GetPixel(x + 4, y + 4).ToArgb();
                 };

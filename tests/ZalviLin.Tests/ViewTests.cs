@@ -71,17 +71,11 @@ namespace ZalviLin.Tests
                 Assert.Equal(symbol.Font.Name, element._wingfontname);
                 // With a shadow the symbol lies over its shadow: where the symbol alone lies it keeps
                 // its own colour, and where the shadow alone lies it takes the shadow colour.
-                Func<Bitmap> render = () =>
-                {
-                    Bitmap picture = new Bitmap(Face.Width, Face.Height);
-                    Face.DrawToBitmap(picture, new Rectangle(Point.Empty, Face.Size));
-                    return picture;
-                };
                 element.shdwcolr = Color.Red;
                 element.dupshdw1 = element.dupshdw2 = 6;
-                Bitmap plain = render();
+                Bitmap plain = Render(Face);
                 element.shadowcheck = true;
-                Bitmap shadowed = render();
+                Bitmap shadowed = Render(Face);
                 Func<Color, bool> blue = c => c.B > c.R + 60, red = c => c.R > c.B + 60;
                 int glyph = 0, glyphRed = 0, shadow = 0, shadowRed = 0;
                 for (int x = element.Left + 6; x < Math.Min(element.Right, Face.Width); x++)

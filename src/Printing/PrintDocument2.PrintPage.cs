@@ -597,14 +597,14 @@ namespace ZalviLin.Printing
 
                         // shapechnge returns a new bitmap for panel 1; both it and its source are
                         // disposed below.
-                        Bitmap bitmap = this.shapechnge(bitmap1, 1);
+                        Bitmap shaped1 = this.shapechnge(bitmap1, 1);
 
                         // Drawn at the slot offset in pixels; the transform converts both position
                         // and size to page units.
-                        e.Graphics.DrawImage(bitmap, xTranslation, yTranslation, bitmap.Width, bitmap.Height);
+                        e.Graphics.DrawImage(shaped1, xTranslation, yTranslation, shaped1.Width, shaped1.Height);
 
                         bitmap1.Dispose();
-                        bitmap.Dispose();
+                        shaped1.Dispose();
                         brush.Dispose();
                         g1.Dispose();
                     }
@@ -1237,21 +1237,21 @@ namespace ZalviLin.Printing
                         // though its size may differ.
                         g2.DrawString(text, arialFont1, brush, rectangle);
 
-                        Bitmap bitmap = this.shapechnge(bitmap1, 1);
+                        Bitmap shaped1 = this.shapechnge(bitmap1, 1);
 
                         // shapechnge is called with panel number 2 for the back panel.
-                        Bitmap bitmap_1 = this.shapechnge(bitmap2, 2);
+                        Bitmap shaped2 = this.shapechnge(bitmap2, 2);
                         // The back panel is turned upside down before it is drawn.
-                        bitmap_1.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                        shaped2.RotateFlip(RotateFlipType.Rotate180FlipNone);
 
                         // The front panel goes directly below the back panel, offset by the back
                         // panel's captured height.
-                        e.Graphics.DrawImage(bitmap, xTranslation, bitmap2.Height + yTranslation, bitmap.Width, bitmap.Height);
+                        e.Graphics.DrawImage(shaped1, xTranslation, bitmap2.Height + yTranslation, shaped1.Width, shaped1.Height);
 
                         // The back panel sits at the slot origin, on top.
-                        e.Graphics.DrawImage(bitmap_1, xTranslation, yTranslation, bitmap_1.Width, bitmap_1.Height);
-                        bitmap.Dispose();
-                        bitmap_1.Dispose();
+                        e.Graphics.DrawImage(shaped2, xTranslation, yTranslation, shaped2.Width, shaped2.Height);
+                        shaped1.Dispose();
+                        shaped2.Dispose();
                         brush.Dispose();
                         bitmap1.Dispose();
                         bitmap2.Dispose();
@@ -2411,12 +2411,12 @@ namespace ZalviLin.Printing
                         g4.DrawString(text, arialFont1, brush, rectangle);
 
                         // Each panel is passed to shapechnge with its own panel number.
-                        Bitmap bitmap = this.shapechnge(bitmap1, 1);
+                        Bitmap shaped1 = this.shapechnge(bitmap1, 1);
 
-                        Bitmap bitmap_1 = this.shapechnge(bitmap3, 3);
-                        Bitmap bitmap_2 = this.shapechnge(bitmap2, 2);
+                        Bitmap shaped3 = this.shapechnge(bitmap3, 3);
+                        Bitmap shaped2 = this.shapechnge(bitmap2, 2);
 
-                        Bitmap bitmap_3 = this.shapechnge(bitmap4, 4);
+                        Bitmap shaped4 = this.shapechnge(bitmap4, 4);
 
                         // This arrangement puts the front at bottom right, panel 4 at top right,
                         // panel 2 at bottom left and panel 3 at top left. Every panel except the
@@ -2424,32 +2424,32 @@ namespace ZalviLin.Printing
                         // Child1's size.
                         if (Property.pro.radioButton1.Checked)
                         {
-                            e.Graphics.DrawImage(bitmap, bitmap4.Width + xTranslation, bitmap2.Height + yTranslation, bitmap.Width, bitmap.Height);
-                            bitmap_3.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_3, bitmap3.Width + xTranslation, yTranslation, bitmap_3.Width, bitmap_3.Height);
-                            bitmap_2.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_2, xTranslation, bitmap3.Height + yTranslation, bitmap_2.Width, bitmap_2.Height);
-                            bitmap_1.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_1, xTranslation, yTranslation, bitmap_1.Width, bitmap_1.Height);
+                            e.Graphics.DrawImage(shaped1, bitmap4.Width + xTranslation, bitmap2.Height + yTranslation, shaped1.Width, shaped1.Height);
+                            shaped4.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped4, bitmap3.Width + xTranslation, yTranslation, shaped4.Width, shaped4.Height);
+                            shaped2.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped2, xTranslation, bitmap3.Height + yTranslation, shaped2.Width, shaped2.Height);
+                            shaped3.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped3, xTranslation, yTranslation, shaped3.Width, shaped3.Height);
                         }
                         else 
                         {
                             // The other arrangement puts the front at bottom right, panel 4
                             // upright at bottom left, panel 2 turned at top right and panel 3
                             // turned at top left.
-                            e.Graphics.DrawImage(bitmap, bitmap4.Width + xTranslation, bitmap2.Height + yTranslation, bitmap.Width, bitmap.Height);
+                            e.Graphics.DrawImage(shaped1, bitmap4.Width + xTranslation, bitmap2.Height + yTranslation, shaped1.Width, shaped1.Height);
                             // Panel 2 is turned here, before it is drawn after panel 4.
-                            bitmap_2.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_3, xTranslation, bitmap3.Height + yTranslation, bitmap_3.Width, bitmap_3.Height);
-                            e.Graphics.DrawImage(bitmap_2, xTranslation + bitmap3.Width, yTranslation, bitmap_2.Width, bitmap_2.Height);
-                            bitmap_1.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_1, xTranslation, yTranslation, bitmap_1.Width, bitmap_1.Height);
+                            shaped2.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped4, xTranslation, bitmap3.Height + yTranslation, shaped4.Width, shaped4.Height);
+                            e.Graphics.DrawImage(shaped2, xTranslation + bitmap3.Width, yTranslation, shaped2.Width, shaped2.Height);
+                            shaped3.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped3, xTranslation, yTranslation, shaped3.Width, shaped3.Height);
                         }
 
-                        bitmap.Dispose();
-                        bitmap_2.Dispose();
-                        bitmap_1.Dispose();
-                        bitmap_3.Dispose();
+                        shaped1.Dispose();
+                        shaped2.Dispose();
+                        shaped3.Dispose();
+                        shaped4.Dispose();
 
                         bitmap1.Dispose();
                         bitmap2.Dispose();
@@ -2886,13 +2886,13 @@ namespace ZalviLin.Printing
                         g1.DrawString(text, arialFont1, brush, rectangle);
 
                         // The classical layout passes panels to shape rather than shapechnge.
-                        Bitmap bitmap = this.shape(bitmap1, 1);
+                        Bitmap shaped1 = this.shape(bitmap1, 1);
 
                         // Placed at the slot offset; the transform scales it to page units.
-                        e.Graphics.DrawImage(bitmap, xTranslation, yTranslation, bitmap.Width, bitmap.Height);
+                        e.Graphics.DrawImage(shaped1, xTranslation, yTranslation, shaped1.Width, shaped1.Height);
 
                         bitmap1.Dispose();
-                        bitmap.Dispose();
+                        shaped1.Dispose();
                         brush.Dispose();
                         g1.Dispose();
                     }
@@ -3525,36 +3525,36 @@ namespace ZalviLin.Printing
 
                         // shape is called with panel number 1 for the front panel and 2 for the
                         // back panel.
-                        Bitmap bitmap = this.shape(bitmap3, 1);
+                        Bitmap shaped1 = this.shape(bitmap3, 1);
 
-                        Bitmap bitmap_1 = this.shape(bitmap4, 2);
+                        Bitmap shaped2 = this.shape(bitmap4, 2);
                         if (Property.pro.radioButton3.Checked)
                         {
                             // Side by side: the front panel goes on the right, offset by the back
                             // panel's width.
-                            e.Graphics.DrawImage(bitmap, bitmap4.Width + xTranslation, yTranslation, bitmap.Width, bitmap.Height);
+                            e.Graphics.DrawImage(shaped1, bitmap4.Width + xTranslation, yTranslation, shaped1.Width, shaped1.Height);
                         }
                         else
                         {
                             // Stacked: the front panel goes below the back panel, offset by its
                             // height.
-                            e.Graphics.DrawImage(bitmap, xTranslation, bitmap4.Height + yTranslation, bitmap.Width, bitmap.Height);
+                            e.Graphics.DrawImage(shaped1, xTranslation, bitmap4.Height + yTranslation, shaped1.Width, shaped1.Height);
                         }
                         if (Property.pro.radioButton3.Checked)
                         {
-                            e.Graphics.DrawImage(bitmap_1, xTranslation, yTranslation, bitmap_1.Width, bitmap_1.Height);
+                            e.Graphics.DrawImage(shaped2, xTranslation, yTranslation, shaped2.Width, shaped2.Height);
                         }
                         else
                         {
                             // Only the stacked back panel is turned 180°; side by side, it stays
                             // upright.
-                            bitmap_1.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_1, xTranslation, yTranslation, bitmap_1.Width, bitmap_1.Height);
+                            shaped2.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped2, xTranslation, yTranslation, shaped2.Width, shaped2.Height);
                         }
 
 
-                        bitmap.Dispose();
-                        bitmap_1.Dispose();
+                        shaped1.Dispose();
+                        shaped2.Dispose();
                         bitmap1.Dispose();
                         bitmap2.Dispose();
                         bitmap3.Dispose();
@@ -4718,43 +4718,43 @@ namespace ZalviLin.Printing
                         g8.DrawString(text, arialFont3, brush, rect1);
 
                         // Each panel is passed to shape with its own panel number.
-                        Bitmap bitmap_1 = this.shape(bitmap5, 1);
-                        Bitmap bitmap_3 = this.shape(bitmap7, 3);
-                        Bitmap bitmap_2 = this.shape(bitmap6, 2);
+                        Bitmap shaped1 = this.shape(bitmap5, 1);
+                        Bitmap shaped3 = this.shape(bitmap7, 3);
+                        Bitmap shaped2 = this.shape(bitmap6, 2);
 
-                        Bitmap bitmap_4 = this.shape(bitmap8, 4);
+                        Bitmap shaped4 = this.shape(bitmap8, 4);
 
                         // The same arrangement as the other tent layout: the front at bottom
                         // right, with panels 4, 2 and 3 turned 180° at top right, bottom left and
                         // top left.
                         if (Property.pro.radioButton1.Checked)
                         {
-                            e.Graphics.DrawImage(bitmap_1, bitmap8.Width + xTranslation, bitmap6.Height + yTranslation, bitmap_1.Width, bitmap_1.Height);
-                            bitmap_4.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_4, bitmap7.Width + xTranslation, yTranslation, bitmap_4.Width, bitmap_4.Height);
-                            bitmap_2.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_2, xTranslation, bitmap7.Height + yTranslation, bitmap_2.Width, bitmap_2.Height);
-                            bitmap_3.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_3, xTranslation, yTranslation, bitmap_3.Width, bitmap_3.Height);
+                            e.Graphics.DrawImage(shaped1, bitmap8.Width + xTranslation, bitmap6.Height + yTranslation, shaped1.Width, shaped1.Height);
+                            shaped4.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped4, bitmap7.Width + xTranslation, yTranslation, shaped4.Width, shaped4.Height);
+                            shaped2.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped2, xTranslation, bitmap7.Height + yTranslation, shaped2.Width, shaped2.Height);
+                            shaped3.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped3, xTranslation, yTranslation, shaped3.Width, shaped3.Height);
                         }
 
                         else
                         {
                             // Other arrangement: panel 4 upright at bottom left, panel 2 turned at
                             // top right, panel 3 turned at top left.
-                            e.Graphics.DrawImage(bitmap_1, bitmap8.Width + xTranslation, bitmap6.Height + yTranslation, bitmap_1.Width, bitmap_1.Height);
-                            bitmap_2.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_4, xTranslation, bitmap7.Height + yTranslation, bitmap_4.Width, bitmap_4.Height);
-                            e.Graphics.DrawImage(bitmap_2, xTranslation + bitmap7.Width, yTranslation, bitmap_2.Width, bitmap_2.Height);
-                            bitmap_3.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                            e.Graphics.DrawImage(bitmap_3, xTranslation, yTranslation, bitmap_3.Width, bitmap_3.Height);
+                            e.Graphics.DrawImage(shaped1, bitmap8.Width + xTranslation, bitmap6.Height + yTranslation, shaped1.Width, shaped1.Height);
+                            shaped2.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped4, xTranslation, bitmap7.Height + yTranslation, shaped4.Width, shaped4.Height);
+                            e.Graphics.DrawImage(shaped2, xTranslation + bitmap7.Width, yTranslation, shaped2.Width, shaped2.Height);
+                            shaped3.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            e.Graphics.DrawImage(shaped3, xTranslation, yTranslation, shaped3.Width, shaped3.Height);
                         
                         }
 
-                        bitmap_1.Dispose();
-                        bitmap_2.Dispose();
-                        bitmap_3.Dispose();
-                        bitmap_4.Dispose();
+                        shaped1.Dispose();
+                        shaped2.Dispose();
+                        shaped3.Dispose();
+                        shaped4.Dispose();
 
                         bitmap1.Dispose();
                         bitmap2.Dispose();

@@ -46,10 +46,10 @@ namespace ZalviLin.Printing
         // Running state of printdocumentfile: page, size question, and the data-set row of each face.
         private int currentPage;
         private int pagecount;
-        private int name;
-        private int name1;
-        private int name2;
-        private int name3;
+        private int row;
+        private int row1;
+        private int row2;
+        private int row3;
         private List<string> datasetcount = new List<string>();
         private List<string> datasetcount1 = new List<string>();
         private List<string> datasetcount2 = new List<string>();
@@ -104,10 +104,10 @@ namespace ZalviLin.Printing
             MainForm.mainfrm.Enabled = true;
             // Every run starts at the first card, so Print from the preview prints all pages again.
             currentPage = 0;
-            name = 0;
-            name1 = 0;
-            name2 = 0;
-            name3 = 0;
+            row = 0;
+            row1 = 0;
+            row2 = 0;
+            row3 = 0;
             pagecount = 0;
         }
 

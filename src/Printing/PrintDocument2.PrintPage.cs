@@ -25,8 +25,8 @@ namespace ZalviLin.Printing
         /// <summary>
         /// PrintPage handler, called once per sheet until HasMorePages is left false. Each call
         /// places the cards whose indexes run from DocumentsPerPage*currentPage up to one less than
-        /// (currentPage+1)*DocumentsPerPage. Data-set fields are filled from the row cursors name,
-        /// name1, name2 and name3. currentPage, pagecount and those cursors are fields that this
+        /// (currentPage+1)*DocumentsPerPage. Data-set fields are filled from the row cursors row,
+        /// row1, row2 and row3. currentPage, pagecount and those cursors are fields that this
         /// method only ever advances, so they must be reset before a new job or printing resumes
         /// where the last job stopped. With checkBox2 unchecked, panels are placed through
         /// shapechnge; with it checked, through shape.
@@ -229,14 +229,14 @@ namespace ZalviLin.Printing
                                             // skips the fill once the cursor reaches
                                             // PrintEngine.Count; in that case the panel is not
                                             // captured here at all.
-                                            while (name < PrintEngine.Count)
+                                            while (row < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
                                                     // This row count comes from the table loaded for an
                                                     // earlier card. The reload just below replaces that
                                                     // table before the row is read.
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
 
                                                         // Reloads the data set file for every card. The
@@ -253,7 +253,7 @@ namespace ZalviLin.Printing
                                                         // The table must have a column named "Data Set
                                                         // Value". A DBNull value converts to an empty
                                                         // string.
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         // barsize is in millimetres. A 40 × 15 mm barcode
@@ -459,7 +459,7 @@ namespace ZalviLin.Printing
                                                     // and card 3 hides it. Later cards leave it hidden,
                                                     // because only a successful encode above shows it
                                                     // again.
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
 
@@ -472,7 +472,7 @@ namespace ZalviLin.Printing
                                                     // This Graphics is used only to measure data-set
                                                     // lines in the control's text font.
                                                     Graphics g = imageuc.CreateGraphics();
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
 
                                                         dataset ds = new dataset();
@@ -480,7 +480,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         // With auto-size or shadow on, the label is grown to
@@ -528,7 +528,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -569,12 +569,12 @@ namespace ZalviLin.Printing
                             // control on the panel has read the same row, so card N shows row N of
                             // each data set. The cursor only advances for panels that hold a
                             // barcode or TextLabel control.
-                            name++;
+                            row++;
                         }
                         else
                         {
                             // No barcode or TextLabel on the panel: it is captured as designed,
-                            // and name is not advanced.
+                            // and row is not advanced.
                             Child1.child.DrawToBitmap(bitmap1, new Rectangle(0, 0, bitmap1.Width, bitmap1.Height));
                         }
 
@@ -623,7 +623,7 @@ namespace ZalviLin.Printing
                         Bitmap bitmap2 = new Bitmap(Child2.child2.Width, Child2.child2.Height);
 
                         // The front panel of the folded card is filled exactly as in the
-                        // single-card layout, using the cursor name.
+                        // single-card layout, using the cursor row.
                         identifycontrol.Clear();
                         foreach (UserControl2 uc2 in Child1.child.Controls)
                             identifycontrol.Add(uc2.Name);
@@ -647,14 +647,14 @@ namespace ZalviLin.Printing
 
                                             // Once-through guard on the front-panel cursor, as in
                                             // the single-card layout.
-                                            while (name < PrintEngine.Count)
+                                            while (row < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
                                                     // This row count comes from the table loaded for an
                                                     // earlier card; the table is reloaded just below
                                                     // before the row is read.
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -663,7 +663,7 @@ namespace ZalviLin.Printing
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
 
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         // Millimetres to pixels for the barcode size, as in
@@ -838,7 +838,7 @@ namespace ZalviLin.Printing
                                                     // Hidden at the first card past the last row. In the
                                                     // folded layout nothing in this method shows it
                                                     // again afterwards.
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -847,14 +847,14 @@ namespace ZalviLin.Printing
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
 
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         // Grows the label to the longest raw line of the
@@ -889,7 +889,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -921,7 +921,7 @@ namespace ZalviLin.Printing
                                 Child1.child.DrawToBitmap(bitmap1, new Rectangle(0, 0, bitmap1.Width, bitmap1.Height));
 
                             // Advances the front cursor once for this card.
-                            name++;
+                            row++;
                         }
                         else
                         {
@@ -929,7 +929,7 @@ namespace ZalviLin.Printing
                         }
 
 
-                        // Back panel: the same fill, driven by its own cursor name1, so its fields
+                        // Back panel: the same fill, driven by its own cursor row1, so its fields
                         // also start at row 0.
                         identifycontrol.Clear();
                         foreach (UserControl2 uc2 in Child2.child2.Controls)
@@ -955,14 +955,14 @@ namespace ZalviLin.Printing
                                             // suppresses the Count == 0 capture for both.
                                             datasetcount.Add(imageuc.barsource);
 
-                                            // Once-through guard on the back-panel cursor name1.
-                                            while (name1 < PrintEngine.Count)
+                                            // Once-through guard on the back-panel cursor row1.
+                                            while (row1 < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
                                                     // This row count comes from the table loaded for an
                                                     // earlier card; the table is reloaded just below.
-                                                    if (name1 < imageuc.bardata.Rows.Count)
+                                                    if (row1 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -970,7 +970,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[name1]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -1135,7 +1135,7 @@ namespace ZalviLin.Printing
                                                     }
                                                     // Hidden at the first card past the data set's last
                                                     // row.
-                                                    if (name1 == imageuc.bardata.Rows.Count)
+                                                    if (row1 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -1144,14 +1144,14 @@ namespace ZalviLin.Printing
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
 
-                                                    if (name1 < imageuc.bardata.Rows.Count)
+                                                    if (row1 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name1]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -1183,7 +1183,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name1 == imageuc.bardata.Rows.Count)
+                                                    if (row1 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -1213,7 +1213,7 @@ namespace ZalviLin.Printing
                             if (datasetcount.Count == 0)
                                 Child2.child2.DrawToBitmap(bitmap2, new Rectangle(0, 0, bitmap2.Width, bitmap2.Height));
                             // Advances the back-panel cursor once for this card.
-                            name1++;
+                            row1++;
                         }
                         else
                         {
@@ -1280,7 +1280,7 @@ namespace ZalviLin.Printing
 
                         if (identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel"))
                         {
-                            // Panel 1 of the tent card, filled with the cursor name as in the
+                            // Panel 1 of the tent card, filled with the cursor row as in the
                             // other layouts.
                             foreach (UserControl2 imageuc in Child1.child.Controls)
                             {
@@ -1296,12 +1296,12 @@ namespace ZalviLin.Printing
                                             int strlen = 1;
                                             datasetcount.Add(imageuc.barsource);
 
-                                            // Once-through guard on cursor name.
-                                            while (name < PrintEngine.Count)
+                                            // Once-through guard on cursor row.
+                                            while (row < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -1309,7 +1309,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -1470,7 +1470,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -1478,14 +1478,14 @@ namespace ZalviLin.Printing
                                                 else
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -1517,7 +1517,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -1545,14 +1545,14 @@ namespace ZalviLin.Printing
                             if (datasetcount.Count == 0)
                                 Child1.child.DrawToBitmap(bitmap1, new Rectangle(0, 0, bitmap1.Width, bitmap1.Height));
                             // Advances the panel-1 cursor.
-                            name++;
+                            row++;
                         }
                         else
                         {
                             Child1.child.DrawToBitmap(bitmap1, new Rectangle(0, 0, bitmap1.Width, bitmap1.Height));
                         }
 
-                        // Panel 2 of the tent card, driven by the cursor name1.
+                        // Panel 2 of the tent card, driven by the cursor row1.
                         identifycontrol.Clear();
                         foreach (UserControl2 uc2 in Child2.child2.Controls)
                             identifycontrol.Add(uc2.Name);
@@ -1575,12 +1575,12 @@ namespace ZalviLin.Printing
                                             // separate from panel 1's list.
                                             datasetcount1.Add(imageuc.barsource);
 
-                                            // Once-through guard on cursor name1.
-                                            while (name1 < PrintEngine.Count)
+                                            // Once-through guard on cursor row1.
+                                            while (row1 < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
-                                                    if (name1 < imageuc.bardata.Rows.Count)
+                                                    if (row1 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -1588,7 +1588,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[name1]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -1750,7 +1750,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name1 == imageuc.bardata.Rows.Count)
+                                                    if (row1 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -1758,14 +1758,14 @@ namespace ZalviLin.Printing
                                                 else
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
-                                                    if (name1 < imageuc.bardata.Rows.Count)
+                                                    if (row1 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name1]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -1797,7 +1797,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name1 == imageuc.bardata.Rows.Count)
+                                                    if (row1 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -1826,7 +1826,7 @@ namespace ZalviLin.Printing
                             if (datasetcount1.Count == 0)
                                 Child2.child2.DrawToBitmap(bitmap2, new Rectangle(0, 0, bitmap2.Width, bitmap2.Height));
                             // Advances the panel-2 cursor.
-                            name1++;
+                            row1++;
                         }
                         else
                         {
@@ -1834,7 +1834,7 @@ namespace ZalviLin.Printing
                         }
 
 
-                        // Panel 3 of the tent card, using the cursor name2 and the list
+                        // Panel 3 of the tent card, using the cursor row2 and the list
                         // datasetcount2.
                         identifycontrol.Clear();
                         foreach (UserControl2 uc2 in Child3.child3.Controls)
@@ -1856,12 +1856,12 @@ namespace ZalviLin.Printing
                                             int strlen = 1;
                                             datasetcount2.Add(imageuc.barsource);
 
-                                            // Once-through guard on cursor name2.
-                                            while (name2 < PrintEngine.Count)
+                                            // Once-through guard on cursor row2.
+                                            while (row2 < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
-                                                    if (name2 < imageuc.bardata.Rows.Count)
+                                                    if (row2 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -1869,7 +1869,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[name2]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row2]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -2031,7 +2031,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name2 == imageuc.bardata.Rows.Count)
+                                                    if (row2 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -2039,7 +2039,7 @@ namespace ZalviLin.Printing
                                                 else
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
-                                                    if (name2 < imageuc.bardata.Rows.Count)
+                                                    if (row2 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
 
@@ -2047,7 +2047,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name2]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row2]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -2079,7 +2079,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name2 == imageuc.bardata.Rows.Count)
+                                                    if (row2 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -2105,7 +2105,7 @@ namespace ZalviLin.Printing
                             if (datasetcount2.Count == 0)
                                 Child3.child3.DrawToBitmap(bitmap3, new Rectangle(0, 0, bitmap3.Width, bitmap3.Height));
                             // Advances the panel-3 cursor.
-                            name2++;
+                            row2++;
                         }
                         else
                         {
@@ -2113,7 +2113,7 @@ namespace ZalviLin.Printing
                         }
 
 
-                        // Panel 4 of the tent card, using the cursor name3 and the list
+                        // Panel 4 of the tent card, using the cursor row3 and the list
                         // datasetcount3.
                         identifycontrol.Clear();
                         foreach (UserControl2 uc2 in Child4.child4.Controls)
@@ -2135,12 +2135,12 @@ namespace ZalviLin.Printing
                                             int strlen = 1;
                                             datasetcount3.Add(imageuc.barsource);
 
-                                            // Once-through guard on cursor name3.
-                                            while (name3 < PrintEngine.Count)
+                                            // Once-through guard on cursor row3.
+                                            while (row3 < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
-                                                    if (name3 < imageuc.bardata.Rows.Count)
+                                                    if (row3 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -2148,7 +2148,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[name3]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row3]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -2307,7 +2307,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name3 == imageuc.bardata.Rows.Count)
+                                                    if (row3 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -2315,7 +2315,7 @@ namespace ZalviLin.Printing
                                                 else
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
-                                                    if (name3 < imageuc.bardata.Rows.Count)
+                                                    if (row3 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
 
@@ -2323,7 +2323,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name3]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row3]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -2355,7 +2355,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name3 == imageuc.bardata.Rows.Count)
+                                                    if (row3 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -2382,7 +2382,7 @@ namespace ZalviLin.Printing
                                 Child4.child4.DrawToBitmap(bitmap4, new Rectangle(0, 0, bitmap4.Width, bitmap4.Height));
 
                             // Advances the panel-4 cursor.
-                            name3++;
+                            row3++;
                         }
                         else
                         {
@@ -2601,14 +2601,14 @@ namespace ZalviLin.Printing
                                             int strlen = 1;
                                             datasetcount.Add(imageuc.barsource);
 
-                                            // Once-through guard on the cursor name.
-                                            while (name < PrintEngine.Count)
+                                            // Once-through guard on the cursor row.
+                                            while (row < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
                                                     // This row count comes from the table loaded for an
                                                     // earlier card; the table is reloaded just below.
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
 
                                                         dataset ds = new dataset();
@@ -2620,7 +2620,7 @@ namespace ZalviLin.Printing
 
                                                         // The value is read from the "Data Set Value"
                                                         // column; DBNull becomes an empty string.
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -2789,7 +2789,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -2797,7 +2797,7 @@ namespace ZalviLin.Printing
                                                 else
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
 
                                                         dataset ds = new dataset();
@@ -2805,7 +2805,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -2838,7 +2838,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -2867,7 +2867,7 @@ namespace ZalviLin.Printing
                                 Child1.child.DrawToBitmap(bitmap1, new Rectangle(0, 0, bitmap1.Width, bitmap1.Height));
 
                             // Advances the front cursor once for this card.
-                            name++;
+                            row++;
                         }
                         else
                         {
@@ -2931,12 +2931,12 @@ namespace ZalviLin.Printing
 
                                             datasetcount.Add(imageuc.barsource);
 
-                                            // Once-through guard on the cursor name.
-                                            while (name < PrintEngine.Count)
+                                            // Once-through guard on the cursor row.
+                                            while (row < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -2945,7 +2945,7 @@ namespace ZalviLin.Printing
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
 
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -3109,7 +3109,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -3118,14 +3118,14 @@ namespace ZalviLin.Printing
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
 
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -3158,7 +3158,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -3186,7 +3186,7 @@ namespace ZalviLin.Printing
                                 Child1.child.DrawToBitmap(bitmap1, new Rectangle(0, 0, bitmap1.Width, bitmap1.Height));
 
                             // Advances the front cursor.
-                            name++;
+                            row++;
                         }
                         else
                         {
@@ -3194,7 +3194,7 @@ namespace ZalviLin.Printing
                         }
 
 
-                        // Back panel of the folded card, driven by its own cursor name1.
+                        // Back panel of the folded card, driven by its own cursor row1.
                         identifycontrol.Clear();
                         foreach (UserControl2 uc2 in Child2.child2.Controls)
                             identifycontrol.Add(uc2.Name);
@@ -3218,12 +3218,12 @@ namespace ZalviLin.Printing
                                             // other folded layout.
                                             datasetcount.Add(imageuc.barsource);
 
-                                            // Once-through guard on cursor name1.
-                                            while (name1 < PrintEngine.Count)
+                                            // Once-through guard on cursor row1.
+                                            while (row1 < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
-                                                    if (name1 < imageuc.bardata.Rows.Count)
+                                                    if (row1 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -3231,7 +3231,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[name1]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -3393,7 +3393,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name1 == imageuc.bardata.Rows.Count)
+                                                    if (row1 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -3402,14 +3402,14 @@ namespace ZalviLin.Printing
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
 
-                                                    if (name1 < imageuc.bardata.Rows.Count)
+                                                    if (row1 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name1]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -3441,7 +3441,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name1 == imageuc.bardata.Rows.Count)
+                                                    if (row1 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -3467,7 +3467,7 @@ namespace ZalviLin.Printing
                             if (datasetcount.Count == 0)
                                 Child2.child2.DrawToBitmap(bitmap2, new Rectangle(0, 0, bitmap2.Width, bitmap2.Height));
                             // Advances the back-panel cursor.
-                            name1++;
+                            row1++;
                         }
                         else
                         {
@@ -3595,12 +3595,12 @@ namespace ZalviLin.Printing
                                             int strlen = 1;
                                             datasetcount.Add(imageuc.barsource);
 
-                                            // Once-through guard on the cursor name.
-                                            while (name < PrintEngine.Count)
+                                            // Once-through guard on the cursor row.
+                                            while (row < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -3608,7 +3608,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -3769,7 +3769,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -3777,14 +3777,14 @@ namespace ZalviLin.Printing
                                                 else
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
-                                                    if (name < imageuc.bardata.Rows.Count)
+                                                    if (row < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -3816,7 +3816,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name == imageuc.bardata.Rows.Count)
+                                                    if (row == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -3843,14 +3843,14 @@ namespace ZalviLin.Printing
                             if (datasetcount.Count == 0)
                                 Child1.child.DrawToBitmap(bitmap1, new Rectangle(0, 0, bitmap1.Width, bitmap1.Height));
                             // Advances the panel-1 cursor.
-                            name++;
+                            row++;
                         }
                         else
                         {
                             Child1.child.DrawToBitmap(bitmap1, new Rectangle(0, 0, bitmap1.Width, bitmap1.Height));
                         }
 
-                        // Panel 2, using the cursor name1 and the list datasetcount1.
+                        // Panel 2, using the cursor row1 and the list datasetcount1.
                         identifycontrol.Clear();
                         foreach (UserControl2 uc2 in Child2.child2.Controls)
                             identifycontrol.Add(uc2.Name);
@@ -3871,12 +3871,12 @@ namespace ZalviLin.Printing
                                             int strlen = 1;
                                             datasetcount1.Add(imageuc.barsource);
 
-                                            // Once-through guard on cursor name1.
-                                            while (name1 < PrintEngine.Count)
+                                            // Once-through guard on cursor row1.
+                                            while (row1 < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
-                                                    if (name1 < imageuc.bardata.Rows.Count)
+                                                    if (row1 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -3884,7 +3884,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[name1]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -4053,7 +4053,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name1 == imageuc.bardata.Rows.Count)
+                                                    if (row1 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -4061,14 +4061,14 @@ namespace ZalviLin.Printing
                                                 else
                                                 {
                                                     Graphics g = imageuc.CreateGraphics();
-                                                    if (name1 < imageuc.bardata.Rows.Count)
+                                                    if (row1 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name1]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -4095,7 +4095,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = value1;
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name1 == imageuc.bardata.Rows.Count)
+                                                    if (row1 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -4123,7 +4123,7 @@ namespace ZalviLin.Printing
                                 Child2.child2.DrawToBitmap(bitmap2, new Rectangle(0, 0, bitmap2.Width, bitmap2.Height));
                             }
                             // Advances the panel-2 cursor.
-                            name1++;
+                            row1++;
                         }
                         else
                         {
@@ -4131,7 +4131,7 @@ namespace ZalviLin.Printing
                         }
 
 
-                        // Panel 3, using the cursor name2 and the list datasetcount2.
+                        // Panel 3, using the cursor row2 and the list datasetcount2.
                         identifycontrol.Clear();
                         foreach (UserControl2 uc2 in Child3.child3.Controls)
                             identifycontrol.Add(uc2.Name);
@@ -4152,12 +4152,12 @@ namespace ZalviLin.Printing
                                             int strlen = 1;
                                             datasetcount2.Add(imageuc.barsource);
 
-                                            // Once-through guard on cursor name2.
-                                            while (name2 < PrintEngine.Count)
+                                            // Once-through guard on cursor row2.
+                                            while (row2 < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
-                                                    if (name2 < imageuc.bardata.Rows.Count)
+                                                    if (row2 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -4165,7 +4165,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[name2]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row2]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -4327,7 +4327,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name2 == imageuc.bardata.Rows.Count)
+                                                    if (row2 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -4336,7 +4336,7 @@ namespace ZalviLin.Printing
                                                 {
 
                                                     Graphics g = imageuc.CreateGraphics();
-                                                    if (name2 < imageuc.bardata.Rows.Count)
+                                                    if (row2 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
 
@@ -4344,7 +4344,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name2]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row2]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -4376,7 +4376,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name2 == imageuc.bardata.Rows.Count)
+                                                    if (row2 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -4402,14 +4402,14 @@ namespace ZalviLin.Printing
                             if (datasetcount2.Count == 0)
                                 Child3.child3.DrawToBitmap(bitmap3, new Rectangle(0, 0, bitmap3.Width, bitmap3.Height));
                             // Advances the panel-3 cursor.
-                            name2++;
+                            row2++;
                         }
                         else
                         {
                             Child3.child3.DrawToBitmap(bitmap3, new Rectangle(0, 0, bitmap3.Width, bitmap3.Height));
                         }
 
-                        // Panel 4, using the cursor name3 and the list datasetcount3.
+                        // Panel 4, using the cursor row3 and the list datasetcount3.
                         identifycontrol.Clear();
                         foreach (UserControl2 uc2 in Child4.child4.Controls)
                             identifycontrol.Add(uc2.Name);
@@ -4430,12 +4430,12 @@ namespace ZalviLin.Printing
                                             int strlen = 1;
                                             datasetcount3.Add(imageuc.barsource);
 
-                                            // Once-through guard on cursor name3.
-                                            while (name3 < PrintEngine.Count)
+                                            // Once-through guard on cursor row3.
+                                            while (row3 < PrintEngine.Count)
                                             {
                                                 if (imageuc.Name == "barcode")
                                                 {
-                                                    if (name3 < imageuc.bardata.Rows.Count)
+                                                    if (row3 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
                                                         ds.openfilename(imageuc.bardataset);
@@ -4443,7 +4443,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[name3]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row3]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         double RATIO = 3.779527559055118;
@@ -4604,7 +4604,7 @@ namespace ZalviLin.Printing
                                                         imageuc.Invalidate();
                                                     }
                                                     // Hidden at the first card past the last row.
-                                                    if (name3 == imageuc.bardata.Rows.Count)
+                                                    if (row3 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.img = null; imageuc.Hide();
                                                     }
@@ -4613,7 +4613,7 @@ namespace ZalviLin.Printing
                                                 {
 
                                                     Graphics g = imageuc.CreateGraphics();
-                                                    if (name3 < imageuc.bardata.Rows.Count)
+                                                    if (row3 < imageuc.bardata.Rows.Count)
                                                     {
                                                         dataset ds = new dataset();
 
@@ -4621,7 +4621,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[name3]["Data Set Value"];
+                                                        object valuee = imageuc.bardata.Rows[row3]["Data Set Value"];
                                                         string value1 = Convert.ToString(valuee);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
@@ -4653,7 +4653,7 @@ namespace ZalviLin.Printing
                                                         imageuc.text = "";
                                                         imageuc.Invalidate();
                                                     }
-                                                    if (name3 == imageuc.bardata.Rows.Count)
+                                                    if (row3 == imageuc.bardata.Rows.Count)
                                                     {
                                                         imageuc.Hide();
                                                     }
@@ -4680,7 +4680,7 @@ namespace ZalviLin.Printing
                                 Child4.child4.DrawToBitmap(bitmap4, new Rectangle(0, 0, bitmap4.Width, bitmap4.Height));
 
                             // Advances the panel-4 cursor.
-                            name3++;
+                            row3++;
                         }
                         else
                         {

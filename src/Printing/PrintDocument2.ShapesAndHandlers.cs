@@ -263,12 +263,12 @@ namespace ZalviLin.Printing
                 PrintPreviewDialog printPreviewDialog1 = new PrintPreviewDialog();
              
                 currentPage = 0;
-                name = 0;
-                name1 = 0;
-                name2 = 0;
-                name3 = 0;
+                row = 0;
+                row1 = 0;
+                row2 = 0;
+                row3 = 0;
                 pagecount = 0;
-                // The page counters and name indexes are reset before every preview or print because
+                // The page counters and row cursors are reset before every preview or print because
                 // the print routine reads them as running state; a second preview without the reset
                 // would start mid-way.
                 printDocument.DefaultPageSettings = PrintEngine.Format.PageSettings;

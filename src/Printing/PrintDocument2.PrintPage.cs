@@ -253,8 +253,7 @@ namespace ZalviLin.Printing
                                                         // The table must have a column named "Data Set
                                                         // Value". A DBNull value converts to an empty
                                                         // string.
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         // barsize is in millimetres. A 40 × 15 mm barcode
                                                         // becomes 151 × 57 pixels.
@@ -480,8 +479,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         // With auto-size or shadow on, the label is grown to
                                                         // fit the longest line in the raw data set file, not
@@ -663,8 +661,7 @@ namespace ZalviLin.Printing
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
 
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         // Millimetres to pixels for the barcode size, as in
                                                         // the single-card layout.
@@ -854,8 +851,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         // Grows the label to the longest raw line of the
                                                         // data set file, measured by character count.
@@ -970,8 +966,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -1151,8 +1146,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -1309,8 +1303,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -1485,8 +1478,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -1588,8 +1580,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -1765,8 +1756,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -1869,8 +1859,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[row2]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -2047,8 +2036,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row2]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -2148,8 +2136,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[row3]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -2323,8 +2310,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row3]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -2620,8 +2606,7 @@ namespace ZalviLin.Printing
 
                                                         // The value is read from the "Data Set Value"
                                                         // column; DBNull becomes an empty string.
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -2805,8 +2790,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -2945,8 +2929,7 @@ namespace ZalviLin.Printing
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
 
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -3125,8 +3108,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -3231,8 +3213,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -3409,8 +3390,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -3608,8 +3588,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -3784,8 +3763,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -3884,8 +3862,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -4068,8 +4045,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row1]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -4165,8 +4141,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[row2]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -4344,8 +4319,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row2]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -4443,8 +4417,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        object valuee = imageuc.bardata.Rows[row3]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -4621,8 +4594,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        object valuee = imageuc.bardata.Rows[row3]["Data Set Value"];
-                                                        string value1 = Convert.ToString(valuee);
+                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {

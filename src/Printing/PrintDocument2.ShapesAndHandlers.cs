@@ -309,8 +309,8 @@ namespace ZalviLin.Printing
         {
 
             // Delete is enabled only while a saved profile is selected (cbFormats_SelectedIndexChanged),
-            // so Print is that profile.
-            PrintFormat Print = (PrintFormat)this.listBox1.SelectedItem;
+            // so Format is that profile.
+            PrintFormat Format = (PrintFormat)this.listBox1.SelectedItem;
             string formatsPath = GetFormatsPath();
 
             if (!Directory.Exists(formatsPath))
@@ -319,13 +319,12 @@ namespace ZalviLin.Printing
                 Directory.CreateDirectory(formatsPath);
             }
 
-            string[] Pathname = Directory.GetFiles(formatsPath, "*" + ".bcd");
-            foreach (string FilePath in Pathname)
+            foreach (string FilePath in Directory.GetFiles(formatsPath, "*" + ".bcd"))
             {
 
                 // Matching is by file name only and ignores case, so a format named the same as
                 // another with different casing removes that file too.
-                if (string.Equals(Path.GetFileName(FilePath), Print.Name + ".bcd", StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(Path.GetFileName(FilePath), Format.Name + ".bcd", StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(FilePath);
 

@@ -223,7 +223,7 @@ namespace ZalviLin.Printing
             this.listBox1.Name = "listBox1";
             this.listBox1.Size = new Size(160, 199);
             this.listBox1.TabIndex = 0;
-            this.listBox1.SelectedIndexChanged += new EventHandler(this.cbFormats_SelectedIndexChanged);
+            this.listBox1.SelectedIndexChanged += new EventHandler(this.listBox1_SelectedIndexChanged);
             // 
             // Delete
             // 
@@ -399,7 +399,7 @@ namespace ZalviLin.Printing
             this.nColSep.Size = new Size(60, 20);
             this.nColSep.TabIndex = 8;
             this.nColSep.ValueChanged += new EventHandler(this.nColSep_ValueChanged);
-            this.nColSep.TextChanged += new EventHandler(this.textBox10_TextChanged);
+            this.nColSep.TextChanged += new EventHandler(this.nColSep_TextChanged);
             this.nColSep.Leave += new EventHandler(this.nColSep_Leave);
             // 
             // label10
@@ -416,7 +416,7 @@ namespace ZalviLin.Printing
             this.nRowsSep.Size = new Size(60, 20);
             this.nRowsSep.TabIndex = 9;
             this.nRowsSep.ValueChanged += new EventHandler(this.nRowsSep_ValueChanged);
-            this.nRowsSep.TextChanged += new EventHandler(this.textBox11_TextChanged);
+            this.nRowsSep.TextChanged += new EventHandler(this.nRowsSep_TextChanged);
             this.nRowsSep.Leave += new EventHandler(this.nRowsSep_Leave);
             // 
             // label11

@@ -308,7 +308,7 @@ namespace ZalviLin.Printing
         private void Delete_Click(object sender, EventArgs e)
         {
 
-            // Delete is enabled only while a saved profile is selected (cbFormats_SelectedIndexChanged),
+            // Delete is enabled only while a saved profile is selected (listBox1_SelectedIndexChanged),
             // so Format is that profile.
             PrintFormat Format = (PrintFormat)this.listBox1.SelectedItem;
             string formatsPath = GetFormatsPath();
@@ -493,11 +493,11 @@ namespace ZalviLin.Printing
                 (sender as Control).Text = (sender as NumericUpDown).Value.ToString();
         }
 
-        private void textBox10_TextChanged(object sender, EventArgs e)
+        private void nColSep_TextChanged(object sender, EventArgs e)
         {
         }
 
-        private void textBox11_TextChanged(object sender, EventArgs e)
+        private void nRowsSep_TextChanged(object sender, EventArgs e)
         {
         }
 

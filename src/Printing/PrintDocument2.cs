@@ -11,7 +11,7 @@ namespace ZalviLin.Printing
     [ComVisible(true)]
     public partial class PrintDocument2 : Form
     {
-        private void cbFormats_SelectedIndexChanged(object sender, EventArgs e)
+        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {

@@ -350,7 +350,6 @@ namespace ZalviLin.Printing
         public void txtchnge(object sender)
         {
 
-            Exception ex = new Exception();
             TextBox txtBox = (TextBox)sender;
             try
             {

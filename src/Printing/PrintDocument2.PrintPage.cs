@@ -253,7 +253,7 @@ namespace ZalviLin.Printing
                                                         // The table must have a column named "Data Set
                                                         // Value". A DBNull value converts to an empty
                                                         // string.
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         // barsize is in millimetres. A 40 × 15 mm barcode
                                                         // becomes 151 × 57 pixels.
@@ -409,14 +409,14 @@ namespace ZalviLin.Printing
                                                                     // With barchk set, whatever colour sits at the
                                                                     // top-left pixel of the encoded image becomes
                                                                     // transparent everywhere in that image.
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1, imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue, imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -479,7 +479,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         // With auto-size or shadow on, the label is grown to
                                                         // fit the longest line in the raw data set file, not
@@ -516,7 +516,7 @@ namespace ZalviLin.Printing
                                                         }
 
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -661,7 +661,7 @@ namespace ZalviLin.Printing
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         // Millimetres to pixels for the barcode size, as in
                                                         // the single-card layout.
@@ -800,14 +800,14 @@ namespace ZalviLin.Printing
                                                                 // transparent throughout the image.
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -851,7 +851,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         // Grows the label to the longest raw line of the
                                                         // data set file, measured by character count.
@@ -877,7 +877,7 @@ namespace ZalviLin.Printing
                                                         }
 
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -966,7 +966,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -1097,14 +1097,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -1146,7 +1146,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -1169,7 +1169,7 @@ namespace ZalviLin.Printing
                                                             }
                                                         }
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -1303,7 +1303,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -1433,14 +1433,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
                                                             }
                                                             imageuc.Width = imageuc.Width;
@@ -1478,7 +1478,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -1501,7 +1501,7 @@ namespace ZalviLin.Printing
                                                             }
                                                         }
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -1580,7 +1580,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -1710,14 +1710,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -1756,7 +1756,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -1779,7 +1779,7 @@ namespace ZalviLin.Printing
                                                             }
                                                         }
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -1859,7 +1859,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -1988,14 +1988,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -2036,7 +2036,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -2059,7 +2059,7 @@ namespace ZalviLin.Printing
                                                             }
                                                         }
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -2136,7 +2136,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -2265,14 +2265,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -2310,7 +2310,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -2333,7 +2333,7 @@ namespace ZalviLin.Printing
                                                             }
                                                         }
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -2606,7 +2606,7 @@ namespace ZalviLin.Printing
 
                                                         // The value is read from the "Data Set Value"
                                                         // column; DBNull becomes an empty string.
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -2739,14 +2739,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -2790,7 +2790,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -2814,7 +2814,7 @@ namespace ZalviLin.Printing
                                                         }
 
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -2929,7 +2929,7 @@ namespace ZalviLin.Printing
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -3061,14 +3061,14 @@ namespace ZalviLin.Printing
 
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -3108,7 +3108,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -3132,7 +3132,7 @@ namespace ZalviLin.Printing
                                                         }
 
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -3213,7 +3213,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -3343,14 +3343,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -3390,7 +3390,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -3413,7 +3413,7 @@ namespace ZalviLin.Printing
                                                             }
                                                         }
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -3588,7 +3588,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -3718,14 +3718,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
                                                             }
                                                             imageuc.Width = imageuc.Width;
@@ -3763,7 +3763,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -3786,7 +3786,7 @@ namespace ZalviLin.Printing
                                                             }
                                                         }
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -3862,7 +3862,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -3992,14 +3992,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -4045,7 +4045,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row1]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -4068,7 +4068,7 @@ namespace ZalviLin.Printing
                                                             }
                                                         }
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     if (row1 == imageuc.bardata.Rows.Count)
@@ -4141,7 +4141,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -4270,14 +4270,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -4319,7 +4319,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row2]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -4342,7 +4342,7 @@ namespace ZalviLin.Printing
                                                             }
                                                         }
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else
@@ -4417,7 +4417,7 @@ namespace ZalviLin.Printing
                                                         ds.Dispose();
 
                                                         BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
 
                                                         double RATIO = 3.779527559055118;
                                                         int barcodewidth = Convert.ToInt32(imageuc.barsize.Width * RATIO);
@@ -4546,14 +4546,14 @@ namespace ZalviLin.Printing
                                                                 }
                                                                 if (imageuc.barchk)
                                                                 {
-                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    Bitmap masked = (Bitmap)barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                     masked.MakeTransparent(masked.GetPixel(0, 0));
                                                                     imageuc.BackgroundImage = masked;
                                                                 }
 
                                                                 else
                                                                 {
-                                                                    imageuc.BackgroundImage = barcode.Encode(type, value1.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
+                                                                    imageuc.BackgroundImage = barcode.Encode(type, datasetValue.Trim(), imageuc.color1, imageuc.color2, barcodewidth, barcodeheight);
                                                                 }
 
                                                             }
@@ -4594,7 +4594,7 @@ namespace ZalviLin.Printing
                                                         imageuc._bardata = dataset.datasetfrm.dataTable1;
                                                         ds.Dispose();
 
-                                                        string value1 = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
+                                                        string datasetValue = Convert.ToString(imageuc.bardata.Rows[row3]["Data Set Value"]);
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
@@ -4617,7 +4617,7 @@ namespace ZalviLin.Printing
                                                             }
                                                         }
 
-                                                        imageuc.text = value1;
+                                                        imageuc.text = datasetValue;
                                                         imageuc.Invalidate();
                                                     }
                                                     else

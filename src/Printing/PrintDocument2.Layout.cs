@@ -45,7 +45,7 @@ namespace ZalviLin.Printing
 
         // Running state of printdocumentfile: page, size question, and the data-set row of each face.
         private int currentPage;
-        private int pagecount;
+        private int sizeQuestions;
         private int row;
         private int row1;
         private int row2;
@@ -108,7 +108,7 @@ namespace ZalviLin.Printing
             row1 = 0;
             row2 = 0;
             row3 = 0;
-            pagecount = 0;
+            sizeQuestions = 0;
         }
 
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)

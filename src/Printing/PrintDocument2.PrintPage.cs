@@ -26,7 +26,7 @@ namespace ZalviLin.Printing
         /// PrintPage handler, called once per sheet until HasMorePages is left false. Each call
         /// places the cards whose indexes run from DocumentsPerPage*currentPage up to one less than
         /// (currentPage+1)*DocumentsPerPage. Data-set fields are filled from the row cursors row,
-        /// row1, row2 and row3. currentPage, pagecount and those cursors are fields that this
+        /// row1, row2 and row3. currentPage, sizeQuestions and those cursors are fields that this
         /// method only ever advances, so they must be reset before a new job or printing resumes
         /// where the last job stopped. With checkBox2 unchecked, panels are placed through
         /// shapechnge; with it checked, through shape.
@@ -46,11 +46,11 @@ namespace ZalviLin.Printing
 
 
                 DialogResult result = DialogResult.None;
-                // The size question is asked only once per job. pagecount becomes non-zero after
+                // The size question is asked only once per job. sizeQuestions becomes non-zero after
                 // it, so later pages keep result at None and print without asking. Answering No
                 // leaves result at No: nothing is drawn, HasMorePages keeps its false default, and
                 // the job ends on this page.
-                if (pagecount == 0)
+                if (sizeQuestions == 0)
                 {
                     // Convert.ToInt32 throws FormatException unless tbHeight and tbWidth hold
                     // whole numbers. The question is asked when either the height or the width is
@@ -59,17 +59,17 @@ namespace ZalviLin.Printing
                     if (Convert.ToInt32(tbHeight.Text) < Child1.child.ht && Convert.ToInt32(tbWidth.Text) < Child1.child.wd)
                     {
                         result = MessageBox.Show(this, "Label size is out of range,DO you want to continue or not", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        pagecount++;
+                        sizeQuestions++;
                     }
                     else if (Convert.ToInt32(tbHeight.Text) < Child1.child.ht)
                     {
                         result = MessageBox.Show(this, "Label size is out of range,DO you want to continue or not", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        pagecount++;
+                        sizeQuestions++;
                     }
                     else if (Convert.ToInt32(tbWidth.Text) < Child1.child.wd)
                     {
                         result = MessageBox.Show(this, "Label size is out of range,DO you want to continue or not", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        pagecount++;
+                        sizeQuestions++;
                     }
                 }
 
@@ -2484,23 +2484,23 @@ namespace ZalviLin.Printing
                 DialogResult result = DialogResult.None;
                 // The same once-per-job size question. Answering No ends the job after a blank
                 // page.
-                if (pagecount == 0)
+                if (sizeQuestions == 0)
                 {
                     // Convert.ToInt32 throws FormatException unless both boxes hold whole numbers.
                     if (Convert.ToInt32(tbHeight.Text) < Child1.child.ht && Convert.ToInt32(tbWidth.Text) < Child1.child.wd)
                     {
                         result = MessageBox.Show(this, "Label size is out of range,DO you want to continue or not", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        pagecount++;
+                        sizeQuestions++;
                     }
                     else if (Convert.ToInt32(tbHeight.Text) < Child1.child.ht)
                     {
                         result = MessageBox.Show(this, "Label size is out of range,DO you want to continue or not", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        pagecount++;
+                        sizeQuestions++;
                     }
                     else if (Convert.ToInt32(tbWidth.Text) < Child1.child.wd)
                     {
                         result = MessageBox.Show(this, "Label size is out of range,DO you want to continue or not", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        pagecount++;
+                        sizeQuestions++;
                     }
                 }
 

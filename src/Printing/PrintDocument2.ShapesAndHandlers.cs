@@ -267,8 +267,8 @@ namespace ZalviLin.Printing
                 row1 = 0;
                 row2 = 0;
                 row3 = 0;
-                pagecount = 0;
-                // The page counters and row cursors are reset before every preview or print because
+                sizeQuestions = 0;
+                // The page, size-question and row counters are reset before every preview or print because
                 // the print routine reads them as running state; a second preview without the reset
                 // would start mid-way.
                 printDocument.DefaultPageSettings = PrintEngine.Format.PageSettings;

@@ -487,9 +487,7 @@ namespace ZalviLin.Printing
                                                         // size on every card.
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -857,9 +855,7 @@ namespace ZalviLin.Printing
                                                         // data set file, measured by character count.
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -1150,9 +1146,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -1482,9 +1476,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -1760,9 +1752,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -2040,9 +2030,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -2314,9 +2302,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -2794,9 +2780,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -3112,9 +3096,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -3394,9 +3376,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -3767,9 +3747,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -4049,9 +4027,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -4323,9 +4299,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {
@@ -4598,9 +4572,7 @@ namespace ZalviLin.Printing
 
                                                         if (imageuc.txtautochk == true || imageuc.shadowcheck == true)
                                                         {
-                                                            string path1 = Application.StartupPath + @"\dataset\" + imageuc.bardataset;
-
-                                                            string[] lines = System.IO.File.ReadAllLines(path1);
+                                                            string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + @"\dataset\" + imageuc.bardataset);
 
                                                             foreach (string str in lines)
                                                             {

@@ -111,24 +111,6 @@ namespace ZalviLin.Printing
             discsize2 = Convert.ToInt32(8000/Child1.child.ft);
             minidiscsize1 = Convert.ToInt32(6000/Child1.child.ft);
             minidiscsize2 = Convert.ToInt32(12000/Child1.child.ft);
-            if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled != true && MainForm.mainfrm.toolStripButton66.Enabled != true && MainForm.mainfrm.toolStripButton67.Enabled != true)
-            {
-
-                discsize1 = discsize1;
-                discsize2 = discsize2;
-                minidiscsize1 = minidiscsize1;
-                minidiscsize2 = minidiscsize2;
-
-            }
-            if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled != true && MainForm.mainfrm.toolStripButton67.Enabled != true)
-            {
-
-                discsize1 = discsize1;
-                discsize2 = discsize2;
-                minidiscsize1 = minidiscsize1;
-                minidiscsize2 = minidiscsize2;
-
-            }
             // With all four buttons enabled every hole dimension is halved, so the hole stays
             // centred but is half as wide and tall, matching a card drawn at half size.
             if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == true && MainForm.mainfrm.toolStripButton67.Enabled == true)

@@ -93,18 +93,17 @@ namespace ZalviLin
                     MainForm.mainfrm.Text = "ELTETIX Birthday Card Designer Software(Demo)(" + this.textBox1.Text + ")";
                     Child1.child.cardname = this.textBox1.Text;
                     // size1 takes height first, then width.
-                    lsize method = new lsize(MainForm.mainfrm.size1);
-                    method(this.numericUpDown1.Value, this.numericUpDown2.Value);
+                    MainForm.mainfrm.size1(this.numericUpDown1.Value, this.numericUpDown2.Value);
                     // Convert.ToInt32 on a decimal rounds halves to even, so 100.50 gives 100 and
                     // 101.50 gives 102.
                     MainForm.mainfrm.orignlht = Convert.ToInt32(this.numericUpDown1.Value);
                     MainForm.mainfrm.orignlwd = Convert.ToInt32(this.numericUpDown2.Value);
                     // The same 3.77 factor is applied to every page below. For example, 100 mm
                     // gives 377 and 80 mm gives 302 (301.6 rounded).
-                    int num2 = Convert.ToInt32((double) (Convert.ToDouble(this.numericUpDown2.Value) * 3.77));
-                    int num = Convert.ToInt32((double) (Convert.ToDouble(this.numericUpDown1.Value) * 3.77));
-                    MainForm.mainfrm.inchwd = Convert.ToInt32(num2);
-                    MainForm.mainfrm.inchht = Convert.ToInt32(num);
+                    int widthPixels = Convert.ToInt32(Convert.ToDouble(this.numericUpDown2.Value) * 3.77);
+                    int heightPixels = Convert.ToInt32(Convert.ToDouble(this.numericUpDown1.Value) * 3.77);
+                    MainForm.mainfrm.inchwd = widthPixels;
+                    MainForm.mainfrm.inchht = heightPixels;
                     Child1.child.wd = Convert.ToInt32(this.numericUpDown2.Value);
                     Child1.child.ht = Convert.ToInt32(this.numericUpDown1.Value);
                     Child1.child.width = Convert.ToDouble(this.numericUpDown2.Value) * 3.77;
@@ -218,7 +217,6 @@ namespace ZalviLin
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(labelnamesize));
             this.panel2 = new Panel();
             this.button4 = new Button();
             this.button3 = new Button();
@@ -486,7 +484,5 @@ namespace ZalviLin
                 ((Control) sender).Text = updown.Value.ToString();
             }
         }
-
-        public delegate void lsize(decimal n1, decimal n2);
     }
 }

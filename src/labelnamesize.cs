@@ -37,12 +37,12 @@ namespace ZalviLin
         private Panel panel2;
         private Panel panel3;
         private Panel panel4;
-        private double print;
-        private double print1;
-        private string print2 = "";
+        private double paperHeight;
+        private double paperWidth;
+        private string paperMargins = "";
         private PageSetupDialog psd;
-        private int pwsize;
-        private int phsize;
+        private int heightMm;
+        private int widthMm;
         public string text = "";
         private TextBox textBox1;
 
@@ -173,21 +173,20 @@ namespace ZalviLin
             {
                 if (this.psd.ShowDialog() == DialogResult.OK)
                 {
-                    this.print = Convert.ToDouble(this.psd.PageSettings.PaperSize.Height);
-                    this.print1 = Convert.ToDouble(this.psd.PageSettings.PaperSize.Width);
-                    this.print2 = this.psd.PageSettings.Margins.ToString();
+                    this.paperHeight = Convert.ToDouble(this.psd.PageSettings.PaperSize.Height);
+                    this.paperWidth = Convert.ToDouble(this.psd.PageSettings.PaperSize.Width);
+                    this.paperMargins = this.psd.PageSettings.Margins.ToString();
                     // PaperSize reports hundredths of an inch, so this converts to whole
-                    // millimetres. For example, 1100 becomes 279.4 mm and rounds to 279. pwsize
-                    // comes from the paper height and goes to the height box.
-                    this.pwsize = Convert.ToInt32((double) ((this.print / 100.0) * 25.4));
-                    this.phsize = Convert.ToInt32((double) ((this.print1 / 100.0) * 25.4));
+                    // millimetres. For example, 1100 becomes 279.4 mm and rounds to 279.
+                    this.heightMm = Convert.ToInt32((this.paperHeight / 100.0) * 25.4);
+                    this.widthMm = Convert.ToInt32((this.paperWidth / 100.0) * 25.4);
                     // This check is wider than the up-downs' ranges (50–400 and 50–320). A value
                     // outside those ranges throws when assigned to Value, and the catch below
                     // shows the same "not supported" message.
-                    if (((this.pwsize >= 1) && (this.phsize >= 1)) && ((this.pwsize <= 449) && (this.phsize <= 320)))
+                    if (((this.heightMm >= 1) && (this.widthMm >= 1)) && ((this.heightMm <= 449) && (this.widthMm <= 320)))
                     {
-                        this.numericUpDown1.Value = this.pwsize;
-                        this.numericUpDown2.Value = this.phsize;
+                        this.numericUpDown1.Value = this.heightMm;
+                        this.numericUpDown2.Value = this.widthMm;
                         // These hidden labels keep a text copy of the size taken from the printer.
                         this.label11.Text = this.numericUpDown1.Value.ToString();
                         this.label12.Text = this.numericUpDown2.Value.ToString();

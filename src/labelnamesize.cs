@@ -208,8 +208,6 @@ namespace ZalviLin
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
-                this.Dispose(true);
-                GC.SuppressFinalize(this);
             }
             base.Dispose(disposing);
         }

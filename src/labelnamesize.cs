@@ -37,12 +37,12 @@ namespace ZalviLin
         private Panel panel2;
         private Panel panel3;
         private Panel panel4;
-        private double print;
-        private double print1;
-        private string print2 = "";
+        private double paperHeight;
+        private double paperWidth;
+        private string paperMargins = "";
         private PageSetupDialog psd;
-        private int pwsize;
-        private int phsize;
+        private int heightMm;
+        private int widthMm;
         public string text = "";
         private TextBox textBox1;
 
@@ -93,18 +93,17 @@ namespace ZalviLin
                     MainForm.mainfrm.Text = "ELTETIX Birthday Card Designer Software(Demo)(" + this.textBox1.Text + ")";
                     Child1.child.cardname = this.textBox1.Text;
                     // size1 takes height first, then width.
-                    lsize method = new lsize(MainForm.mainfrm.size1);
-                    method(this.numericUpDown1.Value, this.numericUpDown2.Value);
+                    MainForm.mainfrm.size1(this.numericUpDown1.Value, this.numericUpDown2.Value);
                     // Convert.ToInt32 on a decimal rounds halves to even, so 100.50 gives 100 and
                     // 101.50 gives 102.
                     MainForm.mainfrm.orignlht = Convert.ToInt32(this.numericUpDown1.Value);
                     MainForm.mainfrm.orignlwd = Convert.ToInt32(this.numericUpDown2.Value);
                     // The same 3.77 factor is applied to every page below. For example, 100 mm
                     // gives 377 and 80 mm gives 302 (301.6 rounded).
-                    int num2 = Convert.ToInt32((double) (Convert.ToDouble(this.numericUpDown2.Value) * 3.77));
-                    int num = Convert.ToInt32((double) (Convert.ToDouble(this.numericUpDown1.Value) * 3.77));
-                    MainForm.mainfrm.inchwd = Convert.ToInt32(num2);
-                    MainForm.mainfrm.inchht = Convert.ToInt32(num);
+                    int widthPixels = Convert.ToInt32(Convert.ToDouble(this.numericUpDown2.Value) * 3.77);
+                    int heightPixels = Convert.ToInt32(Convert.ToDouble(this.numericUpDown1.Value) * 3.77);
+                    MainForm.mainfrm.inchwd = widthPixels;
+                    MainForm.mainfrm.inchht = heightPixels;
                     Child1.child.wd = Convert.ToInt32(this.numericUpDown2.Value);
                     Child1.child.ht = Convert.ToInt32(this.numericUpDown1.Value);
                     Child1.child.width = Convert.ToDouble(this.numericUpDown2.Value) * 3.77;
@@ -174,21 +173,20 @@ namespace ZalviLin
             {
                 if (this.psd.ShowDialog() == DialogResult.OK)
                 {
-                    this.print = Convert.ToDouble(this.psd.PageSettings.PaperSize.Height);
-                    this.print1 = Convert.ToDouble(this.psd.PageSettings.PaperSize.Width);
-                    this.print2 = this.psd.PageSettings.Margins.ToString();
+                    this.paperHeight = Convert.ToDouble(this.psd.PageSettings.PaperSize.Height);
+                    this.paperWidth = Convert.ToDouble(this.psd.PageSettings.PaperSize.Width);
+                    this.paperMargins = this.psd.PageSettings.Margins.ToString();
                     // PaperSize reports hundredths of an inch, so this converts to whole
-                    // millimetres. For example, 1100 becomes 279.4 mm and rounds to 279. pwsize
-                    // comes from the paper height and goes to the height box.
-                    this.pwsize = Convert.ToInt32((double) ((this.print / 100.0) * 25.4));
-                    this.phsize = Convert.ToInt32((double) ((this.print1 / 100.0) * 25.4));
+                    // millimetres. For example, 1100 becomes 279.4 mm and rounds to 279.
+                    this.heightMm = Convert.ToInt32((this.paperHeight / 100.0) * 25.4);
+                    this.widthMm = Convert.ToInt32((this.paperWidth / 100.0) * 25.4);
                     // This check is wider than the up-downs' ranges (50–400 and 50–320). A value
                     // outside those ranges throws when assigned to Value, and the catch below
                     // shows the same "not supported" message.
-                    if (((this.pwsize >= 1) && (this.phsize >= 1)) && ((this.pwsize <= 449) && (this.phsize <= 320)))
+                    if (((this.heightMm >= 1) && (this.widthMm >= 1)) && ((this.heightMm <= 449) && (this.widthMm <= 320)))
                     {
-                        this.numericUpDown1.Value = this.pwsize;
-                        this.numericUpDown2.Value = this.phsize;
+                        this.numericUpDown1.Value = this.heightMm;
+                        this.numericUpDown2.Value = this.widthMm;
                         // These hidden labels keep a text copy of the size taken from the printer.
                         this.label11.Text = this.numericUpDown1.Value.ToString();
                         this.label12.Text = this.numericUpDown2.Value.ToString();
@@ -210,15 +208,12 @@ namespace ZalviLin
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
-                this.Dispose(true);
-                GC.SuppressFinalize(this);
             }
             base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(labelnamesize));
             this.panel2 = new Panel();
             this.button4 = new Button();
             this.button3 = new Button();
@@ -254,110 +249,110 @@ namespace ZalviLin
             this.panel2.Controls.Add(this.button3);
             this.panel2.Controls.Add(this.button2);
             this.panel2.Controls.Add(this.button1);
-            this.panel2.Location = new Point(-1, 0x15d);
+            this.panel2.Location = new Point(-1, 349);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(0x264, 0x31);
+            this.panel2.Size = new Size(612, 49);
             this.panel2.TabIndex = 1;
-            this.button4.Location = new Point(0x1ef, 11);
+            this.button4.Location = new Point(495, 11);
             this.button4.Name = "button4";
-            this.button4.Size = new Size(90, 0x1c);
+            this.button4.Size = new Size(90, 28);
             this.button4.TabIndex = 6;
             this.button4.Text = "Cancel";
             this.button4.UseVisualStyleBackColor = true;
             this.button4.Click += new EventHandler(this.button4_Click);
-            this.button3.Location = new Point(0x18f, 11);
+            this.button3.Location = new Point(399, 11);
             this.button3.Name = "button3";
-            this.button3.Size = new Size(90, 0x1c);
+            this.button3.Size = new Size(90, 28);
             this.button3.TabIndex = 5;
             this.button3.Text = "Next";
             this.button3.UseVisualStyleBackColor = true;
             this.button3.Click += new EventHandler(this.button3_Click);
-            this.button2.Location = new Point(0x12f, 11);
+            this.button2.Location = new Point(303, 11);
             this.button2.Name = "button2";
-            this.button2.Size = new Size(90, 0x1c);
+            this.button2.Size = new Size(90, 28);
             this.button2.TabIndex = 4;
             this.button2.Text = "Back";
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Click += new EventHandler(this.button2_Click);
-            this.button1.Location = new Point(0x13, 11);
+            this.button1.Location = new Point(19, 11);
             this.button1.Name = "button1";
-            this.button1.Size = new Size(90, 0x1c);
+            this.button1.Size = new Size(90, 28);
             this.button1.TabIndex = 3;
             this.button1.Text = "Help";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new EventHandler(this.button1_Click);
             this.label3.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label3.Location = new Point(0x1b, 0x4a);
+            this.label3.Location = new Point(27, 74);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(0xe4, 0x17);
+            this.label3.Size = new Size(228, 23);
             this.label3.TabIndex = 2;
             this.label3.Text = "Specify The Name And Size Of Label.";
             this.label4.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label4.Location = new Point(0x48, 0x74);
+            this.label4.Location = new Point(72, 116);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(100, 0x17);
+            this.label4.Size = new Size(100, 23);
             this.label4.TabIndex = 3;
             this.label4.Text = "Label Name :-";
             this.label5.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label5.Location = new Point(0x9b, 0x8b);
+            this.label5.Location = new Point(155, 139);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(100, 0x17);
+            this.label5.Size = new Size(100, 23);
             this.label5.TabIndex = 4;
             this.label5.Text = "Label Name :";
-            this.textBox1.Location = new Point(0xfb, 0x8b);
+            this.textBox1.Location = new Point(251, 139);
             this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new Size(0xee, 20);
+            this.textBox1.Size = new Size(238, 20);
             this.textBox1.TabIndex = 0;
             this.label6.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label6.Location = new Point(0x48, 0xbf);
+            this.label6.Location = new Point(72, 191);
             this.label6.Name = "label6";
-            this.label6.Size = new Size(100, 0x17);
+            this.label6.Size = new Size(100, 23);
             this.label6.TabIndex = 6;
             this.label6.Text = "Label Size :-";
             this.label7.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label7.Location = new Point(0x9b, 0xd6);
+            this.label7.Location = new Point(155, 214);
             this.label7.Name = "label7";
-            this.label7.Size = new Size(100, 0x17);
+            this.label7.Size = new Size(100, 23);
             this.label7.TabIndex = 7;
             this.label7.Text = "Label Height :";
-            this.label8.Location = new Point(0x9b, 250);
+            this.label8.Location = new Point(155, 250);
             this.label8.Name = "label8";
-            this.label8.Size = new Size(100, 0x17);
+            this.label8.Size = new Size(100, 23);
             this.label8.TabIndex = 8;
             this.label8.Text = "Label Width :";
-            this.button5.Location = new Point(0x19e, 0xd5);
+            this.button5.Location = new Point(414, 213);
             this.button5.Name = "button5";
-            this.button5.Size = new Size(0x4b, 0x38);
+            this.button5.Size = new Size(75, 56);
             this.button5.TabIndex = 11;
             this.button5.Text = "Get Size From Printer";
             this.button5.UseVisualStyleBackColor = true;
             this.button5.Click += new EventHandler(this.button5_Click);
             this.label9.AutoSize = true;
-            this.label9.Location = new Point(0x175, 0xdd);
+            this.label9.Location = new Point(373, 221);
             this.label9.Name = "label9";
-            this.label9.Size = new Size(0x23, 13);
+            this.label9.Size = new Size(35, 13);
             this.label9.TabIndex = 12;
             this.label9.Text = "( mm )";
             this.label10.AutoSize = true;
-            this.label10.Location = new Point(0x175, 0x101);
+            this.label10.Location = new Point(373, 257);
             this.label10.Name = "label10";
-            this.label10.Size = new Size(0x23, 13);
+            this.label10.Size = new Size(35, 13);
             this.label10.TabIndex = 13;
             this.label10.Text = "( mm )";
             this.label11.AutoSize = true;
-            this.label11.Location = new Point(0x216, 0xd7);
+            this.label11.Location = new Point(534, 215);
             this.label11.Name = "label11";
             this.label11.Size = new Size(0, 13);
             this.label11.TabIndex = 14;
             this.label11.Visible = false;
             this.label12.AutoSize = true;
-            this.label12.Location = new Point(0x219, 0xf9);
+            this.label12.Location = new Point(537, 249);
             this.label12.Name = "label12";
             this.label12.Size = new Size(0, 13);
             this.label12.TabIndex = 15;
             this.label12.Visible = false;
             this.numericUpDown1.DecimalPlaces = 2;
-            this.numericUpDown1.Location = new Point(0xfb, 0xd6);
+            this.numericUpDown1.Location = new Point(251, 214);
             this.numericUpDown1.Maximum = new decimal(new int[] { 400, 0, 0, 0 });
             this.numericUpDown1.Minimum = new decimal(new int[] { 50, 0, 0, 0 });
             this.numericUpDown1.Name = "numericUpDown1";
@@ -368,7 +363,7 @@ namespace ZalviLin
             this.numericUpDown1.KeyPress += new KeyPressEventHandler(this.numericUpDown1_KeyPress);
             this.numericUpDown1.KeyDown += new KeyEventHandler(this.numericUpDown1_KeyDown);
             this.numericUpDown2.DecimalPlaces = 2;
-            this.numericUpDown2.Location = new Point(0xfb, 0xf9);
+            this.numericUpDown2.Location = new Point(251, 249);
             this.numericUpDown2.Maximum = new decimal(new int[] { 320, 0, 0, 0 });
             this.numericUpDown2.Minimum = new decimal(new int[] { 50, 0, 0, 0 });
             this.numericUpDown2.Name = "numericUpDown2";
@@ -386,12 +381,12 @@ namespace ZalviLin
             this.panel1.Controls.Add(this.panel3);
             this.panel1.Location = new Point(-1, -1);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(0x260, 50);
-            this.panel1.TabIndex = 0x10;
+            this.panel1.Size = new Size(608, 50);
+            this.panel1.TabIndex = 16;
             this.panel4.BackgroundImage = Properties.Resources.eltetix_nam;
-            this.panel4.Location = new Point(0xd9, 0);
+            this.panel4.Location = new Point(217, 0);
             this.panel4.Name = "panel4";
-            this.panel4.Size = new Size(0x162, 50);
+            this.panel4.Size = new Size(354, 50);
             this.panel4.TabIndex = 1;
             this.panel3.BackgroundImage = Properties.Resources.eltetix;
             this.panel3.BackgroundImageLayout = ImageLayout.None;
@@ -401,7 +396,7 @@ namespace ZalviLin
             this.panel3.TabIndex = 0;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(0x25f, 0x18b);
+            this.ClientSize = new Size(607, 395);
             base.Controls.Add(this.panel1);
             base.Controls.Add(this.numericUpDown2);
             base.Controls.Add(this.numericUpDown1);
@@ -486,7 +481,5 @@ namespace ZalviLin
                 ((Control) sender).Text = updown.Value.ToString();
             }
         }
-
-        public delegate void lsize(decimal n1, decimal n2);
     }
 }

@@ -110,12 +110,12 @@ namespace ZalviLin
                             // Same centring as the standard disc, but with the mini sizes.
                             // mindisc1 is expected to be half of mindisc2 for the disc to be
                             // centred.
-                            int num3 = (width1 / 2) - mindisc1;
-                            int num4 = (height2 / 2) - mindisc1;
-                            path.AddEllipse(num3, num4, mindisc2, mindisc2);
+                            int x = (width1 / 2) - mindisc1;
+                            int y = (height2 / 2) - mindisc1;
+                            path.AddEllipse(x, y, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(this.b, path);
-                            base.Region = discregion(num3, num4, mindisc2);
+                            base.Region = discregion(x, y, mindisc2);
                             this.b.Dispose();
                         }
                     }
@@ -157,26 +157,26 @@ namespace ZalviLin
                         }
                         if (gtshpe == "Standard Size (120 * 120)")
                         {
-                            int num5 = (width1 / 2) - stddisc1;
-                            int num6 = (height2 / 2) - stddisc1;
-                            path.AddEllipse(num5, num6, stddisc2, stddisc2);
+                            int x = (width1 / 2) - stddisc1;
+                            int y = (height2 / 2) - stddisc1;
+                            path.AddEllipse(x, y, stddisc2, stddisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             this.b1 = new LinearGradientBrush(new Rectangle(0, 0, width1, height2), clr, clrg, LinearGradientMode.Horizontal);
                             this.b1.RotateTransform(anstyle, MatrixOrder.Prepend);
                             e.Graphics.FillPath(this.b1, path);
-                            base.Region = discregion(num5, num6, stddisc2);
+                            base.Region = discregion(x, y, stddisc2);
                             this.b1.Dispose();
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
                         {
-                            int num7 = (width1 / 2) - mindisc1;
-                            int num8 = (height2 / 2) - mindisc1;
-                            path.AddEllipse(num7, num8, mindisc2, mindisc2);
+                            int x = (width1 / 2) - mindisc1;
+                            int y = (height2 / 2) - mindisc1;
+                            path.AddEllipse(x, y, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             this.b1 = new LinearGradientBrush(new Rectangle(0, 0, width1, height2), clr, clrg, LinearGradientMode.Horizontal);
                             this.b1.RotateTransform(anstyle, MatrixOrder.Prepend);
                             e.Graphics.FillPath(this.b1, path);
-                            base.Region = discregion(num7, num8, mindisc2);
+                            base.Region = discregion(x, y, mindisc2);
                             this.b1.Dispose();
                         }
                     }
@@ -243,23 +243,23 @@ namespace ZalviLin
                         }
                         if (gtshpe == "Standard Size (120 * 120)")
                         {
-                            int num9 = (width1 / 2) - stddisc1;
-                            int num10 = (height2 / 2) - stddisc1;
-                            path.AddEllipse(num9, num10, stddisc2, stddisc2);
+                            int x = (width1 / 2) - stddisc1;
+                            int y = (height2 / 2) - stddisc1;
+                            path.AddEllipse(x, y, stddisc2, stddisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(this.tBrush, path);
-                            base.Region = discregion(num9, num10, stddisc2);
+                            base.Region = discregion(x, y, stddisc2);
                             this.tBrush.Dispose();
                             image.Dispose();
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
                         {
-                            int num11 = (width1 / 2) - mindisc1;
-                            int num12 = (height2 / 2) - mindisc1;
-                            path.AddEllipse(num11, num12, mindisc2, mindisc2);
+                            int x = (width1 / 2) - mindisc1;
+                            int y = (height2 / 2) - mindisc1;
+                            path.AddEllipse(x, y, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(this.tBrush, path);
-                            base.Region = discregion(num11, num12, mindisc2);
+                            base.Region = discregion(x, y, mindisc2);
                             this.tBrush.Dispose();
                             image.Dispose();
                         }
@@ -300,29 +300,28 @@ namespace ZalviLin
                         if (gtshpe == "Standard Size (120 * 120)")
                         {
                             HatchBrush brush6 = new HatchBrush(this.style, clr, clrg);
-                            int num13 = (width1 / 2) - stddisc1;
-                            int num14 = (height2 / 2) - stddisc1;
-                            path.AddEllipse(num13, num14, stddisc2, stddisc2);
+                            int x = (width1 / 2) - stddisc1;
+                            int y = (height2 / 2) - stddisc1;
+                            path.AddEllipse(x, y, stddisc2, stddisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(brush6, path);
-                            base.Region = discregion(num13, num14, stddisc2);
+                            base.Region = discregion(x, y, stddisc2);
                             brush6.Dispose();
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
                         {
                             HatchBrush brush7 = new HatchBrush(this.style, clr, clrg);
-                            int num15 = (width1 / 2) - mindisc1;
-                            int num16 = (height2 / 2) - mindisc1;
-                            path.AddEllipse(num15, num16, mindisc2, mindisc2);
+                            int x = (width1 / 2) - mindisc1;
+                            int y = (height2 / 2) - mindisc1;
+                            path.AddEllipse(x, y, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(brush7, path);
-                            base.Region = discregion(num15, num16, mindisc2);
+                            base.Region = discregion(x, y, mindisc2);
                             brush7.Dispose();
                         }
                     }
                     e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
-                    float num17 = 0.4f;
-                    float num18 = num17;
+                    float dotscale = 0.4f;
                     Pen pen2 = new Pen(gridcolor);
                     if (MainForm.mainfrm.gridview)
                     {
@@ -335,9 +334,9 @@ namespace ZalviLin
                             // starting at 0 and including the far edge when it falls on a step.
                             // Each dot is a 1-pixel line from i to i+1. The float counters are
                             // truncated to int before drawing.
-                            for (float i = 0f; i <= width1; i += 20f * num18)
+                            for (float i = 0f; i <= width1; i += 20f * dotscale)
                             {
-                                for (float j = 0f; j <= height2; j += 20f * num18)
+                                for (float j = 0f; j <= height2; j += 20f * dotscale)
                                 {
                                     e.Graphics.DrawLine(pen2, new Point((int) i, (int) j), new Point(((int) i) + 1, (int) j));
                                 }
@@ -368,70 +367,69 @@ namespace ZalviLin
                     // to the control width, then turned into a layout box whose height is a
                     // multiple of one text line, picked by width band. This gives wrapped text
                     // room for more lines.
-                    SizeF ef2 = e.Graphics.MeasureString(watermarktext, watermarkfont);
+                    SizeF textsize = e.Graphics.MeasureString(watermarktext, watermarkfont);
                     if (watermarkcheck)
                     {
-                        watermarkcheck = true;
-                        if (ef2.Width > base.Width)
+                        if (textsize.Width > base.Width)
                         {
-                            ef2.Width = base.Width;
+                            textsize.Width = base.Width;
                         }
                         // Example: with a measured 200 x 20 and chldbrdrwd = 2, the 120–380 band
                         // gives a 198 x 80 box. Widths of exactly 120, 380, 760, 1140 or 1520
                         // match no band and keep the measured size unchanged.
-                        if ((ef2.Width > 380f) && (ef2.Width < 760f))
+                        if ((textsize.Width > 380f) && (textsize.Width < 760f))
                         {
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32((float) (ef2.Height * 6f)));
+                            textsize = new Size(Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32((float) (textsize.Height * 6f)));
                         }
-                        else if ((ef2.Width > 120f) && (ef2.Width < 380f))
+                        else if ((textsize.Width > 120f) && (textsize.Width < 380f))
                         {
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32((float) (ef2.Height * 4f)));
+                            textsize = new Size(Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32((float) (textsize.Height * 4f)));
                         }
-                        else if (ef2.Width < 120f)
+                        else if (textsize.Width < 120f)
                         {
                             // Narrow text under 120 pixels gets 10 pixels wider instead of losing
                             // the border width, and only twice the line height.
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width + 10f)), Convert.ToInt32((float) (ef2.Height * 2f)));
+                            textsize = new Size(Convert.ToInt32((float) (textsize.Width + 10f)), Convert.ToInt32((float) (textsize.Height * 2f)));
                         }
-                        else if ((ef2.Width > 760f) && (ef2.Width < 1140f))
+                        else if ((textsize.Width > 760f) && (textsize.Width < 1140f))
                         {
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32((float) (ef2.Height * 8f)));
+                            textsize = new Size(Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32((float) (textsize.Height * 8f)));
                         }
-                        else if ((ef2.Width > 1140f) && (ef2.Width < 1520f))
+                        else if ((textsize.Width > 1140f) && (textsize.Width < 1520f))
                         {
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32((float) (ef2.Height * 10f)));
+                            textsize = new Size(Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32((float) (textsize.Height * 10f)));
                         }
-                        else if (ef2.Width > 1520f)
+                        else if (textsize.Width > 1520f)
                         {
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32((float) (ef2.Height * 12f)));
+                            textsize = new Size(Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32((float) (textsize.Height * 12f)));
                         }
                         if (watermarkposition == "Top")
                         {
                             // Math.Abs keeps the left offset non-negative if the box is wider than
                             // the card. The offset is then shifted right by the border width so
                             // the text starts inside the border.
-                            int num23 = (int) Math.Abs((float) ((width1 - ef2.Width) / 2f));
+                            int left = (int) Math.Abs((float) ((width1 - textsize.Width) / 2f));
                             // The top watermark sits 20 pixels below the top edge. Its box is the
                             // border width narrower and 15 pixels taller than the computed size,
                             // which gives the last wrapped line room.
-                            Rectangle rect = new Rectangle(num23 + chldbrdrwd, 20, Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32(ef2.Height) + 15);
+                            Rectangle rect = new Rectangle(left + chldbrdrwd, 20, Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32(textsize.Height) + 15);
                             e.Graphics.DrawString(watermarktext, watermarkfont, brush, rect);
                         }
                         if (watermarkposition == "Center")
                         {
-                            int num25 = (int) Math.Abs((float) ((width1 - ef2.Width) / 2f));
-                            int num26 = (int) Math.Abs((float) ((height2 - ef2.Height) / 2f));
-                            Rectangle rectangle2 = new Rectangle(num25 + chldbrdrwd, num26, Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32(ef2.Height) + 15);
+                            int left = (int) Math.Abs((float) ((width1 - textsize.Width) / 2f));
+                            int top = (int) Math.Abs((float) ((height2 - textsize.Height) / 2f));
+                            Rectangle rectangle2 = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32(textsize.Height) + 15);
                             e.Graphics.DrawString(watermarktext, watermarkfont, brush, rectangle2);
                         }
                         if (watermarkposition == "Bottom")
                         {
-                            int num27 = (int) Math.Abs((float) ((width1 - ef2.Width) / 2f));
+                            int left = (int) Math.Abs((float) ((width1 - textsize.Width) / 2f));
                             // The bottom watermark's top edge is height2 minus the box height, but
                             // the box is 15 pixels taller than that. Its extra padding therefore
                             // hangs below the card edge, where the Region clips it.
-                            int num28 = (int) Math.Abs((float) (height2 - ef2.Height));
-                            Rectangle rectangle3 = new Rectangle(num27 + chldbrdrwd, num28, Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32(ef2.Height) + 15);
+                            int top = (int) Math.Abs((float) (height2 - textsize.Height));
+                            Rectangle rectangle3 = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32(textsize.Height) + 15);
                             e.Graphics.DrawString(watermarktext, watermarkfont, brush, rectangle3);
                         }
                         if (watermarkposition == "Diagonal X")
@@ -519,7 +517,7 @@ namespace ZalviLin
             {
                 this.b = new SolidBrush(Color.White);
                 GraphicsPath path2 = new GraphicsPath();
-                Rectangle rect2 = new Rectangle(0, 0, 0x167, 0x1c6);
+                Rectangle rect2 = new Rectangle(0, 0, 359, 454);
                 path2.AddRectangle(rect2);
                 e.Graphics.FillPath(this.b, path2);
                 base.Region = new Region(path2);
@@ -578,14 +576,13 @@ namespace ZalviLin
                         if (control2.Name == "UserControl_traingle")
                         {
                             this.nwrec = control2.Bounds;
-                            GraphicsPath path5 = path4;
                             Point[] points = new Point[3];
                             // Triangle with its base along the bottom of the bounds and its apex
                             // at the top centre.
                             points[0] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y + this.nwrec.Height);
                             points[1] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y + this.nwrec.Height);
                             points[2] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y);
-                            path5.AddPolygon(points);
+                            path4.AddPolygon(points);
                         }
                         if (control2.Name == "UserControl1")
                         {
@@ -595,30 +592,28 @@ namespace ZalviLin
                         if (control2.Name == "CustomPolygon")
                         {
                             this.nwrec = control2.Bounds;
-                            GraphicsPath path6 = path4;
-                            Point[] pointArray2 = new Point[8];
-                            pointArray2[0] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y);
+                            Point[] points = new Point[8];
+                            points[0] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y);
                             // Eight-point outline alternating corners and inward points a quarter
                             // of the way in, forming a four-pointed star shape inside the bounds.
-                            pointArray2[1] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + (this.nwrec.Height / 4));
-                            pointArray2[2] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y);
-                            pointArray2[3] = new Point(this.nwrec.Location.X + ((this.nwrec.Width * 3) / 4), this.nwrec.Location.Y + (this.nwrec.Height / 2));
-                            pointArray2[4] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y + this.nwrec.Height);
-                            pointArray2[5] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + ((this.nwrec.Height * 3) / 4));
-                            pointArray2[6] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y + this.nwrec.Height);
-                            pointArray2[7] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 4), this.nwrec.Location.Y + (this.nwrec.Height / 2));
-                            path6.AddPolygon(pointArray2);
+                            points[1] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + (this.nwrec.Height / 4));
+                            points[2] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y);
+                            points[3] = new Point(this.nwrec.Location.X + ((this.nwrec.Width * 3) / 4), this.nwrec.Location.Y + (this.nwrec.Height / 2));
+                            points[4] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y + this.nwrec.Height);
+                            points[5] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + ((this.nwrec.Height * 3) / 4));
+                            points[6] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y + this.nwrec.Height);
+                            points[7] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 4), this.nwrec.Location.Y + (this.nwrec.Height / 2));
+                            path4.AddPolygon(points);
                         }
                         if (control2.Name == "Diamond")
                         {
                             this.nwrec = control2.Bounds;
-                            GraphicsPath path7 = path4;
-                            Point[] pointArray3 = new Point[4];
-                            pointArray3[0] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y + (this.nwrec.Height / 2));
-                            pointArray3[1] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y);
-                            pointArray3[2] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y + (this.nwrec.Height / 2));
-                            pointArray3[3] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + this.nwrec.Height);
-                            path7.AddPolygon(pointArray3);
+                            Point[] points = new Point[4];
+                            points[0] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y + (this.nwrec.Height / 2));
+                            points[1] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y);
+                            points[2] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y + (this.nwrec.Height / 2));
+                            points[3] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + this.nwrec.Height);
+                            path4.AddPolygon(points);
                         }
                         if (control2.Name == "Pieshape")
                         {
@@ -659,24 +654,24 @@ namespace ZalviLin
                             PointF[] points = new PointF[10];
                             points[0].X = this.nwrec.X + (this.nwrec.Width / 2);
                             points[0].Y = this.nwrec.Y;
-                            points[1].X = this.nwrec.X + ((0x2a * this.nwrec.Width) / 0x40);
-                            points[1].Y = this.nwrec.Y + ((0x13 * this.nwrec.Height) / 0x40);
+                            points[1].X = this.nwrec.X + ((42 * this.nwrec.Width) / 64);
+                            points[1].Y = this.nwrec.Y + ((19 * this.nwrec.Height) / 64);
                             points[2].X = this.nwrec.X + this.nwrec.Width;
-                            points[2].Y = this.nwrec.Y + ((0x16 * this.nwrec.Height) / 0x40);
-                            points[3].X = this.nwrec.X + ((0x30 * this.nwrec.Width) / 0x40);
-                            points[3].Y = this.nwrec.Y + ((0x26 * this.nwrec.Height) / 0x40);
-                            points[4].X = this.nwrec.X + ((0x34 * this.nwrec.Width) / 0x40);
+                            points[2].Y = this.nwrec.Y + ((22 * this.nwrec.Height) / 64);
+                            points[3].X = this.nwrec.X + ((48 * this.nwrec.Width) / 64);
+                            points[3].Y = this.nwrec.Y + ((38 * this.nwrec.Height) / 64);
+                            points[4].X = this.nwrec.X + ((52 * this.nwrec.Width) / 64);
                             points[4].Y = this.nwrec.Y + this.nwrec.Height;
                             points[5].X = this.nwrec.X + (this.nwrec.Width / 2);
-                            points[5].Y = this.nwrec.Y + ((0x34 * this.nwrec.Height) / 0x40);
-                            points[6].X = this.nwrec.X + ((12 * this.nwrec.Width) / 0x40);
+                            points[5].Y = this.nwrec.Y + ((52 * this.nwrec.Height) / 64);
+                            points[6].X = this.nwrec.X + ((12 * this.nwrec.Width) / 64);
                             points[6].Y = this.nwrec.Y + this.nwrec.Height;
                             points[7].X = this.nwrec.X + (this.nwrec.Width / 4);
-                            points[7].Y = this.nwrec.Y + ((0x26 * this.nwrec.Height) / 0x40);
+                            points[7].Y = this.nwrec.Y + ((38 * this.nwrec.Height) / 64);
                             points[8].X = this.nwrec.X;
-                            points[8].Y = this.nwrec.Y + ((0x16 * this.nwrec.Height) / 0x40);
-                            points[9].X = this.nwrec.X + ((0x16 * this.nwrec.Width) / 0x40);
-                            points[9].Y = this.nwrec.Y + ((0x13 * this.nwrec.Height) / 0x40);
+                            points[8].Y = this.nwrec.Y + ((22 * this.nwrec.Height) / 64);
+                            points[9].X = this.nwrec.X + ((22 * this.nwrec.Width) / 64);
+                            points[9].Y = this.nwrec.Y + ((19 * this.nwrec.Height) / 64);
                             path4.AddPolygon(points);
                         }
                         e.Graphics.ResetTransform();
@@ -753,11 +748,11 @@ namespace ZalviLin
                         // The symbol's font size follows the smaller side of the bounds, so the
                         // glyph fits both ways. A zero side keeps the font copied from tfont,
                         // which avoids creating a Font with size 0.
-                        int num = Math.Min(this.nwrec.Width, this.nwrec.Height);
-                        if (num != 0)
+                        int emsize = Math.Min(this.nwrec.Width, this.nwrec.Height);
+                        if (emsize != 0)
                         {
                             font.Dispose();
-                            font = new Font(control2.Wingfontname, (float) num);
+                            font = new Font(control2.Wingfontname, (float) emsize);
                         }
                         // This first AddString is discarded by the Reset calls below; each fill
                         // branch rebuilds the path itself.
@@ -1017,7 +1012,7 @@ namespace ZalviLin
                         this.nwrec = control2.Bounds;
                         // Line colour alpha is forced to 255, so lines are always opaque whatever
                         // alpha linecolor has.
-                        Color color5 = Color.FromArgb(0xff, control2.linecolor);
+                        Color color5 = Color.FromArgb(255, control2.linecolor);
                         LinearGradientBrush brush15 = new LinearGradientBrush(this.nwrec, color5, color5, LinearGradientMode.Horizontal);
                         Pen pen6 = new Pen(brush15, (float) control2.Borderwidth);
                         pen6.DashStyle = control2.Dashstyle;

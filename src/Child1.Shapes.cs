@@ -59,7 +59,7 @@ namespace ZalviLin
           barcod.duptxtfont = new Font("Ariel", 14F, FontStyle.Regular, GraphicsUnit.Point);
           // The initial bar size is 80 by 50, the same numbers as the two shadow angle fields set
           // above.
-          barcod.barsize = new Size(Convert.ToInt32(80), Convert.ToInt32(50));
+          barcod.barsize = new Size(80, 50);
           // The barcode keeps a reference to the shared data table on the dataset form, so it can
           // draw its value from there when its source is changed from "Manual".
           barcod._bardata = dataset.datasetfrm.dataTable1;
@@ -70,15 +70,13 @@ namespace ZalviLin
           // WireControl hooks the element into the shared pick box, which handles selecting,
           // moving and resizing it on the canvas.
           PickBox.picbox.WireControl(barcod);
-          string _wingdingtextsize = barcod._wingfonttext;
           // New elements are placed one fifth of the way across and down the surface. The size
-          // fields are converted to int before the integer division, so with width1 = 800 and
+          // fields are whole pixels and the division drops any remainder, so with width1 = 800 and
           // height2 = 600 the element lands at (160, 120).
-          barcod.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          barcod.Location = new Point(this.width1 / 5, this.height2 / 5);
           // resizecontrol runs after Location is set, so the undo snapshot below records the
           // adjusted size and position rather than the raw defaults.
           resizecontrol(barcod, current, ft);
-          String _wingdingtype = barcod._wingfontname;
           // Records a full snapshot of the new element's properties for undo. It is taken after
           // styling and placement are done, so undoing restores this exact state. The argument
           // order must match the Classinputstore constructor one for one. The literal type value,
@@ -114,7 +112,7 @@ namespace ZalviLin
           rec.color2 = Color.White;
           rec.hatchstyle = "Fill Gradient :";
           rec.transparency = 200;
-          rec.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          rec.Location = new Point(this.width1 / 5, this.height2 / 5);
           // Adjusts the shared properties panel for a filled shape. Controls used only by other
           // element kinds are hidden, and groupBox2 is disabled. These settings persist until
           // another element changes them.
@@ -134,8 +132,6 @@ namespace ZalviLin
           PickBox.picbox.WireControl(rec);
           resizecontrol(rec, current, ft);
           int type = 1;
-          String _wingdingtextsize = rec._wingfonttext;
-          String _wingdingtype = rec._wingfontname;
           temp.Add1(new Classinputstore(rec.BackgroundImage, rec.Name, rec.BackColor, rec.Wordtext, rec.Width, rec.Height, rec.Location, rec.Font, rec._wingfonttext, rec._wingfontname, rec.Color, rec.Borderwidth, rec.Dashstyle, rec.color1, rec.color2, rec.transparency, rec.rotate, rec.hatchstyle, rec.Hatch, rec.gradientrotate, rec.forcolor1, rec.forcolor2, rec.backcolor1, rec.backcolor2, rec.forangle, rec.backangle, rec.RotationAngle1, rec.Text1, rec.textfont, rec.Bordercolor1, rec.Borderwidth1, rec.Borderstyle1, type, rec.Forcolorstyle, rec.Backcolorstyle, rec.Bordercheck, rec.Control, rec.imgpath, rec.image, rec.ID, rec.Brightness, rec.Gamma, rec.Contrast, rec.Hue, rec.gray, rec.invert, rec.flipvertical, rec.fliphorizontal, rec.Picturebordercheck, rec.baralign, rec.barlblloc, rec.barsource, rec.bardataset, rec.barencode, rec.barrotate, rec.enable, rec.startcap, rec.endcap, rec.linedirection, rec.linepoint1, rec.linepoint2, rec.linecolor, rec.bardata, rec.barcount, rec.shadowcheck, rec.shdwangle1, rec.shdwangle2, rec.shdwcolr, rec.TextOrientation, rec.toolbordercheck, rec.stringalign, rec.txtautochk, rec.arcstartangle, rec.arcsweepangle, rec.toolbordercheck, rec.stringalign, rec.txtautochk, rec.txtshrink, rec.dupshdw1, rec.dupshdw2, rec.barchk, rec.pencilshape, rec.duptxtfont));
           rec.MouseDoubleClick += new MouseEventHandler(usercontrol_click);
           rec.MouseClick += new MouseEventHandler(click);
@@ -160,7 +156,7 @@ namespace ZalviLin
           ell.hatchstyle = "Fill Gradient :";
           ell.transparency = 200;
           ell.Control = false;
-          ell.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          ell.Location = new Point(this.width1 / 5, this.height2 / 5);
           ToolsProperties.toolsfrm.comboBox3.Visible = false;
           ToolsProperties.toolsfrm.groupBox7.Visible = false;
           ToolsProperties.toolsfrm.groupBox2.Enabled = false;
@@ -172,8 +168,6 @@ namespace ZalviLin
           PickBox.picbox.WireControl(ell);
           resizecontrol(ell, current, ft);
           int type = 1;
-          String _wingdingtextsize = ell._wingfonttext;
-          String _wingdingtype = ell._wingfontname;
           temp.Add1(new Classinputstore(ell.BackgroundImage, ell.Name, ell.BackColor, ell.Wordtext, ell.Width, ell.Height, ell.Location, ell.Font, ell._wingfonttext, ell._wingfontname, ell.Color, ell.Borderwidth, ell.Dashstyle, ell.color1, ell.color2, ell.transparency, ell.rotate, ell.hatchstyle, ell.Hatch, ell.gradientrotate, ell.forcolor1, ell.forcolor2, ell.backcolor1, ell.backcolor2, ell.forangle, ell.backangle, ell.RotationAngle1, ell.Text1, ell.textfont, ell.Bordercolor1, ell.Borderwidth1, ell.Borderstyle1, type, ell.Forcolorstyle, ell.Backcolorstyle, ell.Bordercheck, ell.Control, ell.imgpath, ell.image, ell.ID, ell.Brightness, ell.Gamma, ell.Contrast, ell.Hue, ell.gray, ell.invert, ell.flipvertical, ell.fliphorizontal, ell.Picturebordercheck, ell.baralign, ell.barlblloc, ell.barsource, ell.bardataset, ell.barencode, ell.barrotate, ell.enable, ell.startcap, ell.endcap, ell.linedirection, ell.linepoint1, ell.linepoint2, ell.linecolor, ell.bardata, ell.barcount, ell.shadowcheck, ell.shdwangle1, ell.shdwangle2, ell.shdwcolr, ell.TextOrientation, ell.toolbordercheck, ell.stringalign, ell.txtautochk, ell.arcstartangle, ell.arcsweepangle, ell.toolbordercheck, ell.stringalign, ell.txtautochk, ell.txtshrink, ell.dupshdw1, ell.dupshdw2, ell.barchk, ell.pencilshape, ell.duptxtfont));
           ell.MouseDoubleClick += new MouseEventHandler(usercontrol_click);
           ell.MouseClick += new MouseEventHandler(click);
@@ -192,7 +186,7 @@ namespace ZalviLin
           // The arc gets toolbordercheck set and a border width of 2, but no gradient fill
           // defaults.
           arc.toolbordercheck = true;
-          arc.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          arc.Location = new Point(this.width1 / 5, this.height2 / 5);
           ToolsProperties.toolsfrm.comboBox3.Visible = false;
           // Arcs show groupBox7 and numericUpDown5 and hide numericUpDown12, unlike the other
           // closed shapes, which hide groupBox7.
@@ -207,8 +201,6 @@ namespace ZalviLin
           PickBox.picbox.WireControl(arc);
           resizecontrol(arc, current, ft);
           int type = 1;
-          String _wingdingtextsize = arc._wingfonttext;
-          String _wingdingtype = arc._wingfontname;
           temp.Add1(new Classinputstore(arc.BackgroundImage, arc.Name, arc.BackColor, arc.Wordtext, arc.Width, arc.Height, arc.Location, arc.Font, arc._wingfonttext, arc._wingfontname, arc.Color, arc.Borderwidth, arc.Dashstyle, arc.color1, arc.color2, arc.transparency, arc.rotate, arc.hatchstyle, arc.Hatch, arc.gradientrotate, arc.forcolor1, arc.forcolor2, arc.backcolor1, arc.backcolor2, arc.forangle, arc.backangle, arc.RotationAngle1, arc.Text1, arc.textfont, arc.Bordercolor1, arc.Borderwidth1, arc.Borderstyle1, type, arc.Forcolorstyle, arc.Backcolorstyle, arc.Bordercheck, arc.Control, arc.imgpath, arc.image, arc.ID, arc.Brightness, arc.Gamma, arc.Contrast, arc.Hue, arc.gray, arc.invert, arc.flipvertical, arc.fliphorizontal, arc.Picturebordercheck, arc.baralign, arc.barlblloc, arc.barsource, arc.bardataset, arc.barencode, arc.barrotate, arc.enable, arc.startcap, arc.endcap, arc.linedirection, arc.linepoint1, arc.linepoint2, arc.linecolor, arc.bardata, arc.barcount, arc.shadowcheck, arc.shdwangle1, arc.shdwangle2, arc.shdwcolr, arc.TextOrientation, arc.toolbordercheck, arc.stringalign, arc.txtautochk, arc.arcstartangle, arc.arcsweepangle, arc.toolbordercheck, arc.stringalign, arc.txtautochk, arc.txtshrink, arc.dupshdw1, arc.dupshdw2, arc.barchk, arc.pencilshape, arc.duptxtfont));
           arc.MouseDoubleClick += new MouseEventHandler(usercontrol_click);
           arc.MouseClick += new MouseEventHandler(click);
@@ -229,7 +221,7 @@ namespace ZalviLin
           tri.hatchstyle = "Fill Gradient :";
           tri.transparency = 200;
           tri._borderwidth = 2;
-          tri.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          tri.Location = new Point(this.width1 / 5, this.height2 / 5);
           ToolsProperties.toolsfrm.comboBox3.Visible = false;
           ToolsProperties.toolsfrm.groupBox7.Visible = false;
           ToolsProperties.toolsfrm.groupBox2.Enabled = false;
@@ -240,8 +232,6 @@ namespace ZalviLin
           resizecontrol(tri, current, ft);
           tri.Control = false;
           int type = 1;
-          String _wingdingtextsize = tri._wingfonttext;
-          String _wingdingtype = tri._wingfontname;
           temp.Add1(new Classinputstore(tri.BackgroundImage, tri.Name, tri.BackColor, tri.Wordtext, tri.Width, tri.Height, tri.Location, tri.Font, tri._wingfonttext, tri._wingfontname, tri.Color, tri.Borderwidth, tri.Dashstyle, tri.color1, tri.color2, tri.transparency, tri.rotate, tri.hatchstyle, tri.Hatch, tri.gradientrotate, tri.forcolor1, tri.forcolor2, tri.backcolor1, tri.backcolor2, tri.forangle, tri.backangle, tri.RotationAngle1, tri.Text1, tri.textfont, tri.Bordercolor1, tri.Borderwidth1, tri.Borderstyle1, type, tri.Forcolorstyle, tri.Backcolorstyle, tri.Bordercheck, tri.Control, tri.imgpath, tri.image, tri.ID, tri.Brightness, tri.Gamma, tri.Contrast, tri.Hue, tri.gray, tri.invert, tri.flipvertical, tri.fliphorizontal, tri.Picturebordercheck, tri.baralign, tri.barlblloc, tri.barsource, tri.bardataset, tri.barencode, tri.barrotate, tri.enable, tri.startcap, tri.endcap, tri.linedirection, tri.linepoint1, tri.linepoint2, tri.linecolor, tri.bardata, tri.barcount, tri.shadowcheck, tri.shdwangle1, tri.shdwangle2, tri.shdwcolr, tri.TextOrientation, tri.toolbordercheck, tri.stringalign, tri.txtautochk, tri.arcstartangle, tri.arcsweepangle, tri.toolbordercheck, tri.stringalign, tri.txtautochk, tri.txtshrink, tri.dupshdw1, tri.dupshdw2, tri.barchk, tri.pencilshape, tri.duptxtfont));
           // For the triangle and the star, WireControl runs after the snapshot, unlike most shapes
           // where it runs before. Either order leaves the element wired before it is added to the
@@ -268,7 +258,7 @@ namespace ZalviLin
           str.transparency = 200;
           str.Control = false;
           str._borderwidth = 2;
-          str.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          str.Location = new Point(this.width1 / 5, this.height2 / 5);
           ToolsProperties.toolsfrm.comboBox3.Visible = false;
           ToolsProperties.toolsfrm.groupBox7.Visible = false;
           ToolsProperties.toolsfrm.groupBox2.Enabled = false;
@@ -278,8 +268,6 @@ namespace ZalviLin
           str._controlname = retshape;
           resizecontrol(str, current, ft);
           int type = 1;
-          String _wingdingtextsize = str._wingfonttext;
-          String _wingdingtype = str._wingfontname;
           temp.Add1(new Classinputstore(str.BackgroundImage, str.Name, str.BackColor, str.Wordtext, str.Width, str.Height, str.Location, str.Font, str._wingfonttext, str._wingfontname, str.Color, str.Borderwidth, str.Dashstyle, str.color1, str.color2, str.transparency, str.rotate, str.hatchstyle, str.Hatch, str.gradientrotate, str.forcolor1, str.forcolor2, str.backcolor1, str.backcolor2, str.forangle, str.backangle, str.RotationAngle1, str.Text1, str.textfont, str.Bordercolor1, str.Borderwidth1, str.Borderstyle1, type, str.Forcolorstyle, str.Backcolorstyle, str.Bordercheck, str.Control, str.imgpath, str.image, str.ID, str.Brightness, str.Gamma, str.Contrast, str.Hue, str.gray, str.invert, str.flipvertical, str.fliphorizontal, str.Picturebordercheck, str.baralign, str.barlblloc, str.barsource, str.bardataset, str.barencode, str.barrotate, str.enable, str.startcap, str.endcap, str.linedirection, str.linepoint1, str.linepoint2, str.linecolor, str.bardata, str.barcount, str.shadowcheck, str.shdwangle1, str.shdwangle2, str.shdwcolr, str.TextOrientation, str.toolbordercheck, str.stringalign, str.txtautochk, str.arcstartangle, str.arcsweepangle, str.toolbordercheck, str.stringalign, str.txtautochk, str.txtshrink, str.dupshdw1, str.dupshdw2, str.barchk, str.pencilshape, str.duptxtfont));
           PickBox.picbox.WireControl(str);
           str.MouseDoubleClick += new MouseEventHandler(usercontrol_click);
@@ -314,7 +302,7 @@ namespace ZalviLin
           // Measured size plus 5 pixels in each direction, rounded by Convert.ToInt32. For
           // example, 180.4 by 73.6 becomes 185 by 79.
           word.Size = new Size(Convert.ToInt32(fWidth + 5), Convert.ToInt32(fHeight + 5));
-          word.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          word.Location = new Point(this.width1 / 5, this.height2 / 5);
           ToolsProperties.toolsfrm.comboBox3.Visible = false;
           ToolsProperties.toolsfrm.groupBox7.Visible = false;
           // WordArt is the one shape that enables groupBox2 and shows button11. Its text box is
@@ -329,8 +317,6 @@ namespace ZalviLin
 
           resizecontrol(word, current, ft);
           int type = 1;
-          String _wingdingtextsize = word._wingfonttext;
-          String _wingdingtype = word._wingfontname;
           temp.Add1(new Classinputstore(word.BackgroundImage, word.Name, word.BackColor, word.Wordtext, word.Width, word.Height, word.Location, word.Font, word._wingfonttext, word._wingfontname, word.Color, word.Borderwidth, word.Dashstyle, word.color1, word.color2, word.transparency, word.rotate, word.hatchstyle, word.Hatch, word.gradientrotate, word.forcolor1, word.forcolor2, word.backcolor1, word.backcolor2, word.forangle, word.backangle, word.RotationAngle1, word.Text1, word.textfont, word.Bordercolor1, word.Borderwidth1, word.Borderstyle1, type, word.Forcolorstyle, word.Backcolorstyle, word.Bordercheck, word.Control, word.imgpath, word.image, word.ID, word.Brightness, word.Gamma, word.Contrast, word.Hue, word.gray, word.invert, word.flipvertical, word.fliphorizontal, word.Picturebordercheck, word.baralign, word.barlblloc, word.barsource, word.bardataset, word.barencode, word.barrotate, word.enable, word.startcap, word.endcap, word.linedirection, word.linepoint1, word.linepoint2, word.linecolor, word.bardata, word.barcount, word.shadowcheck, word.shdwangle1, word.shdwangle2, word.shdwcolr, word.TextOrientation, word.toolbordercheck, word.stringalign, word.txtautochk, word.arcstartangle, word.arcsweepangle, word.toolbordercheck, word.stringalign, word.txtautochk, word.txtshrink, word.dupshdw1, word.dupshdw2, word.barchk, word.pencilshape, word.duptxtfont));
           word.MouseDoubleClick += new MouseEventHandler(usercontrol_click);
           word.MouseClick += new MouseEventHandler(click);
@@ -369,13 +355,11 @@ namespace ZalviLin
           float fHeight = g1.MeasureString(text.Text1, text.tfont).Height;
           g1.Dispose();
           text.Size = new Size(Convert.ToInt32(fWidth + 3), Convert.ToInt32(fHeight + 5));
-          String _wingdingtextsize = text._wingfonttext;
-          String _wingdingtype1 = text._wingfontname;
           resizecontrol(text, current, ft);
           text.Control = false;
           // For text, Location is set after resizecontrol, so this fixed position holds whatever
           // that call changed. It is still set before the snapshot, so undo records this position.
-          text.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          text.Location = new Point(this.width1 / 5, this.height2 / 5);
           temp.Add1(new Classinputstore(text.BackgroundImage, text.Name, text.BackColor, text.Wordtext, text.Width, text.Height, text.Location, text.Font, text._wingfonttext, text._wingfontname, text.Color, text.Borderwidth, text.Dashstyle, text.color1, text.color2, text.transparency, text.rotate, text.hatchstyle, text.Hatch, text.gradientrotate, text.forcolor1, text.forcolor2, text.backcolor1, text.backcolor2, text.forangle, text.backangle, text.RotationAngle1, text.Text1, text.textfont, text.Bordercolor1, text.Borderwidth1, text.Borderstyle1, type, text.Forcolorstyle, text.Backcolorstyle, text.Bordercheck, text.Control, text.imgpath, text.image, text.ID, text.Brightness, text.Gamma, text.Contrast, text.Hue, text.gray, text.invert, text.flipvertical, text.fliphorizontal, text.Picturebordercheck, text.baralign, text.barlblloc, text.barsource, text.bardataset, text.barencode, text.barrotate, text.enable, text.startcap, text.endcap, text.linedirection, text.linepoint1, text.linepoint2, text.linecolor, text.bardata, text.barcount, text.shadowcheck, text.shdwangle1, text.shdwangle2, text.shdwcolr, text.TextOrientation, text.toolbordercheck, text.stringalign, text.txtautochk, text.arcstartangle, text.arcsweepangle, text.toolbordercheck, text.stringalign, text.txtautochk, text.txtshrink, text.dupshdw1, text.dupshdw2, text.barchk, text.pencilshape, text.duptxtfont));
           PickBox.picbox.WireControl(text);
           MainForm.mainfrm.Dirty = true;
@@ -402,7 +386,7 @@ namespace ZalviLin
           pie.transparency = 200;
           pie._borderwidth = 2;
           pie.Control = false;
-          pie.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          pie.Location = new Point(this.width1 / 5, this.height2 / 5);
           // Pie and Custom Polygon set the dirty flag and enable undo before the element is built.
           // The other shapes do this near the end.
           MainForm.mainfrm.un.Enabled = true;
@@ -417,8 +401,6 @@ namespace ZalviLin
           pie._controlname = retshape;
           resizecontrol(pie, current, ft);
           int type = 1;
-          String _wingdingtextsize = pie._wingfonttext;
-          String _wingdingtype = pie._wingfontname;
           temp.Add1(new Classinputstore(pie.BackgroundImage, pie.Name, pie.BackColor, pie.Wordtext, pie.Width, pie.Height, pie.Location, pie.Font, pie._wingfonttext, pie._wingfontname, pie.Color, pie.Borderwidth, pie.Dashstyle, pie.color1, pie.color2, pie.transparency, pie.rotate, pie.hatchstyle, pie.Hatch, pie.gradientrotate, pie.forcolor1, pie.forcolor2, pie.backcolor1, pie.backcolor2, pie.forangle, pie.backangle, pie.RotationAngle1, pie.Text1, pie.textfont, pie.Bordercolor1, pie.Borderwidth1, pie.Borderstyle1, type, pie.Forcolorstyle, pie.Backcolorstyle, pie.Bordercheck, pie.Control, pie.imgpath, pie.image, pie.ID, pie.Brightness, pie.Gamma, pie.Contrast, pie.Hue, pie.gray, pie.invert, pie.flipvertical, pie.fliphorizontal, pie.Picturebordercheck, pie.baralign, pie.barlblloc, pie.barsource, pie.bardataset, pie.barencode, pie.barrotate, pie.enable, pie.startcap, pie.endcap, pie.linedirection, pie.linepoint1, pie.linepoint2, pie.linecolor, pie.bardata, pie.barcount, pie.shadowcheck, pie.shdwangle1, pie.shdwangle2, pie.shdwcolr, pie.TextOrientation, pie.toolbordercheck, pie.stringalign, pie.txtautochk, pie.arcstartangle, pie.arcsweepangle, pie.toolbordercheck, pie.stringalign, pie.txtautochk, pie.txtshrink, pie.dupshdw1, pie.dupshdw2, pie.barchk, pie.pencilshape, pie.duptxtfont));
           PickBox.picbox.WireControl(pie);
           pie.MouseDoubleClick += new MouseEventHandler(usercontrol_click);
@@ -441,7 +423,7 @@ namespace ZalviLin
           poly._borderwidth = 2;
           poly.Control = false;
           MainForm.mainfrm.Dirty = true;
-          poly.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          poly.Location = new Point(this.width1 / 5, this.height2 / 5);
           ToolsProperties.toolsfrm.comboBox3.Visible = false;
           ToolsProperties.toolsfrm.groupBox7.Visible = false;
           ToolsProperties.toolsfrm.groupBox2.Enabled = false;
@@ -451,8 +433,6 @@ namespace ZalviLin
           poly._controlname = retshape;
           resizecontrol(poly, current, ft);
           int type = 1;
-          String _wingdingtextsize = poly._wingfonttext;
-          String _wingdingtype = poly._wingfontname;
           temp.Add1(new Classinputstore(poly.BackgroundImage, poly.Name, poly.BackColor, poly.Wordtext, poly.Width, poly.Height, poly.Location, poly.Font, poly._wingfonttext, poly._wingfontname, poly.Color, poly.Borderwidth, poly.Dashstyle, poly.color1, poly.color2, poly.transparency, poly.rotate, poly.hatchstyle, poly.Hatch, poly.gradientrotate, poly.forcolor1, poly.forcolor2, poly.backcolor1, poly.backcolor2, poly.forangle, poly.backangle, poly.RotationAngle1, poly.Text1, poly.textfont, poly.Bordercolor1, poly.Borderwidth1, poly.Borderstyle1, type, poly.Forcolorstyle, poly.Backcolorstyle, poly.Bordercheck, poly.Control, poly.imgpath, poly.image, poly.ID, poly.Brightness, poly.Gamma, poly.Contrast, poly.Hue, poly.gray, poly.invert, poly.flipvertical, poly.fliphorizontal, poly.Picturebordercheck, poly.baralign, poly.barlblloc, poly.barsource, poly.bardataset, poly.barencode, poly.barrotate, poly.enable, poly.startcap, poly.endcap, poly.linedirection, poly.linepoint1, poly.linepoint2, poly.linecolor, poly.bardata, poly.barcount, poly.shadowcheck, poly.shdwangle1, poly.shdwangle2, poly.shdwcolr, poly.TextOrientation, poly.toolbordercheck, poly.stringalign, poly.txtautochk, poly.arcstartangle, poly.arcsweepangle, poly.toolbordercheck, poly.stringalign, poly.txtautochk, poly.txtshrink, poly.dupshdw1, poly.dupshdw2, poly.barchk, poly.pencilshape, poly.duptxtfont));
           PickBox.picbox.WireControl(poly);
           poly.MouseDoubleClick += new MouseEventHandler(usercontrol_click);
@@ -479,12 +459,10 @@ namespace ZalviLin
           roundr.hatchstyle = "Fill Gradient :";
           roundr.transparency = 200;
           roundr.Control = false;
-          roundr.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          roundr.Location = new Point(this.width1 / 5, this.height2 / 5);
           PickBox.picbox.WireControl(roundr);
           resizecontrol(roundr, current, ft);
           int type = 1;
-          String _wingdingtextsize = roundr._wingfonttext;
-          String _wingdingtype = roundr._wingfontname;
           temp.Add1(new Classinputstore(roundr.BackgroundImage, roundr.Name, roundr.BackColor, roundr.Wordtext, roundr.Width, roundr.Height, roundr.Location, roundr.Font, roundr._wingfonttext, roundr._wingfontname, roundr.Color, roundr.Borderwidth, roundr.Dashstyle, roundr.color1, roundr.color2, roundr.transparency, roundr.rotate, roundr.hatchstyle, roundr.Hatch, roundr.gradientrotate, roundr.forcolor1, roundr.forcolor2, roundr.backcolor1, roundr.backcolor2, roundr.forangle, roundr.backangle, roundr.RotationAngle1, roundr.Text1, roundr.textfont, roundr.Bordercolor1, roundr.Borderwidth1, roundr.Borderstyle1, type, roundr.Forcolorstyle, roundr.Backcolorstyle, roundr.Bordercheck, roundr.Control, roundr.imgpath, roundr.image, roundr.ID, roundr.Brightness, roundr.Gamma, roundr.Contrast, roundr.Hue, roundr.gray, roundr.invert, roundr.flipvertical, roundr.fliphorizontal, roundr.Picturebordercheck, roundr.baralign, roundr.barlblloc, roundr.barsource, roundr.bardataset, roundr.barencode, roundr.barrotate, roundr.enable, roundr.startcap, roundr.endcap, roundr.linedirection, roundr.linepoint1, roundr.linepoint2, roundr.linecolor, roundr.bardata, roundr.barcount, roundr.shadowcheck, roundr.shdwangle1, roundr.shdwangle2, roundr.shdwcolr, roundr.TextOrientation, roundr.toolbordercheck, roundr.stringalign, roundr.txtautochk, roundr.arcstartangle, roundr.arcsweepangle, roundr.toolbordercheck, roundr.stringalign, roundr.txtautochk, roundr.txtshrink, roundr.dupshdw1, roundr.dupshdw2, roundr.barchk, roundr.pencilshape, roundr.duptxtfont));
 
           roundr.MouseDoubleClick += new MouseEventHandler(usercontrol_click);
@@ -505,7 +483,7 @@ namespace ZalviLin
           dim.color2 = Color.White;
           dim.hatchstyle = "Fill Gradient :";
           dim.transparency = 200;
-          dim.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          dim.Location = new Point(this.width1 / 5, this.height2 / 5);
           dim._borderwidth = 2;
           ToolsProperties.toolsfrm.comboBox3.Visible = false;
           ToolsProperties.toolsfrm.groupBox2.Enabled = false;
@@ -518,8 +496,6 @@ namespace ZalviLin
           dim.Control = false;
           PickBox.picbox.WireControl(dim);
           int type = 1;
-          String _wingdingtextsize = dim._wingfonttext;
-          String _wingdingtype = dim._wingfontname;
           temp.Add1(new Classinputstore(dim.BackgroundImage, dim.Name, dim.BackColor, dim.Wordtext, dim.Width, dim.Height, dim.Location, dim.Font, dim._wingfonttext, dim._wingfontname, dim.Color, dim.Borderwidth, dim.Dashstyle, dim.color1, dim.color2, dim.transparency, dim.rotate, dim.hatchstyle, dim.Hatch, dim.gradientrotate, dim.forcolor1, dim.forcolor2, dim.backcolor1, dim.backcolor2, dim.forangle, dim.backangle, dim.RotationAngle1, dim.Text1, dim.textfont, dim.Bordercolor1, dim.Borderwidth1, dim.Borderstyle1, type, dim.Forcolorstyle, dim.Backcolorstyle, dim.Bordercheck, dim.Control, dim.imgpath, dim.image, dim.ID, dim.Brightness, dim.Gamma, dim.Contrast, dim.Hue, dim.gray, dim.invert, dim.flipvertical, dim.fliphorizontal, dim.Picturebordercheck, dim.baralign, dim.barlblloc, dim.barsource, dim.bardataset, dim.barencode, dim.barrotate, dim.enable, dim.startcap, dim.endcap, dim.linedirection, dim.linepoint1, dim.linepoint2, dim.linecolor, dim.bardata, dim.barcount, dim.shadowcheck, dim.shdwangle1, dim.shdwangle2, dim.shdwcolr, dim.TextOrientation, dim.toolbordercheck, dim.stringalign, dim.txtautochk, dim.arcstartangle, dim.arcsweepangle, dim.toolbordercheck, dim.stringalign, dim.txtautochk, dim.txtshrink, dim.dupshdw1, dim.dupshdw2, dim.barchk, dim.pencilshape, dim.duptxtfont));
           dim.MouseDoubleClick += new MouseEventHandler(usercontrol_click);
           dim.MouseClick += new MouseEventHandler(click);
@@ -541,9 +517,7 @@ namespace ZalviLin
           li._controlname = retshape;
           PickBox.picbox.WireControl(li);
           int type = 1;
-          String _wingdingtextsize = li._wingfonttext;
-          String _wingdingtype = li._wingfontname;
-          li.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          li.Location = new Point(this.width1 / 5, this.height2 / 5);
           resizecontrol(li, current, ft);
           temp.Add1(new Classinputstore(li.BackgroundImage, li.Name, li.BackColor, li.Wordtext, li.Width, li.Height, li.Location, li.Font, li._wingfonttext, li._wingfontname, li.Color, li.Borderwidth, li.Dashstyle, li.color1, li.color2, li.transparency, li.rotate, li.hatchstyle, li.Hatch, li.gradientrotate, li.forcolor1, li.forcolor2, li.backcolor1, li.backcolor2, li.forangle, li.backangle, li.RotationAngle1, li.Text1, li.textfont, li.Bordercolor1, li.Borderwidth1, li.Borderstyle1, type, li.Forcolorstyle, li.Backcolorstyle, li.Bordercheck, li.Control, li.imgpath, li.image, li.ID, li.Brightness, li.Gamma, li.Contrast, li.Hue, li.gray, li.invert, li.flipvertical, li.fliphorizontal, li.Picturebordercheck, li.baralign, li.barlblloc, li.barsource, li.bardataset, li.barencode, li.barrotate, li.enable, li.startcap, li.endcap, li.linedirection, li.linepoint1, li.linepoint2, li.linecolor, li.bardata, li.barcount, li.shadowcheck, li.shdwangle1, li.shdwangle2, li.shdwcolr, li.TextOrientation, li.toolbordercheck, li.stringalign, li.txtautochk, li.arcstartangle, li.arcsweepangle, li.toolbordercheck, li.stringalign, li.txtautochk, li.txtshrink, li.dupshdw1, li.dupshdw2, li.barchk, li.pencilshape, li.duptxtfont));
           li.MouseDoubleClick += new MouseEventHandler(line_click);
@@ -572,10 +546,8 @@ namespace ZalviLin
           sig.imgpath = "Default";
           sig.img = sig.image = new Bitmap(MainForm.mainfrm.pictureBox23.BackgroundImage);
           PickBox.picbox.WireControl(sig);
-          string _wingdingtextsize = sig._wingfonttext;
-          sig.Location = new Point(Convert.ToInt32(this.width1) / 5, Convert.ToInt32(this.height2) / 5);
+          sig.Location = new Point(this.width1 / 5, this.height2 / 5);
           resizecontrol(sig, current, ft);
-          String _wingdingtype = sig._wingfontname;
           temp.Add1(new Classinputstore(sig.BackgroundImage, sig.Name, sig.BackColor, sig.Wordtext, sig.Width, sig.Height, sig.Location, sig.Font, sig._wingfonttext, sig._wingfontname, sig.Color, sig.Borderwidth, sig.Dashstyle, sig.color1, sig.color2, sig.transparency, sig.rotate, sig.hatchstyle, sig.Hatch, sig.gradientrotate, sig.forcolor1, sig.forcolor2, sig.backcolor1, sig.backcolor2, sig.forangle, sig.backangle, sig.RotationAngle1, sig.Text1, sig.textfont, sig.Bordercolor1, sig.Borderwidth1, sig.Borderstyle1, type, sig.Forcolorstyle, sig.Backcolorstyle, sig.Bordercheck, sig.Control, sig.imgpath, sig.image, sig.ID, sig.Brightness, sig.Gamma, sig.Contrast, sig.Hue, sig.gray, sig.invert, sig.flipvertical, sig.fliphorizontal, sig.Picturebordercheck, sig.baralign, sig.barlblloc, sig.barsource, sig.bardataset, sig.barencode, sig.barrotate, sig.enable, sig.startcap, sig.endcap, sig.linedirection, sig.linepoint1, sig.linepoint2, sig.linecolor, sig.bardata, sig.barcount, sig.shadowcheck, sig.shdwangle1, sig.shdwangle2, sig.shdwcolr, sig.TextOrientation, sig.toolbordercheck, sig.stringalign, sig.txtautochk, sig.arcstartangle, sig.arcsweepangle, sig.toolbordercheck, sig.stringalign, sig.txtautochk, sig.txtshrink, sig.dupshdw1, sig.dupshdw2, sig.barchk, sig.pencilshape, sig.duptxtfont));
 
           sig.MouseDoubleClick += new MouseEventHandler(signature_click);

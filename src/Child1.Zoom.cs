@@ -109,25 +109,25 @@ namespace ZalviLin
                        // moved below so it stays aligned with the scaled layout.
                        if (c.Name != "UserControl2")
                        {
-                           size1 = Convert.ToInt32(((UserControl2)c).tfont.Size * i);
+                           size1 = Convert.ToInt32(c.tfont.Size * i);
                                                c.Size = new System.Drawing.Size(Convert.ToInt32(c.Size.Width * i), Convert.ToInt32(c.Size.Height * i));
                         if (size1 <= 0)
                          {
-                             ((UserControl2)c).tfont = new Font( ((UserControl2)c).tfont.FontFamily, (float)3, ((UserControl2)c).tfont.Style);
+                             c.tfont = new Font( c.tfont.FontFamily, 3, c.tfont.Style);
                          }
 
                          else
                          {
-                             ((UserControl2)c).tfont = new Font( ((UserControl2)c).tfont.FontFamily, (float)Convert.ToInt32( ((UserControl2)c).tfont.Size * i),  ((UserControl2)c).tfont.Style);
+                             c.tfont = new Font( c.tfont.FontFamily, Convert.ToInt32( c.tfont.Size * i),  c.tfont.Style);
                          }
                        }
                        c.Location = new System.Drawing.Point(Convert.ToInt32(c.Location.X * i), Convert.ToInt32(c.Location.Y * i));
                        // Shadow offsets are scaled only for "Wingdingsfont" controls with
                        // shadowcheck set, so the shadow keeps its distance relative to the glyph.
-                       if (((UserControl2)c).Name == "Wingdingsfont" && ((UserControl2)c).shadowcheck)
+                       if (c.Name == "Wingdingsfont" && c.shadowcheck)
                        {
-                           ((UserControl2)c).dupshdw1 = Convert.ToInt32(((UserControl2)c).dupshdw1 * i);
-                           ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2 * i);
+                           c.dupshdw1 = Convert.ToInt32(c.dupshdw1 * i);
+                           c.dupshdw2 = Convert.ToInt32(c.dupshdw2 * i);
                        }
                     }
                     this.Invalidate();
@@ -177,25 +177,25 @@ namespace ZalviLin
                            // Font sizes are rounded to whole points on every step. Convert.ToInt32
                            // rounds halves to even, so zooming 9pt by 1.5 gives 14, and zooming
                            // back gives 9. Sizes can drift over repeated zooms.
-                           size1 = Convert.ToInt32(((UserControl2)c).tfont.Size / (i / 100));
+                           size1 = Convert.ToInt32(c.tfont.Size / (i / 100));
                            c.Size = new System.Drawing.Size(Convert.ToInt32(c.Size.Width  * (100/i)), Convert.ToInt32(c.Size.Height  * (100/i)));
                            // If the rounded size reaches 0, the font is set to 3 points rather
                            // than building a Font with a non-positive size.
                            if (size1 <= 0)
                            {
-                               ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)3, ((UserControl2)c).tfont.Style);
+                               c.tfont = new Font(c.tfont.FontFamily, 3, c.tfont.Style);
                            }
                            else
                            {
-                               ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)Convert.ToInt32(((UserControl2)c).tfont.Size / (i / 100)), ((UserControl2)c).tfont.Style);
+                               c.tfont = new Font(c.tfont.FontFamily, Convert.ToInt32(c.tfont.Size / (i / 100)), c.tfont.Style);
                            }
 
                        }
                        c.Location = new System.Drawing.Point(Convert.ToInt32((c.Location.X ) * (100 / i)), Convert.ToInt32((c.Location.Y )  * (100 / i)));
-                       if (((UserControl2)c).Name == "Wingdingsfont" && ((UserControl2)c).shadowcheck)
+                       if (c.Name == "Wingdingsfont" && c.shadowcheck)
                        {
-                           ((UserControl2)c).dupshdw1 = Convert.ToInt32(((UserControl2)c).dupshdw1 * (100 / i));
-                           ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2 * (100 / i));
+                           c.dupshdw1 = Convert.ToInt32(c.dupshdw1 * (100 / i));
+                           c.dupshdw2 = Convert.ToInt32(c.dupshdw2 * (100 / i));
                        }
                     }
 
@@ -234,23 +234,23 @@ namespace ZalviLin
                     {
                         if (c.Name != "UserControl2")
                         {
-                            size1 = Convert.ToInt32(((UserControl2)c).tfont.Size * f / i );
+                            size1 = Convert.ToInt32(c.tfont.Size * f / i );
                             c.Size = new System.Drawing.Size(Convert.ToInt32(c.Size.Width  * f /i ), Convert.ToInt32(c.Size.Height  * f / i));
                             if (size1 <= 0)
                             {
-                                ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)3, ((UserControl2)c).tfont.Style);
+                                c.tfont = new Font(c.tfont.FontFamily, 3, c.tfont.Style);
                             }
                             else
                             {
-                                ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)Convert.ToInt32(((UserControl2)c).tfont.Size * f / i ), ((UserControl2)c).tfont.Style);
+                                c.tfont = new Font(c.tfont.FontFamily, Convert.ToInt32(c.tfont.Size * f / i ), c.tfont.Style);
                             }
 
                         }
                         c.Location = new System.Drawing.Point(Convert.ToInt32((c.Location.X ) * f / i ), Convert.ToInt32((c.Location.Y)  *f / i ));
-                        if (((UserControl2)c).Name == "Wingdingsfont" && ((UserControl2)c).shadowcheck)
+                        if (c.Name == "Wingdingsfont" && c.shadowcheck)
                         {
-                            ((UserControl2)c).dupshdw1 = Convert.ToInt32(((UserControl2)c).dupshdw1 * f / i );
-                            ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2 * f / i );
+                            c.dupshdw1 = Convert.ToInt32(c.dupshdw1 * f / i );
+                            c.dupshdw2 = Convert.ToInt32(c.dupshdw2 * f / i );
                         }
                     }
                     this.Invalidate();
@@ -278,24 +278,24 @@ namespace ZalviLin
             {
                 if (c.Name != "UserControl2")
                 {
-                    size = Convert.ToInt32(((UserControl2)c).tfont.Size + ((UserControl2)c).tfont.Size * (wdsz + htsz) / 2);
+                    size = Convert.ToInt32(c.tfont.Size + c.tfont.Size * (wdsz + htsz) / 2);
 
 
                     c.Size = new System.Drawing.Size(Convert.ToInt32(c.Size.Width  + c.Size.Width * wdsz), Convert.ToInt32(c.Size.Height  + c.Size.Height * htsz));
                     if (size <= 0)
                     {
-                        ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)3, ((UserControl2)c).tfont.Style);
+                        c.tfont = new Font(c.tfont.FontFamily, 3, c.tfont.Style);
                     }
                     else
                     {
-                        ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)Convert.ToInt32(((UserControl2)c).tfont.Size + ((UserControl2)c).tfont.Size * (wdsz + htsz) / 2), ((UserControl2)c).tfont.Style);
+                        c.tfont = new Font(c.tfont.FontFamily, Convert.ToInt32(c.tfont.Size + c.tfont.Size * (wdsz + htsz) / 2), c.tfont.Style);
                     }
                 }
                 c.Location = new System.Drawing.Point(Convert.ToInt32(c.Location.X  + c.Location.X * wdsz), Convert.ToInt32(c.Location.Y  + c.Location.Y * htsz));
-                if (((UserControl2)c).Name == "Wingdingsfont" && ((UserControl2)c).shadowcheck)
+                if (c.Name == "Wingdingsfont" && c.shadowcheck)
                 {
-                    ((UserControl2)c).dupshdw1 = Convert.ToInt32(((UserControl2)c).dupshdw1  + ((UserControl2)c).dupshdw1 * wdsz);
-                    ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2  + ((UserControl2)c).dupshdw2 * htsz);
+                    c.dupshdw1 = Convert.ToInt32(c.dupshdw1  + c.dupshdw1 * wdsz);
+                    c.dupshdw2 = Convert.ToInt32(c.dupshdw2  + c.dupshdw2 * htsz);
                 }
             }
             this.Invalidate();
@@ -312,23 +312,23 @@ namespace ZalviLin
             {
                 if (c.Name != "UserControl2")
                 {
-                    size = Convert.ToInt32(((UserControl2)c).tfont.Size - ((UserControl2)c).tfont.Size * (wdsz + htsz) / 2);
+                    size = Convert.ToInt32(c.tfont.Size - c.tfont.Size * (wdsz + htsz) / 2);
 
                     c.Size = new System.Drawing.Size(Convert.ToInt32(c.Size.Width  - c.Size.Width * wdsz), Convert.ToInt32(c.Size.Height  - c.Size.Height * htsz));
                     if (size <= 0)
                     {
-                        ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)3, ((UserControl2)c).tfont.Style);
+                        c.tfont = new Font(c.tfont.FontFamily, 3, c.tfont.Style);
                     }
                     else
                     {
-                        ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)Convert.ToInt32(((UserControl2)c).tfont.Size - ((UserControl2)c).tfont.Size * (wdsz + htsz) / 2), ((UserControl2)c).tfont.Style);
+                        c.tfont = new Font(c.tfont.FontFamily, Convert.ToInt32(c.tfont.Size - c.tfont.Size * (wdsz + htsz) / 2), c.tfont.Style);
                     }
                 }
                 c.Location = new System.Drawing.Point(Convert.ToInt32(c.Location.X - c.Location.X * wdsz), Convert.ToInt32(c.Location.Y - c.Location.Y * htsz));
-                if (((UserControl2)c).Name == "Wingdingsfont" && ((UserControl2)c).shadowcheck)
+                if (c.Name == "Wingdingsfont" && c.shadowcheck)
                 {
-                    ((UserControl2)c).dupshdw1 = Convert.ToInt32(((UserControl2)c).dupshdw1 - ((UserControl2)c).dupshdw1 * wdsz);
-                    ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2- ((UserControl2)c).dupshdw2 * htsz);
+                    c.dupshdw1 = Convert.ToInt32(c.dupshdw1 - c.dupshdw1 * wdsz);
+                    c.dupshdw2 = Convert.ToInt32(c.dupshdw2- c.dupshdw2 * htsz);
                 }
             }
             this.Invalidate();
@@ -345,22 +345,22 @@ namespace ZalviLin
             {
                 if (c.Name != "UserControl2")
                 {
-                    size = Convert.ToInt32(((UserControl2)c).tfont.Size - ((UserControl2)c).tfont.Size * (wdsz + htsz) / 2);
+                    size = Convert.ToInt32(c.tfont.Size - c.tfont.Size * (wdsz + htsz) / 2);
                     c.Size = new System.Drawing.Size(Convert.ToInt32(c.Size.Width + c.Size.Width * wdsz), Convert.ToInt32(c.Size.Height - c.Size.Height * htsz));
                     if (size <= 0)
                     {
-                        ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)3, ((UserControl2)c).tfont.Style);
+                        c.tfont = new Font(c.tfont.FontFamily, 3, c.tfont.Style);
                     }
                     else
                     {
-                        ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)Convert.ToInt32(((UserControl2)c).tfont.Size  - ((UserControl2)c).tfont.Size * (wdsz + htsz) / 2), ((UserControl2)c).tfont.Style);
+                        c.tfont = new Font(c.tfont.FontFamily, Convert.ToInt32(c.tfont.Size  - c.tfont.Size * (wdsz + htsz) / 2), c.tfont.Style);
                     }
                 }
                 c.Location = new System.Drawing.Point(Convert.ToInt32(c.Location.X + c.Location.X * wdsz), Convert.ToInt32(c.Location.Y - c.Location.Y * htsz));
-                if (((UserControl2)c).Name == "Wingdingsfont" && ((UserControl2)c).shadowcheck)
+                if (c.Name == "Wingdingsfont" && c.shadowcheck)
                 {
-                    ((UserControl2)c).dupshdw1 = Convert.ToInt32(((UserControl2)c).dupshdw1 + ((UserControl2)c).dupshdw1 * wdsz);
-                    ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2 - ((UserControl2)c).dupshdw2 * htsz);
+                    c.dupshdw1 = Convert.ToInt32(c.dupshdw1 + c.dupshdw1 * wdsz);
+                    c.dupshdw2 = Convert.ToInt32(c.dupshdw2 - c.dupshdw2 * htsz);
                 }
             }
             this.Invalidate();
@@ -377,22 +377,22 @@ namespace ZalviLin
             {
                 if (c.Name != "UserControl2")
                 {
-                    size = Convert.ToInt32(((UserControl2)c).tfont.Size - ((UserControl2)c).tfont.Size * (wdsz + htsz) / 2);
+                    size = Convert.ToInt32(c.tfont.Size - c.tfont.Size * (wdsz + htsz) / 2);
                     c.Size = new System.Drawing.Size(Convert.ToInt32(c.Size.Width - c.Size.Width * wdsz), Convert.ToInt32(c.Size.Height + c.Size.Height * htsz));
                     if (size <= 0)
                     {
-                        ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)3, ((UserControl2)c).tfont.Style);
+                        c.tfont = new Font(c.tfont.FontFamily, 3, c.tfont.Style);
                     }
                     else
                     {
-                        ((UserControl2)c).tfont = new Font(((UserControl2)c).tfont.FontFamily, (float)Convert.ToInt32(((UserControl2)c).tfont.Size - ((UserControl2)c).tfont.Size * (wdsz + htsz) / 2), ((UserControl2)c).tfont.Style);
+                        c.tfont = new Font(c.tfont.FontFamily, Convert.ToInt32(c.tfont.Size - c.tfont.Size * (wdsz + htsz) / 2), c.tfont.Style);
                     }
                 }
                 c.Location = new System.Drawing.Point(Convert.ToInt32(c.Location.X - c.Location.X * wdsz), Convert.ToInt32(c.Location.Y + c.Location.Y * htsz));
-                if (((UserControl2)c).Name == "Wingdingsfont" && ((UserControl2)c).shadowcheck)
+                if (c.Name == "Wingdingsfont" && c.shadowcheck)
                 {
-                    ((UserControl2)c).dupshdw1 = Convert.ToInt32(((UserControl2)c).dupshdw1  - ((UserControl2)c).dupshdw1 * wdsz);
-                    ((UserControl2)c).dupshdw2 = Convert.ToInt32(((UserControl2)c).dupshdw2 + ((UserControl2)c).dupshdw2 * htsz);
+                    c.dupshdw1 = Convert.ToInt32(c.dupshdw1  - c.dupshdw1 * wdsz);
+                    c.dupshdw2 = Convert.ToInt32(c.dupshdw2 + c.dupshdw2 * htsz);
                 }
             }
             this.Invalidate();
@@ -458,11 +458,11 @@ namespace ZalviLin
             c.Size = new System.Drawing.Size(Convert.ToInt32(c.Size.Width * wdsz), Convert.ToInt32(c.Size.Height * wdsz));
             if (size <= 0)
             {
-                c.tfont = new Font(c.tfont.FontFamily, (float)3, c.tfont.Style);
+                c.tfont = new Font(c.tfont.FontFamily, 3, c.tfont.Style);
             }
             else
             {
-                c.tfont = new Font(c.tfont.FontFamily, (float)Convert.ToInt32(c.tfont.Size * wdsz), c.tfont.Style);
+                c.tfont = new Font(c.tfont.FontFamily, Convert.ToInt32(c.tfont.Size * wdsz), c.tfont.Style);
             }
         }
 

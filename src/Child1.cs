@@ -21,7 +21,6 @@ namespace ZalviLin
             // All labels are measured with this one Graphics object made from this control, so
             // text is sized with this control's display settings.
             Graphics g = this.CreateGraphics();
-            Font rectFont;
             // The font size comes from wd and ht. 12 is kept whenever no branch matches, for
             // example wd exactly 200 with ht above 200, or ht exactly 200 with wd above 200.
             int fsize = 12;
@@ -60,9 +59,9 @@ namespace ZalviLin
 
                 // The three font fields are set to separate Font objects of the same face and
                 // size, so each field can be changed later without affecting the others.
-                rect1.tfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect1.txtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect1.duptxtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect1.tfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect1.txtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect1.duptxtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
                 rect1.fcolor1 = Color.Black;
                 rect1.fcolor2 = Color.Black;
                 rect1.bcolor1 = Color.Transparent;
@@ -144,9 +143,9 @@ namespace ZalviLin
                 id = rect2.GetHashCode();
                 rect2.ID = id;
                 rect2.text = msg;
-                rect2.tfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect2.txtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect2.duptxtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect2.tfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect2.txtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect2.duptxtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
                 rect2.fcolor1 = Color.Black;
                 rect2.fcolor2 = Color.Black;
                 rect2.bcolor1 = Color.Transparent;
@@ -225,9 +224,9 @@ namespace ZalviLin
                 rect3.ID = id;
                 rect3.text = birthdate;
 
-                rect3.tfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect3.txtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect3.duptxtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect3.tfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect3.txtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect3.duptxtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
                 rect3.fcolor1 = Color.Black;
                 rect3.fcolor2 = Color.Black;
                 rect3.bcolor1 = Color.Transparent;
@@ -279,9 +278,9 @@ namespace ZalviLin
                 id = rect4.GetHashCode();
                 rect4.ID = id;
                 rect4.text = time;
-                rect4.tfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect4.txtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect4.duptxtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect4.tfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect4.txtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect4.duptxtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
                 rect4.fcolor1 = Color.Black;
                 rect4.fcolor2 = Color.Black;
                 rect4.bcolor1 = Color.Transparent;
@@ -329,9 +328,9 @@ namespace ZalviLin
                 id = rect5.GetHashCode();
                 rect5.ID = id;
                 rect5.text = address;
-                rect5.tfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect5.txtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect5.duptxtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect5.tfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect5.txtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect5.duptxtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
                 rect5.fcolor1 = Color.Black;
                 rect5.fcolor2 = Color.Black;
                 rect5.bcolor1 = Color.Transparent;
@@ -379,9 +378,9 @@ namespace ZalviLin
                 id = rect6.GetHashCode();
                 rect6.ID = id;
                 rect6.text = location;
-                rect6.tfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect6.txtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect6.duptxtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect6.tfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect6.txtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect6.duptxtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
                 rect6.fcolor1 = Color.Black;
                 rect6.fcolor2 = Color.Black;
                 rect6.bcolor1 = Color.Transparent;
@@ -427,9 +426,9 @@ namespace ZalviLin
                 id = rect7.GetHashCode();
                 rect7.ID = id;
                 rect7.text = hostname;
-                rect7.tfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect7.txtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect7.duptxtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect7.tfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect7.txtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect7.duptxtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
                 rect7.fcolor1 = Color.Black;
                 rect7.fcolor2 = Color.Black;
                 rect7.bcolor1 = Color.Transparent;
@@ -477,9 +476,9 @@ namespace ZalviLin
                 id = rect8.GetHashCode();
                 rect8.ID = id;
                 rect8.text = conname;
-                rect8.tfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect8.txtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect8.duptxtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect8.tfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect8.txtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect8.duptxtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
                 rect8.fcolor1 = Color.Black;
                 rect8.fcolor2 = Color.Black;
                 rect8.bcolor1 = Color.Transparent;
@@ -527,9 +526,9 @@ namespace ZalviLin
                 id = rect9.GetHashCode();
                 rect9.ID = id;
                 rect9.text = contactno;
-                rect9.tfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect9.txtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect9.duptxtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect9.tfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect9.txtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect9.duptxtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
                 rect9.fcolor1 = Color.Black;
                 rect9.fcolor2 = Color.Black;
                 rect9.bcolor1 = Color.Transparent;
@@ -577,9 +576,9 @@ namespace ZalviLin
                 id = rect11.GetHashCode();
                 rect11.ID = id;
                 rect11.text = rplydate;
-                rect11.tfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect11.txtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
-                rect11.duptxtfont = rectFont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect11.tfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect11.txtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
+                rect11.duptxtfont = new Font("Arial", fsize, FontStyle.Regular, GraphicsUnit.Point);
                 rect11.fcolor1 = Color.Black;
                 rect11.fcolor2 = Color.Black;
                 rect11.bcolor1 = Color.Transparent;

@@ -239,13 +239,13 @@ namespace ZalviLin
                 // Every label below the message is pushed down by the message label's height, its
                 // measured line height times msglines, so a taller message moves all later details
                 // down together.
-                float labelHeight = g.MeasureString(msg, rect3.tfont).Height * msglines;
+                float msgHeight = g.MeasureString(msg, rect3.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(birthdate, rect3.tfont).Width;
-                float labelHeight1 = g.MeasureString(birthdate, rect3.tfont).Height;
+                float labelHeight = g.MeasureString(birthdate, rect3.tfont).Height;
                 // The date goes at the message height plus 100. For example, a message height of
                 // 18 puts it at y 118.
-                rect3.Location = new Point(width1 / 5 + 20, Convert.ToInt32(labelHeight) + 80 + 20);
-                rect3.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
+                rect3.Location = new Point(width1 / 5 + 20, Convert.ToInt32(msgHeight) + 80 + 20);
+                rect3.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight + 10));
                 rect3._barsource = "Manual";
                 resizecontrol(rect3, current, ft);
                 PickBox.picbox.WireControl(rect3);
@@ -290,14 +290,14 @@ namespace ZalviLin
                 rect4._backclrstyle = "Set Transparent";
                 rect4._bordercheck = false;
                 rect4.Control = false;
-                float labelHeight = g.MeasureString(msg, rect4.tfont).Height * msglines;
+                float msgHeight = g.MeasureString(msg, rect4.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(time, rect4.tfont).Width;
-                float labelHeight1 = g.MeasureString(time, rect4.tfont).Height;
+                float labelHeight = g.MeasureString(time, rect4.tfont).Height;
                 // The time label adds 20 to its height instead of the usual 10.
-                rect4.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 20));
+                rect4.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight + 20));
                 // The time goes at the message height plus 120. With a message height of 18, that
                 // is y 138.
-                rect4.Location = new Point(width1 / 5 + 20, Convert.ToInt32(labelHeight) + 100 + 20);
+                rect4.Location = new Point(width1 / 5 + 20, Convert.ToInt32(msgHeight) + 100 + 20);
                 rect4._barsource = "Manual";
                 resizecontrol(rect4, current, ft);
                 PickBox.picbox.WireControl(rect4);
@@ -340,13 +340,13 @@ namespace ZalviLin
                 rect5._backclrstyle = "Set Transparent";
                 rect5._bordercheck = false;
                 rect5.Control = false;
-                float labelHeight = g.MeasureString(msg, rect5.tfont).Height * msglines;
+                float msgHeight = g.MeasureString(msg, rect5.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(address, rect5.tfont).Width;
-                float labelHeight1 = g.MeasureString(address, rect5.tfont).Height;
-                rect5.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
+                float labelHeight = g.MeasureString(address, rect5.tfont).Height;
+                rect5.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight + 10));
                 // The address goes at the message height plus 150. With a message height of 18,
                 // that is y 168.
-                rect5.Location = new Point(width1 / 5 + 20, Convert.ToInt32(labelHeight) + 120 + 30);
+                rect5.Location = new Point(width1 / 5 + 20, Convert.ToInt32(msgHeight) + 120 + 30);
                 resizecontrol(rect5, current, ft);
                 PickBox.picbox.WireControl(rect5);
                 rect5._barsource = "Manual";
@@ -389,14 +389,14 @@ namespace ZalviLin
                 rect6._forclrstyle = "Solid Color";
                 rect6._backclrstyle = "Set Transparent";
                 rect6._bordercheck = false;
-                float labelHeight = g.MeasureString(msg, rect6.tfont).Height * msglines;
+                float msgHeight = g.MeasureString(msg, rect6.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(location, rect6.tfont).Width;
-                float labelHeight1 = g.MeasureString(location, rect6.tfont).Height;
+                float labelHeight = g.MeasureString(location, rect6.tfont).Height;
                 rect6.Control = false;
-                rect6.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
+                rect6.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight + 10));
                 // The place goes at the message height plus 180. With a message height of 18, that
                 // is y 198.
-                rect6.Location = new Point(width1 / 5 + 20, Convert.ToInt32(labelHeight) + 140 + 40);
+                rect6.Location = new Point(width1 / 5 + 20, Convert.ToInt32(msgHeight) + 140 + 40);
                 rect6._barsource = "Manual";
                 resizecontrol(rect6, current, ft);
                 PickBox.picbox.WireControl(rect6);
@@ -438,13 +438,13 @@ namespace ZalviLin
                 rect7._backclrstyle = "Set Transparent";
                 rect7._bordercheck = false;
                 rect7.Control = false;
-                float labelHeight = g.MeasureString(msg, rect7.tfont).Height * msglines;
+                float msgHeight = g.MeasureString(msg, rect7.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(hostname, rect7.tfont).Width;
-                float labelHeight1 = g.MeasureString(hostname, rect7.tfont).Height;
-                rect7.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
+                float labelHeight = g.MeasureString(hostname, rect7.tfont).Height;
+                rect7.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight + 10));
                 // The host name uses the name's x of width1 / 5, without the extra 20, and sits at
                 // the message height plus 195. With a message height of 18, that is y 213.
-                rect7.Location = new Point(width1 / 5, Convert.ToInt32(labelHeight) + 165 + 30);
+                rect7.Location = new Point(width1 / 5, Convert.ToInt32(msgHeight) + 165 + 30);
                 rect7._barsource = "Manual";
                 resizecontrol(rect7, current, ft);
                 PickBox.picbox.WireControl(rect7);
@@ -488,13 +488,13 @@ namespace ZalviLin
                 rect8._backclrstyle = "Set Transparent";
                 rect8._bordercheck = false;
                 rect8.Control = false;
-                float labelHeight = g.MeasureString(msg, rect8.tfont).Height * msglines;
+                float msgHeight = g.MeasureString(msg, rect8.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(conname, rect8.tfont).Width;
-                float labelHeight1 = g.MeasureString(conname, rect8.tfont).Height;
-                rect8.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
+                float labelHeight = g.MeasureString(conname, rect8.tfont).Height;
+                rect8.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight + 10));
                 // The reply name goes at the message height plus 225. With a message height of 18,
                 // that is y 243.
-                rect8.Location = new Point(width1 / 5 + 20, Convert.ToInt32(labelHeight) + 185 + 40);
+                rect8.Location = new Point(width1 / 5 + 20, Convert.ToInt32(msgHeight) + 185 + 40);
                 rect8._barsource = "Manual";
                 resizecontrol(rect8, current, ft);
                 PickBox.picbox.WireControl(rect8);
@@ -538,13 +538,13 @@ namespace ZalviLin
                 rect9._backclrstyle = "Set Transparent";
                 rect9._bordercheck = false;
                 rect9.Control = false;
-                float labelHeight = g.MeasureString(msg, rect9.tfont).Height * msglines;
+                float msgHeight = g.MeasureString(msg, rect9.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(contactno, rect9.tfont).Width;
-                float labelHeight1 = g.MeasureString(contactno, rect9.tfont).Height;
-                rect9.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
+                float labelHeight = g.MeasureString(contactno, rect9.tfont).Height;
+                rect9.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight + 10));
                 // The contact sits 30 below the reply name, at the message height plus 255. With a
                 // message height of 18, that is y 273.
-                rect9.Location = new Point(width1 / 5 + 20, Convert.ToInt32(labelHeight) + 185 + 40 + 30);
+                rect9.Location = new Point(width1 / 5 + 20, Convert.ToInt32(msgHeight) + 185 + 40 + 30);
                 rect9._barsource = "Manual";
                 resizecontrol(rect9, current, ft);
                 PickBox.picbox.WireControl(rect9);
@@ -588,13 +588,13 @@ namespace ZalviLin
                 rect11._backclrstyle = "Set Transparent";
                 rect11._bordercheck = false;
                 rect11.Control = false;
-                float labelHeight = g.MeasureString(msg, rect11.tfont).Height * msglines;
+                float msgHeight = g.MeasureString(msg, rect11.tfont).Height * msglines;
                 float labelWidth = g.MeasureString(rplydate, rect11.tfont).Width;
-                float labelHeight1 = g.MeasureString(rplydate, rect11.tfont).Height;
-                rect11.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight1 + 10));
+                float labelHeight = g.MeasureString(rplydate, rect11.tfont).Height;
+                rect11.Size = new Size(Convert.ToInt32(labelWidth), Convert.ToInt32(labelHeight + 10));
                 // The reply date sits 30 below the contact, at the message height plus 285. With a
                 // message height of 18, that is y 303.
-                rect11.Location = new Point(width1 / 5 + 20, Convert.ToInt32(labelHeight) + 185 + 40 + 30 + 30);
+                rect11.Location = new Point(width1 / 5 + 20, Convert.ToInt32(msgHeight) + 185 + 40 + 30 + 30);
                 rect11._barsource = "Manual";
                 resizecontrol(rect11, current, ft);
                 PickBox.picbox.WireControl(rect11);

@@ -34,10 +34,10 @@ namespace ZalviLin
 				CreateParams createParams = base.CreateParams;
 				// Clears WS_CLIPCHILDREN (0x02000000), so painting is no longer clipped around
 				// child windows.
-				createParams.Style &= -33554433;
+				createParams.Style &= ~0x02000000;
 				// WS_EX_TRANSPARENT (0x20) makes sibling windows beneath paint first, so card
 				// elements below show through.
-				createParams.ExStyle |= 32;
+				createParams.ExStyle |= 0x20;
 				return createParams;
 			}
 		}

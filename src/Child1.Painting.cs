@@ -80,8 +80,7 @@ namespace ZalviLin
                             this.b = new SolidBrush(clr);
                             path.AddEllipse(0, 0, width1, height2);
                             graphics.FillPath(this.b, path);
-                            Region region = new Region(path);
-                            base.Region = region;
+                            base.Region = new Region(path);
                             this.b.Dispose();
                         }
                         if (gtshpe == "Standard Size (120 * 120)")
@@ -379,57 +378,57 @@ namespace ZalviLin
                         // match no band and keep the measured size unchanged.
                         if ((textsize.Width > 380f) && (textsize.Width < 760f))
                         {
-                            textsize = new Size(Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32((float) (textsize.Height * 6f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height * 6f));
                         }
                         else if ((textsize.Width > 120f) && (textsize.Width < 380f))
                         {
-                            textsize = new Size(Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32((float) (textsize.Height * 4f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height * 4f));
                         }
                         else if (textsize.Width < 120f)
                         {
                             // Narrow text under 120 pixels gets 10 pixels wider instead of losing
                             // the border width, and only twice the line height.
-                            textsize = new Size(Convert.ToInt32((float) (textsize.Width + 10f)), Convert.ToInt32((float) (textsize.Height * 2f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width + 10f), Convert.ToInt32(textsize.Height * 2f));
                         }
                         else if ((textsize.Width > 760f) && (textsize.Width < 1140f))
                         {
-                            textsize = new Size(Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32((float) (textsize.Height * 8f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height * 8f));
                         }
                         else if ((textsize.Width > 1140f) && (textsize.Width < 1520f))
                         {
-                            textsize = new Size(Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32((float) (textsize.Height * 10f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height * 10f));
                         }
                         else if (textsize.Width > 1520f)
                         {
-                            textsize = new Size(Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32((float) (textsize.Height * 12f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height * 12f));
                         }
                         if (watermarkposition == "Top")
                         {
                             // Math.Abs keeps the left offset non-negative if the box is wider than
                             // the card. The offset is then shifted right by the border width so
                             // the text starts inside the border.
-                            int left = (int) Math.Abs((float) ((width1 - textsize.Width) / 2f));
+                            int left = (int) Math.Abs((width1 - textsize.Width) / 2f);
                             // The top watermark sits 20 pixels below the top edge. Its box is the
                             // border width narrower and 15 pixels taller than the computed size,
                             // which gives the last wrapped line room.
-                            Rectangle rect = new Rectangle(left + chldbrdrwd, 20, Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32(textsize.Height) + 15);
+                            Rectangle rect = new Rectangle(left + chldbrdrwd, 20, Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height) + 15);
                             e.Graphics.DrawString(watermarktext, watermarkfont, brush, rect);
                         }
                         if (watermarkposition == "Center")
                         {
-                            int left = (int) Math.Abs((float) ((width1 - textsize.Width) / 2f));
-                            int top = (int) Math.Abs((float) ((height2 - textsize.Height) / 2f));
-                            Rectangle rectangle2 = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32(textsize.Height) + 15);
+                            int left = (int) Math.Abs((width1 - textsize.Width) / 2f);
+                            int top = (int) Math.Abs((height2 - textsize.Height) / 2f);
+                            Rectangle rectangle2 = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height) + 15);
                             e.Graphics.DrawString(watermarktext, watermarkfont, brush, rectangle2);
                         }
                         if (watermarkposition == "Bottom")
                         {
-                            int left = (int) Math.Abs((float) ((width1 - textsize.Width) / 2f));
+                            int left = (int) Math.Abs((width1 - textsize.Width) / 2f);
                             // The bottom watermark's top edge is height2 minus the box height, but
                             // the box is 15 pixels taller than that. Its extra padding therefore
                             // hangs below the card edge, where the Region clips it.
-                            int top = (int) Math.Abs((float) (height2 - textsize.Height));
-                            Rectangle rectangle3 = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32((float) (textsize.Width - chldbrdrwd)), Convert.ToInt32(textsize.Height) + 15);
+                            int top = (int) Math.Abs(height2 - textsize.Height);
+                            Rectangle rectangle3 = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height) + 15);
                             e.Graphics.DrawString(watermarktext, watermarkfont, brush, rectangle3);
                         }
                         if (watermarkposition == "Diagonal X")

@@ -165,12 +165,11 @@ namespace ZalviLin
             // that already has its handles.
             PickBox.picbox.WireControl(wfont);
             resizecontrol(wfont, current, ft);
-            int j = 1;
 
    // This snapshot for undo and saving is taken after sizing and wiring, so it records the final
-   // size and location. The 1 passed as j is stored with it.
+   // size and location. The 1 passed after the border values is stored with it.
    temp.Add1(new Classinputstore(wfont.BackgroundImage, wfont.Name, wfont.BackColor, wfont.Wordtext, wfont.Width, wfont.Height, wfont.Location, wfont.Font, wfont._wingfonttext, wfont._wingfontname, wfont.Color, wfont.Borderwidth, wfont.Dashstyle, wfont.color1, wfont.color2, wfont.transparency, wfont.rotate, wfont.hatchstyle, wfont.Hatch, wfont.gradientrotate, wfont.forcolor1, wfont.forcolor2, wfont.backcolor1, wfont.backcolor2, wfont.forangle, wfont.backangle, wfont.RotationAngle1, wfont.Text1, wfont.textfont, wfont.Bordercolor1, wfont.Borderwidth1, wfont.Borderstyle1, 
-            j, wfont.Forcolorstyle, wfont.Backcolorstyle, wfont.Bordercheck, wfont.Control, wfont.imgpath, wfont.image, wfont.ID, wfont.Brightness, wfont.Gamma, wfont.Contrast, wfont.Hue, wfont.gray, wfont.invert, wfont.flipvertical, wfont.fliphorizontal, wfont.Picturebordercheck, wfont.baralign, wfont.barlblloc, wfont.barsource, wfont.bardataset, wfont.barencode, 
+            1, wfont.Forcolorstyle, wfont.Backcolorstyle, wfont.Bordercheck, wfont.Control, wfont.imgpath, wfont.image, wfont.ID, wfont.Brightness, wfont.Gamma, wfont.Contrast, wfont.Hue, wfont.gray, wfont.invert, wfont.flipvertical, wfont.fliphorizontal, wfont.Picturebordercheck, wfont.baralign, wfont.barlblloc, wfont.barsource, wfont.bardataset, wfont.barencode, 
             wfont.barrotate, wfont.enable, wfont.startcap, wfont.endcap, wfont.linedirection, wfont.linepoint1, wfont.linepoint2, wfont.linecolor, wfont.bardata, wfont.barcount, wfont.shadowcheck, wfont.shdwangle1, wfont.shdwangle2, wfont.shdwcolr, wfont.TextOrientation, wfont.toolbordercheck, wfont.stringalign, wfont.txtautochk, wfont.arcstartangle, wfont.arcsweepangle, wfont.toolbordercheck, wfont.stringalign, wfont.txtautochk,wfont.txtshrink, wfont.dupshdw1, wfont.dupshdw2, wfont.barchk,wfont.pencilshape,wfont.duptxtfont));
             // Double-click and single-click are attached separately; both go to this control's
             // handlers.

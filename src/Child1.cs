@@ -104,7 +104,6 @@ namespace ZalviLin
                 PickBox.picbox.WireControl(rect1);
                 // The value 1 passed in the record sits between the border values and the color
                 // style values.
-                int i = 1;
                 // The undo snapshot is taken here, before the label is added to the card, so it
                 // must follow every property assignment above. The record's argument order has to
                 // match the Classinputstore constructor.
@@ -112,7 +111,7 @@ namespace ZalviLin
                     rect1.Location, rect1.Font, rect1._wingfonttext, rect1._wingfontname, rect1.Color, rect1.Borderwidth, rect1.Dashstyle, rect1.color1, rect1.color2,
                     rect1.transparency, rect1.rotate, rect1.hatchstyle, rect1.Hatch, rect1.gradientrotate, rect1.forcolor1, rect1.forcolor2, rect1.backcolor1, rect1.backcolor2,
                     rect1.forangle, rect1.backangle, rect1.RotationAngle1, rect1.Text1, rect1.textfont, rect1.Bordercolor1,
-                    rect1.Borderwidth1, rect1.Borderstyle1, i, rect1.Forcolorstyle, rect1.Backcolorstyle, rect1.Bordercheck, rect1.Control, rect1.imgpath, rect1.image, rect1.ID,
+                    rect1.Borderwidth1, rect1.Borderstyle1, 1, rect1.Forcolorstyle, rect1.Backcolorstyle, rect1.Bordercheck, rect1.Control, rect1.imgpath, rect1.image, rect1.ID,
                         rect1.Brightness, rect1.Gamma, rect1.Contrast, rect1.Hue, rect1.gray, rect1.invert, rect1.flipvertical, rect1.fliphorizontal, rect1.Picturebordercheck,
                         rect1.baralign, rect1.barlblloc, rect1.barsource, rect1.bardataset, rect1.barencode, rect1.barrotate, rect1.enable, rect1.startcap, rect1.endcap,
                         rect1.linedirection, rect1.linepoint1, rect1.linepoint2, rect1.linecolor, rect1.bardata, rect1.barcount, rect1.shadowcheck, rect1.shdwangle1, rect1.shdwangle2,
@@ -196,10 +195,9 @@ namespace ZalviLin
                 // Unlike the other details, the message sets its source after resizecontrol and
                 // PickBox wiring, but still before the record that reads barsource.
                 rect2._barsource = "Manual";
-                int i = 1;
                 temp.Add1(new Classinputstore(rect2.BackgroundImage, rect2.Name, rect2.BackColor, rect2.Wordtext, rect2.Width, rect2.Height, rect2.Location, rect2.Font, rect2._wingfonttext, rect2._wingfontname, rect2.Color, rect2.Borderwidth, rect2.Dashstyle, rect2.color1, rect2.color2, rect2.transparency, rect2.rotate, rect2.hatchstyle, rect2.Hatch, rect2.gradientrotate, rect2.forcolor1, rect2.forcolor2,
                     rect2.backcolor1, rect2.backcolor2, rect2.forangle, rect2.backangle, rect2.RotationAngle1, rect2.Text1,
-                    rect2.textfont, rect2.Bordercolor1, rect2.Borderwidth1, rect2.Borderstyle1, i, rect2.Forcolorstyle, rect2.Backcolorstyle, rect2.Bordercheck, rect2.Control, rect2.imgpath, rect2.image, rect2.ID,
+                    rect2.textfont, rect2.Bordercolor1, rect2.Borderwidth1, rect2.Borderstyle1, 1, rect2.Forcolorstyle, rect2.Backcolorstyle, rect2.Bordercheck, rect2.Control, rect2.imgpath, rect2.image, rect2.ID,
                      rect2.Brightness, rect2.Gamma, rect2.Contrast, rect2.Hue, rect2.gray, rect2.invert, rect2.flipvertical, rect2.fliphorizontal, rect2.Picturebordercheck,
                         rect2.baralign, rect2.barlblloc, rect2.barsource, rect2.bardataset, rect2.barencode, rect2.barrotate, rect2.enable, rect2.startcap, rect2.endcap,
                         rect2.linedirection, rect2.linepoint1, rect2.linepoint2, rect2.linecolor, rect2.bardata, rect2.barcount, rect2.shadowcheck, rect2.shdwangle1, rect2.shdwangle2,
@@ -249,10 +247,9 @@ namespace ZalviLin
                 rect3._barsource = "Manual";
                 resizecontrol(rect3, current, ft);
                 PickBox.picbox.WireControl(rect3);
-                int i = 1;
                 temp.Add1(new Classinputstore(rect3.BackgroundImage, rect3.Name, rect3.BackColor, rect3.Wordtext, rect3.Width, rect3.Height, rect3.Location, rect3.Font, rect3._wingfonttext, rect3._wingfontname, rect3.Color, rect3.Borderwidth, rect3.Dashstyle, rect3.color1, rect3.color2, rect3.transparency, rect3.rotate, rect3.hatchstyle, rect3.Hatch, rect3.gradientrotate, rect3.forcolor1, rect3.forcolor2,
                     rect3.backcolor1, rect3.backcolor2, rect3.forangle, rect3.backangle, rect3.RotationAngle1, rect3.Text1,
-                    rect3.textfont, rect3.Bordercolor1, rect3.Borderwidth1, rect3.Borderstyle1, i, rect3.Forcolorstyle, rect3.Backcolorstyle, rect3.Bordercheck, rect3.Control, rect3.imgpath, rect3.image, rect3.ID,
+                    rect3.textfont, rect3.Bordercolor1, rect3.Borderwidth1, rect3.Borderstyle1, 1, rect3.Forcolorstyle, rect3.Backcolorstyle, rect3.Bordercheck, rect3.Control, rect3.imgpath, rect3.image, rect3.ID,
                      rect3.Brightness, rect3.Gamma, rect3.Contrast, rect3.Hue, rect3.gray, rect3.invert, rect3.flipvertical, rect3.fliphorizontal, rect3.Picturebordercheck,
                         rect3.baralign, rect3.barlblloc, rect3.barsource, rect3.bardataset, rect3.barencode, rect3.barrotate, rect3.enable, rect3.startcap, rect3.endcap,
                         rect3.linedirection, rect3.linepoint1, rect3.linepoint2, rect3.linecolor, rect3.bardata, rect3.barcount, rect3.shadowcheck, rect3.shdwangle1, rect3.shdwangle2,
@@ -301,10 +298,9 @@ namespace ZalviLin
                 rect4._barsource = "Manual";
                 resizecontrol(rect4, current, ft);
                 PickBox.picbox.WireControl(rect4);
-                int i = 1;
                 temp.Add1(new Classinputstore(rect4.BackgroundImage, rect4.Name, rect4.BackColor, rect4.Wordtext, rect4.Width, rect4.Height, rect4.Location, rect4.Font, rect4._wingfonttext, rect4._wingfontname, rect4.Color, rect4.Borderwidth, rect4.Dashstyle, rect4.color1, rect4.color2, rect4.transparency, rect4.rotate, rect4.hatchstyle, rect4.Hatch, rect4.gradientrotate, rect4.forcolor1, rect4.forcolor2,
                     rect4.backcolor1, rect4.backcolor2, rect4.forangle, rect4.backangle, rect4.RotationAngle1, rect4.Text1,
-                    rect4.textfont, rect4.Bordercolor1, rect4.Borderwidth1, rect4.Borderstyle1, i, rect4.Forcolorstyle, rect4.Backcolorstyle, rect4.Bordercheck, rect4.Control, rect4.imgpath, rect4.image, rect4.ID,
+                    rect4.textfont, rect4.Bordercolor1, rect4.Borderwidth1, rect4.Borderstyle1, 1, rect4.Forcolorstyle, rect4.Backcolorstyle, rect4.Bordercheck, rect4.Control, rect4.imgpath, rect4.image, rect4.ID,
                      rect4.Brightness, rect4.Gamma, rect4.Contrast, rect4.Hue, rect4.gray, rect4.invert, rect4.flipvertical, rect4.fliphorizontal, rect4.Picturebordercheck,
                         rect4.baralign, rect4.barlblloc, rect4.barsource, rect4.bardataset, rect4.barencode, rect4.barrotate, rect4.enable, rect4.startcap, rect4.endcap,
                         rect4.linedirection, rect4.linepoint1, rect4.linepoint2, rect4.linecolor, rect4.bardata, rect4.barcount, rect4.shadowcheck, rect4.shdwangle1, rect4.shdwangle2,
@@ -351,10 +347,9 @@ namespace ZalviLin
                 PickBox.picbox.WireControl(rect5);
                 rect5._barsource = "Manual";
 
-                int i = 1;
                 temp.Add1(new Classinputstore(rect5.BackgroundImage, rect5.Name, rect5.BackColor, rect5.Wordtext, rect5.Width, rect5.Height, rect5.Location, rect5.Font, rect5._wingfonttext, rect5._wingfontname, rect5.Color, rect5.Borderwidth, rect5.Dashstyle, rect5.color1, rect5.color2, rect5.transparency, rect5.rotate, rect5.hatchstyle, rect5.Hatch, rect5.gradientrotate, rect5.forcolor1, rect5.forcolor2,
                     rect5.backcolor1, rect5.backcolor2, rect5.forangle, rect5.backangle, rect5.RotationAngle1, rect5.Text1,
-                    rect5.textfont, rect5.Bordercolor1, rect5.Borderwidth1, rect5.Borderstyle1, i, rect5.Forcolorstyle, rect5.Backcolorstyle, rect5.Bordercheck, rect5.Control, rect5.imgpath, rect5.image, rect5.ID,
+                    rect5.textfont, rect5.Bordercolor1, rect5.Borderwidth1, rect5.Borderstyle1, 1, rect5.Forcolorstyle, rect5.Backcolorstyle, rect5.Bordercheck, rect5.Control, rect5.imgpath, rect5.image, rect5.ID,
                      rect5.Brightness, rect5.Gamma, rect5.Contrast, rect5.Hue, rect5.gray, rect5.invert, rect5.flipvertical, rect5.fliphorizontal, rect5.Picturebordercheck,
                         rect5.baralign, rect5.barlblloc, rect5.barsource, rect5.bardataset, rect5.barencode, rect5.barrotate, rect5.enable, rect5.startcap, rect5.endcap,
                         rect5.linedirection, rect5.linepoint1, rect5.linepoint2, rect5.linecolor, rect5.bardata, rect5.barcount, rect5.shadowcheck, rect5.shdwangle1, rect5.shdwangle2,
@@ -400,10 +395,9 @@ namespace ZalviLin
                 rect6._barsource = "Manual";
                 resizecontrol(rect6, current, ft);
                 PickBox.picbox.WireControl(rect6);
-                int i = 1;
                 temp.Add1(new Classinputstore(rect6.BackgroundImage, rect6.Name, rect6.BackColor, rect6.Wordtext, rect6.Width, rect6.Height, rect6.Location, rect6.Font, rect6._wingfonttext, rect6._wingfontname, rect6.Color, rect6.Borderwidth, rect6.Dashstyle, rect6.color1, rect6.color2, rect6.transparency, rect6.rotate, rect6.hatchstyle, rect6.Hatch, rect6.gradientrotate, rect6.forcolor1, rect6.forcolor2,
                     rect6.backcolor1, rect6.backcolor2, rect6.forangle, rect6.backangle, rect6.RotationAngle1, rect6.Text1,
-                    rect6.textfont, rect6.Bordercolor1, rect6.Borderwidth1, rect6.Borderstyle1, i, rect6.Forcolorstyle, rect6.Backcolorstyle, rect6.Bordercheck, rect6.Control, rect6.imgpath, rect6.image, rect6.ID,
+                    rect6.textfont, rect6.Bordercolor1, rect6.Borderwidth1, rect6.Borderstyle1, 1, rect6.Forcolorstyle, rect6.Backcolorstyle, rect6.Bordercheck, rect6.Control, rect6.imgpath, rect6.image, rect6.ID,
                      rect6.Brightness, rect6.Gamma, rect6.Contrast, rect6.Hue, rect6.gray, rect6.invert, rect6.flipvertical, rect6.fliphorizontal, rect6.Picturebordercheck,
                         rect6.baralign, rect6.barlblloc, rect6.barsource, rect6.bardataset, rect6.barencode, rect6.barrotate, rect6.enable, rect6.startcap, rect6.endcap,
                         rect6.linedirection, rect6.linepoint1, rect6.linepoint2, rect6.linecolor, rect6.bardata, rect6.barcount, rect6.shadowcheck, rect6.shdwangle1, rect6.shdwangle2,
@@ -448,10 +442,9 @@ namespace ZalviLin
                 rect7._barsource = "Manual";
                 resizecontrol(rect7, current, ft);
                 PickBox.picbox.WireControl(rect7);
-                int i = 1;
                 temp.Add1(new Classinputstore(rect7.BackgroundImage, rect7.Name, rect7.BackColor, rect7.Wordtext, rect7.Width, rect7.Height, rect7.Location, rect7.Font, rect7._wingfonttext, rect7._wingfontname, rect7.Color, rect7.Borderwidth, rect7.Dashstyle, rect7.color1, rect7.color2, rect7.transparency, rect7.rotate, rect7.hatchstyle, rect7.Hatch, rect7.gradientrotate, rect7.forcolor1, rect7.forcolor2,
                     rect7.backcolor1, rect7.backcolor2, rect7.forangle, rect7.backangle, rect7.RotationAngle1, rect7.Text1,
-                    rect7.textfont, rect7.Bordercolor1, rect7.Borderwidth1, rect7.Borderstyle1, i, rect7.Forcolorstyle, rect7.Backcolorstyle, rect7.Bordercheck, rect7.Control, rect7.imgpath, rect7.image, rect7.ID,
+                    rect7.textfont, rect7.Bordercolor1, rect7.Borderwidth1, rect7.Borderstyle1, 1, rect7.Forcolorstyle, rect7.Backcolorstyle, rect7.Bordercheck, rect7.Control, rect7.imgpath, rect7.image, rect7.ID,
                      rect7.Brightness, rect7.Gamma, rect7.Contrast, rect7.Hue, rect7.gray, rect7.invert, rect7.flipvertical, rect7.fliphorizontal, rect7.Picturebordercheck,
                         rect7.baralign, rect7.barlblloc, rect7.barsource, rect7.bardataset, rect7.barencode, rect7.barrotate, rect7.enable, rect7.startcap, rect7.endcap,
                         rect7.linedirection, rect7.linepoint1, rect7.linepoint2, rect7.linecolor, rect7.bardata, rect7.barcount, rect7.shadowcheck, rect7.shdwangle1, rect7.shdwangle2,
@@ -498,10 +491,9 @@ namespace ZalviLin
                 rect8._barsource = "Manual";
                 resizecontrol(rect8, current, ft);
                 PickBox.picbox.WireControl(rect8);
-                int i = 1;
                 temp.Add1(new Classinputstore(rect8.BackgroundImage, rect8.Name, rect8.BackColor, rect8.Wordtext, rect8.Width, rect8.Height, rect8.Location, rect8.Font, rect8._wingfonttext, rect8._wingfontname, rect8.Color, rect8.Borderwidth, rect8.Dashstyle, rect8.color1, rect8.color2, rect8.transparency, rect8.rotate, rect8.hatchstyle, rect8.Hatch, rect8.gradientrotate, rect8.forcolor1, rect8.forcolor2,
                     rect8.backcolor1, rect8.backcolor2, rect8.forangle, rect8.backangle, rect8.RotationAngle1, rect8.Text1,
-                    rect8.textfont, rect8.Bordercolor1, rect8.Borderwidth1, rect8.Borderstyle1, i, rect8.Forcolorstyle, rect8.Backcolorstyle, rect8.Bordercheck, rect8.Control, rect8.imgpath, rect8.image, rect8.ID,
+                    rect8.textfont, rect8.Bordercolor1, rect8.Borderwidth1, rect8.Borderstyle1, 1, rect8.Forcolorstyle, rect8.Backcolorstyle, rect8.Bordercheck, rect8.Control, rect8.imgpath, rect8.image, rect8.ID,
                      rect8.Brightness, rect8.Gamma, rect8.Contrast, rect8.Hue, rect8.gray, rect8.invert, rect8.flipvertical, rect8.fliphorizontal, rect8.Picturebordercheck,
                         rect8.baralign, rect8.barlblloc, rect8.barsource, rect8.bardataset, rect8.barencode, rect8.barrotate, rect8.enable, rect8.startcap, rect8.endcap,
                         rect8.linedirection, rect8.linepoint1, rect8.linepoint2, rect8.linecolor, rect8.bardata, rect8.barcount, rect8.shadowcheck, rect8.shdwangle1, rect8.shdwangle2,
@@ -548,10 +540,9 @@ namespace ZalviLin
                 rect9._barsource = "Manual";
                 resizecontrol(rect9, current, ft);
                 PickBox.picbox.WireControl(rect9);
-                int i = 1;
                 temp.Add1(new Classinputstore(rect9.BackgroundImage, rect9.Name, rect9.BackColor, rect9.Wordtext, rect9.Width, rect9.Height, rect9.Location, rect9.Font, rect9._wingfonttext, rect9._wingfontname, rect9.Color, rect9.Borderwidth, rect9.Dashstyle, rect9.color1, rect9.color2, rect9.transparency, rect9.rotate, rect9.hatchstyle, rect9.Hatch, rect9.gradientrotate, rect9.forcolor1, rect9.forcolor2,
                     rect9.backcolor1, rect9.backcolor2, rect9.forangle, rect9.backangle, rect9.RotationAngle1, rect9.Text1,
-                    rect9.textfont, rect9.Bordercolor1, rect9.Borderwidth1, rect9.Borderstyle1, i, rect9.Forcolorstyle, rect9.Backcolorstyle, rect9.Bordercheck, rect9.Control, rect9.imgpath, rect9.image, rect9.ID,
+                    rect9.textfont, rect9.Bordercolor1, rect9.Borderwidth1, rect9.Borderstyle1, 1, rect9.Forcolorstyle, rect9.Backcolorstyle, rect9.Bordercheck, rect9.Control, rect9.imgpath, rect9.image, rect9.ID,
                      rect9.Brightness, rect9.Gamma, rect9.Contrast, rect9.Hue, rect9.gray, rect9.invert, rect9.flipvertical, rect9.fliphorizontal, rect9.Picturebordercheck,
                         rect9.baralign, rect9.barlblloc, rect9.barsource, rect9.bardataset, rect9.barencode, rect9.barrotate, rect9.enable, rect9.startcap, rect9.endcap,
                         rect9.linedirection, rect9.linepoint1, rect9.linepoint2, rect9.linecolor, rect9.bardata, rect9.barcount, rect9.shadowcheck, rect9.shdwangle1, rect9.shdwangle2,
@@ -598,10 +589,9 @@ namespace ZalviLin
                 rect11._barsource = "Manual";
                 resizecontrol(rect11, current, ft);
                 PickBox.picbox.WireControl(rect11);
-                int i = 1;
                 temp.Add1(new Classinputstore(rect11.BackgroundImage, rect11.Name, rect11.BackColor, rect11.Wordtext, rect11.Width, rect11.Height, rect11.Location, rect11.Font, rect11._wingfonttext, rect11._wingfontname, rect11.Color, rect11.Borderwidth, rect11.Dashstyle, rect11.color1, rect11.color2, rect11.transparency, rect11.rotate, rect11.hatchstyle, rect11.Hatch, rect11.gradientrotate, rect11.forcolor1, rect11.forcolor2,
                     rect11.backcolor1, rect11.backcolor2, rect11.forangle, rect11.backangle, rect11.RotationAngle1, rect11.Text1,
-                    rect11.textfont, rect11.Bordercolor1, rect11.Borderwidth1, rect11.Borderstyle1, i, rect11.Forcolorstyle, rect11.Backcolorstyle, rect11.Bordercheck, rect11.Control, rect11.imgpath, rect11.image, rect11.ID,
+                    rect11.textfont, rect11.Bordercolor1, rect11.Borderwidth1, rect11.Borderstyle1, 1, rect11.Forcolorstyle, rect11.Backcolorstyle, rect11.Bordercheck, rect11.Control, rect11.imgpath, rect11.image, rect11.ID,
                      rect11.Brightness, rect11.Gamma, rect11.Contrast, rect11.Hue, rect11.gray, rect11.invert, rect11.flipvertical, rect11.fliphorizontal, rect11.Picturebordercheck,
                         rect11.baralign, rect11.barlblloc, rect11.barsource, rect11.bardataset, rect11.barencode, rect11.barrotate, rect11.enable, rect11.startcap, rect11.endcap,
                         rect11.linedirection, rect11.linepoint1, rect11.linepoint2, rect11.linecolor, rect11.bardata, rect11.barcount, rect11.shadowcheck, rect11.shdwangle1, rect11.shdwangle2,

@@ -69,7 +69,7 @@ namespace ZalviLin
         public bool controlflag = false;
 
         /// <summary>
-        ///  Called when user  is select a  control
+        /// The element last selected on this face.
         /// </summary>
 
         public Controls.UserControl2 selectcontrol=null;
@@ -86,7 +86,7 @@ namespace ZalviLin
         public int gamma = 0, contrast = 0;
 
         ///
-        ///  Called when user select a texture filler from context menu 
+        /// The image fill (Stretch, Tile, ...) of an "Image" background, or the hatch name of a "Style" one.
         ///
         public string imgfiller;
 

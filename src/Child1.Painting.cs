@@ -418,8 +418,8 @@ namespace ZalviLin
                         {
                             int left = (int) Math.Abs((width1 - textsize.Width) / 2f);
                             int top = (int) Math.Abs((height2 - textsize.Height) / 2f);
-                            Rectangle rectangle2 = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height) + 15);
-                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, rectangle2);
+                            Rectangle rect = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height) + 15);
+                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, rect);
                         }
                         if (watermarkposition == "Bottom")
                         {
@@ -428,8 +428,8 @@ namespace ZalviLin
                             // the box is 15 pixels taller than that. Its extra padding therefore
                             // hangs below the card edge, where the Region clips it.
                             int top = (int) Math.Abs(height2 - textsize.Height);
-                            Rectangle rectangle3 = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height) + 15);
-                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, rectangle3);
+                            Rectangle rect = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height) + 15);
+                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, rect);
                         }
                         if (watermarkposition == "Diagonal X")
                         {
@@ -451,8 +451,8 @@ namespace ZalviLin
                             e.Graphics.TranslateTransform((float) (width1 / 2), (float) (height2 / 2));
                             e.Graphics.RotateTransform(310f);
                             e.Graphics.TranslateTransform((float) (-(width1 / 2)), (float) (-(height2 / 2)));
-                            Rectangle rectangle5 = new Rectangle(0, 0, base.Width, base.Height);
-                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, rectangle5, format);
+                            Rectangle layoutRectangle = new Rectangle(0, 0, base.Width, base.Height);
+                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, layoutRectangle, format);
                         }
                     }
                     else
@@ -683,15 +683,15 @@ namespace ZalviLin
                         // transparency becomes the alpha of both fill colours and must be 0–255;
                         // Color.FromArgb throws outside that range. Colours that already have
                         // alpha lose it here.
-                        Color color = Color.FromArgb(control2.transparency, control2.color1);
-                        Color color2 = Color.FromArgb(control2.transparency, control2.color2);
+                        Color fill1 = Color.FromArgb(control2.transparency, control2.color1);
+                        Color fill2 = Color.FromArgb(control2.transparency, control2.color2);
                         Pen pen2 = new Pen(control2._color, (float) control2._borderwidth);
                         pen2.DashStyle = control2._dashstyle;
                         // "Fill Color :" is drawn with the same gradient brush as "Fill Gradient
                         // :". A single flat colour results only when color1 and color2 match.
                         if ((control2.hatchstyle == "Fill Gradient :") || (control2.hatchstyle == "Fill Color :"))
                         {
-                            LinearGradientBrush brush2 = new LinearGradientBrush(this.nwrec, color, color2, (float) control2._gradientangle);
+                            LinearGradientBrush brush2 = new LinearGradientBrush(this.nwrec, fill1, fill2, (float) control2._gradientangle);
                             graphics.FillPath(brush2, path4);
                             if (control2.toolbordercheck)
                             {
@@ -701,7 +701,7 @@ namespace ZalviLin
                         }
                         if (control2.hatchstyle == "Fill Style :")
                         {
-                            HatchBrush brush4 = new HatchBrush(control2.Hatch, color, color2);
+                            HatchBrush brush4 = new HatchBrush(control2.Hatch, fill1, fill2);
                             graphics.FillPath(brush4, path4);
                             if (control2.toolbordercheck)
                             {
@@ -725,15 +725,15 @@ namespace ZalviLin
                         {
                             // The texture comes from a copy of control2.img, so the element keeps
                             // its own image. The copy is disposed after the fill.
-                            Bitmap bitmap2 = new Bitmap(control2.img);
-                            TextureBrush brush6 = new TextureBrush(bitmap2, new Rectangle(0, 0, bitmap2.Width, bitmap2.Height));
+                            Bitmap bitmap = new Bitmap(control2.img);
+                            TextureBrush brush6 = new TextureBrush(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
                             graphics.FillPath(brush6, path4);
                             if (control2.toolbordercheck)
                             {
                                 graphics.DrawPath(pen2, path4);
                             }
                             brush6.Dispose();
-                            bitmap2.Dispose();
+                            bitmap.Dispose();
                         }
                         e.Graphics.ResetTransform();
                         pen2.Dispose();
@@ -756,8 +756,8 @@ namespace ZalviLin
                         // This first AddString is discarded by the Reset calls below; each fill
                         // branch rebuilds the path itself.
                         path4.AddString(control2.Wingfonttext, font.FontFamily, (int) font.Style, (int) font.Size, this.nwrec, format2);
-                        Color color3 = Color.FromArgb(control2.transparency, control2.color1);
-                        Color color4 = Color.FromArgb(control2.transparency, control2.color2);
+                        Color fill1 = Color.FromArgb(control2.transparency, control2.color1);
+                        Color fill2 = Color.FromArgb(control2.transparency, control2.color2);
                         Pen pen3 = new Pen(control2._color, (float) control2._borderwidth);
                         pen3.DashStyle = control2._dashstyle;
                         graphics.ResetTransform();
@@ -766,7 +766,7 @@ namespace ZalviLin
                         graphics.TranslateTransform((float) (-(this.nwrec.Location.X + (this.nwrec.Width / 2))), (float) (-(this.nwrec.Location.Y + (this.nwrec.Height / 2))));
                         if ((control2.hatchstyle == "Fill Gradient :") || (control2.hatchstyle == "Fill Color :"))
                         {
-                            LinearGradientBrush brush7 = new LinearGradientBrush(this.nwrec, color3, color4, (float) control2._gradientangle);
+                            LinearGradientBrush brush7 = new LinearGradientBrush(this.nwrec, fill1, fill2, (float) control2._gradientangle);
                             // The shadow brush uses shdwcolr for both ends, which gives a flat
                             // shadow colour regardless of the gradient angle.
                             LinearGradientBrush brush8 = new LinearGradientBrush(this.nwrec, control2.shdwcolr, control2.shdwcolr, (float) control2._gradientangle);
@@ -821,7 +821,7 @@ namespace ZalviLin
                         }
                         if (control2.hatchstyle == "Fill Style :")
                         {
-                            HatchBrush brush9 = new HatchBrush(control2.Hatch, color3, color4);
+                            HatchBrush brush9 = new HatchBrush(control2.Hatch, fill1, fill2);
                             HatchBrush brush10 = new HatchBrush(control2.Hatch, control2.shdwcolr, control2.shdwcolr);
                             if (control2.shadowcheck)
                             {
@@ -913,10 +913,10 @@ namespace ZalviLin
                         }
                         if (control2.hatchstyle == "Image :")
                         {
-                            Bitmap bitmap3 = new Bitmap(control2.img);
+                            Bitmap bitmap = new Bitmap(control2.img);
                             // This texture brush uses the bitmap's default tiling from its
                             // top-left origin, not the element bounds.
-                            TextureBrush brush13 = new TextureBrush(bitmap3);
+                            TextureBrush brush13 = new TextureBrush(bitmap);
                             LinearGradientBrush brush14 = new LinearGradientBrush(this.nwrec, control2.shdwcolr, control2.shdwcolr, LinearGradientMode.Horizontal);
                             if (control2.shadowcheck)
                             {
@@ -960,7 +960,7 @@ namespace ZalviLin
                             }
                             brush13.Dispose();
                             brush14.Dispose();
-                            bitmap3.Dispose();
+                            bitmap.Dispose();
                         }
                         e.Graphics.ResetTransform();
                         pen3.Dispose();
@@ -1011,8 +1011,8 @@ namespace ZalviLin
                         this.nwrec = control2.Bounds;
                         // Line colour alpha is forced to 255, so lines are always opaque whatever
                         // alpha linecolor has.
-                        Color color5 = Color.FromArgb(255, control2.linecolor);
-                        LinearGradientBrush brush15 = new LinearGradientBrush(this.nwrec, color5, color5, LinearGradientMode.Horizontal);
+                        Color opaquecolor = Color.FromArgb(255, control2.linecolor);
+                        LinearGradientBrush brush15 = new LinearGradientBrush(this.nwrec, opaquecolor, opaquecolor, LinearGradientMode.Horizontal);
                         Pen pen6 = new Pen(brush15, (float) control2.Borderwidth);
                         pen6.DashStyle = control2.Dashstyle;
                         pen6.StartCap = control2.startcap;

@@ -80,8 +80,7 @@ namespace ZalviLin
                             this.b = new SolidBrush(clr);
                             path.AddEllipse(0, 0, width1, height2);
                             graphics.FillPath(this.b, path);
-                            Region region = new Region(path);
-                            base.Region = region;
+                            base.Region = new Region(path);
                             this.b.Dispose();
                         }
                         if (gtshpe == "Standard Size (120 * 120)")
@@ -110,12 +109,12 @@ namespace ZalviLin
                             // Same centring as the standard disc, but with the mini sizes.
                             // mindisc1 is expected to be half of mindisc2 for the disc to be
                             // centred.
-                            int num3 = (width1 / 2) - mindisc1;
-                            int num4 = (height2 / 2) - mindisc1;
-                            path.AddEllipse(num3, num4, mindisc2, mindisc2);
+                            int x = (width1 / 2) - mindisc1;
+                            int y = (height2 / 2) - mindisc1;
+                            path.AddEllipse(x, y, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(this.b, path);
-                            base.Region = discregion(num3, num4, mindisc2);
+                            base.Region = discregion(x, y, mindisc2);
                             this.b.Dispose();
                         }
                     }
@@ -157,26 +156,26 @@ namespace ZalviLin
                         }
                         if (gtshpe == "Standard Size (120 * 120)")
                         {
-                            int num5 = (width1 / 2) - stddisc1;
-                            int num6 = (height2 / 2) - stddisc1;
-                            path.AddEllipse(num5, num6, stddisc2, stddisc2);
+                            int x = (width1 / 2) - stddisc1;
+                            int y = (height2 / 2) - stddisc1;
+                            path.AddEllipse(x, y, stddisc2, stddisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             this.b1 = new LinearGradientBrush(new Rectangle(0, 0, width1, height2), clr, clrg, LinearGradientMode.Horizontal);
                             this.b1.RotateTransform(anstyle, MatrixOrder.Prepend);
                             e.Graphics.FillPath(this.b1, path);
-                            base.Region = discregion(num5, num6, stddisc2);
+                            base.Region = discregion(x, y, stddisc2);
                             this.b1.Dispose();
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
                         {
-                            int num7 = (width1 / 2) - mindisc1;
-                            int num8 = (height2 / 2) - mindisc1;
-                            path.AddEllipse(num7, num8, mindisc2, mindisc2);
+                            int x = (width1 / 2) - mindisc1;
+                            int y = (height2 / 2) - mindisc1;
+                            path.AddEllipse(x, y, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             this.b1 = new LinearGradientBrush(new Rectangle(0, 0, width1, height2), clr, clrg, LinearGradientMode.Horizontal);
                             this.b1.RotateTransform(anstyle, MatrixOrder.Prepend);
                             e.Graphics.FillPath(this.b1, path);
-                            base.Region = discregion(num7, num8, mindisc2);
+                            base.Region = discregion(x, y, mindisc2);
                             this.b1.Dispose();
                         }
                     }
@@ -243,23 +242,23 @@ namespace ZalviLin
                         }
                         if (gtshpe == "Standard Size (120 * 120)")
                         {
-                            int num9 = (width1 / 2) - stddisc1;
-                            int num10 = (height2 / 2) - stddisc1;
-                            path.AddEllipse(num9, num10, stddisc2, stddisc2);
+                            int x = (width1 / 2) - stddisc1;
+                            int y = (height2 / 2) - stddisc1;
+                            path.AddEllipse(x, y, stddisc2, stddisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(this.tBrush, path);
-                            base.Region = discregion(num9, num10, stddisc2);
+                            base.Region = discregion(x, y, stddisc2);
                             this.tBrush.Dispose();
                             image.Dispose();
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
                         {
-                            int num11 = (width1 / 2) - mindisc1;
-                            int num12 = (height2 / 2) - mindisc1;
-                            path.AddEllipse(num11, num12, mindisc2, mindisc2);
+                            int x = (width1 / 2) - mindisc1;
+                            int y = (height2 / 2) - mindisc1;
+                            path.AddEllipse(x, y, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(this.tBrush, path);
-                            base.Region = discregion(num11, num12, mindisc2);
+                            base.Region = discregion(x, y, mindisc2);
                             this.tBrush.Dispose();
                             image.Dispose();
                         }
@@ -300,29 +299,28 @@ namespace ZalviLin
                         if (gtshpe == "Standard Size (120 * 120)")
                         {
                             HatchBrush brush6 = new HatchBrush(this.style, clr, clrg);
-                            int num13 = (width1 / 2) - stddisc1;
-                            int num14 = (height2 / 2) - stddisc1;
-                            path.AddEllipse(num13, num14, stddisc2, stddisc2);
+                            int x = (width1 / 2) - stddisc1;
+                            int y = (height2 / 2) - stddisc1;
+                            path.AddEllipse(x, y, stddisc2, stddisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(brush6, path);
-                            base.Region = discregion(num13, num14, stddisc2);
+                            base.Region = discregion(x, y, stddisc2);
                             brush6.Dispose();
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
                         {
                             HatchBrush brush7 = new HatchBrush(this.style, clr, clrg);
-                            int num15 = (width1 / 2) - mindisc1;
-                            int num16 = (height2 / 2) - mindisc1;
-                            path.AddEllipse(num15, num16, mindisc2, mindisc2);
+                            int x = (width1 / 2) - mindisc1;
+                            int y = (height2 / 2) - mindisc1;
+                            path.AddEllipse(x, y, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
                             e.Graphics.FillPath(brush7, path);
-                            base.Region = discregion(num15, num16, mindisc2);
+                            base.Region = discregion(x, y, mindisc2);
                             brush7.Dispose();
                         }
                     }
                     e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
-                    float num17 = 0.4f;
-                    float num18 = num17;
+                    float dotscale = 0.4f;
                     Pen pen2 = new Pen(gridcolor);
                     if (MainForm.mainfrm.gridview)
                     {
@@ -335,9 +333,9 @@ namespace ZalviLin
                             // starting at 0 and including the far edge when it falls on a step.
                             // Each dot is a 1-pixel line from i to i+1. The float counters are
                             // truncated to int before drawing.
-                            for (float i = 0f; i <= width1; i += 20f * num18)
+                            for (float i = 0f; i <= width1; i += 20f * dotscale)
                             {
-                                for (float j = 0f; j <= height2; j += 20f * num18)
+                                for (float j = 0f; j <= height2; j += 20f * dotscale)
                                 {
                                     e.Graphics.DrawLine(pen2, new Point((int) i, (int) j), new Point(((int) i) + 1, (int) j));
                                 }
@@ -368,71 +366,70 @@ namespace ZalviLin
                     // to the control width, then turned into a layout box whose height is a
                     // multiple of one text line, picked by width band. This gives wrapped text
                     // room for more lines.
-                    SizeF ef2 = e.Graphics.MeasureString(watermarktext, watermarkfont);
+                    SizeF textsize = e.Graphics.MeasureString(watermarktext, watermarkfont);
                     if (watermarkcheck)
                     {
-                        watermarkcheck = true;
-                        if (ef2.Width > base.Width)
+                        if (textsize.Width > base.Width)
                         {
-                            ef2.Width = base.Width;
+                            textsize.Width = base.Width;
                         }
                         // Example: with a measured 200 x 20 and chldbrdrwd = 2, the 120–380 band
                         // gives a 198 x 80 box. Widths of exactly 120, 380, 760, 1140 or 1520
                         // match no band and keep the measured size unchanged.
-                        if ((ef2.Width > 380f) && (ef2.Width < 760f))
+                        if ((textsize.Width > 380f) && (textsize.Width < 760f))
                         {
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32((float) (ef2.Height * 6f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height * 6f));
                         }
-                        else if ((ef2.Width > 120f) && (ef2.Width < 380f))
+                        else if ((textsize.Width > 120f) && (textsize.Width < 380f))
                         {
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32((float) (ef2.Height * 4f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height * 4f));
                         }
-                        else if (ef2.Width < 120f)
+                        else if (textsize.Width < 120f)
                         {
                             // Narrow text under 120 pixels gets 10 pixels wider instead of losing
                             // the border width, and only twice the line height.
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width + 10f)), Convert.ToInt32((float) (ef2.Height * 2f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width + 10f), Convert.ToInt32(textsize.Height * 2f));
                         }
-                        else if ((ef2.Width > 760f) && (ef2.Width < 1140f))
+                        else if ((textsize.Width > 760f) && (textsize.Width < 1140f))
                         {
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32((float) (ef2.Height * 8f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height * 8f));
                         }
-                        else if ((ef2.Width > 1140f) && (ef2.Width < 1520f))
+                        else if ((textsize.Width > 1140f) && (textsize.Width < 1520f))
                         {
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32((float) (ef2.Height * 10f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height * 10f));
                         }
-                        else if (ef2.Width > 1520f)
+                        else if (textsize.Width > 1520f)
                         {
-                            ef2 = new Size(Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32((float) (ef2.Height * 12f)));
+                            textsize = new Size(Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height * 12f));
                         }
                         if (watermarkposition == "Top")
                         {
                             // Math.Abs keeps the left offset non-negative if the box is wider than
                             // the card. The offset is then shifted right by the border width so
                             // the text starts inside the border.
-                            int num23 = (int) Math.Abs((float) ((width1 - ef2.Width) / 2f));
+                            int left = (int) Math.Abs((width1 - textsize.Width) / 2f);
                             // The top watermark sits 20 pixels below the top edge. Its box is the
                             // border width narrower and 15 pixels taller than the computed size,
                             // which gives the last wrapped line room.
-                            Rectangle rect = new Rectangle(num23 + chldbrdrwd, 20, Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32(ef2.Height) + 15);
+                            Rectangle rect = new Rectangle(left + chldbrdrwd, 20, Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height) + 15);
                             e.Graphics.DrawString(watermarktext, watermarkfont, brush, rect);
                         }
                         if (watermarkposition == "Center")
                         {
-                            int num25 = (int) Math.Abs((float) ((width1 - ef2.Width) / 2f));
-                            int num26 = (int) Math.Abs((float) ((height2 - ef2.Height) / 2f));
-                            Rectangle rectangle2 = new Rectangle(num25 + chldbrdrwd, num26, Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32(ef2.Height) + 15);
-                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, rectangle2);
+                            int left = (int) Math.Abs((width1 - textsize.Width) / 2f);
+                            int top = (int) Math.Abs((height2 - textsize.Height) / 2f);
+                            Rectangle rect = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height) + 15);
+                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, rect);
                         }
                         if (watermarkposition == "Bottom")
                         {
-                            int num27 = (int) Math.Abs((float) ((width1 - ef2.Width) / 2f));
+                            int left = (int) Math.Abs((width1 - textsize.Width) / 2f);
                             // The bottom watermark's top edge is height2 minus the box height, but
                             // the box is 15 pixels taller than that. Its extra padding therefore
                             // hangs below the card edge, where the Region clips it.
-                            int num28 = (int) Math.Abs((float) (height2 - ef2.Height));
-                            Rectangle rectangle3 = new Rectangle(num27 + chldbrdrwd, num28, Convert.ToInt32((float) (ef2.Width - chldbrdrwd)), Convert.ToInt32(ef2.Height) + 15);
-                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, rectangle3);
+                            int top = (int) Math.Abs(height2 - textsize.Height);
+                            Rectangle rect = new Rectangle(left + chldbrdrwd, top, Convert.ToInt32(textsize.Width - chldbrdrwd), Convert.ToInt32(textsize.Height) + 15);
+                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, rect);
                         }
                         if (watermarkposition == "Diagonal X")
                         {
@@ -454,8 +451,8 @@ namespace ZalviLin
                             e.Graphics.TranslateTransform((float) (width1 / 2), (float) (height2 / 2));
                             e.Graphics.RotateTransform(310f);
                             e.Graphics.TranslateTransform((float) (-(width1 / 2)), (float) (-(height2 / 2)));
-                            Rectangle rectangle5 = new Rectangle(0, 0, base.Width, base.Height);
-                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, rectangle5, format);
+                            Rectangle layoutRectangle = new Rectangle(0, 0, base.Width, base.Height);
+                            e.Graphics.DrawString(watermarktext, watermarkfont, brush, layoutRectangle, format);
                         }
                     }
                     else
@@ -519,7 +516,7 @@ namespace ZalviLin
             {
                 this.b = new SolidBrush(Color.White);
                 GraphicsPath path2 = new GraphicsPath();
-                Rectangle rect2 = new Rectangle(0, 0, 0x167, 0x1c6);
+                Rectangle rect2 = new Rectangle(0, 0, 359, 454);
                 path2.AddRectangle(rect2);
                 e.Graphics.FillPath(this.b, path2);
                 base.Region = new Region(path2);
@@ -578,14 +575,13 @@ namespace ZalviLin
                         if (control2.Name == "UserControl_traingle")
                         {
                             this.nwrec = control2.Bounds;
-                            GraphicsPath path5 = path4;
                             Point[] points = new Point[3];
                             // Triangle with its base along the bottom of the bounds and its apex
                             // at the top centre.
                             points[0] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y + this.nwrec.Height);
                             points[1] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y + this.nwrec.Height);
                             points[2] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y);
-                            path5.AddPolygon(points);
+                            path4.AddPolygon(points);
                         }
                         if (control2.Name == "UserControl1")
                         {
@@ -595,30 +591,28 @@ namespace ZalviLin
                         if (control2.Name == "CustomPolygon")
                         {
                             this.nwrec = control2.Bounds;
-                            GraphicsPath path6 = path4;
-                            Point[] pointArray2 = new Point[8];
-                            pointArray2[0] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y);
+                            Point[] points = new Point[8];
+                            points[0] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y);
                             // Eight-point outline alternating corners and inward points a quarter
                             // of the way in, forming a four-pointed star shape inside the bounds.
-                            pointArray2[1] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + (this.nwrec.Height / 4));
-                            pointArray2[2] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y);
-                            pointArray2[3] = new Point(this.nwrec.Location.X + ((this.nwrec.Width * 3) / 4), this.nwrec.Location.Y + (this.nwrec.Height / 2));
-                            pointArray2[4] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y + this.nwrec.Height);
-                            pointArray2[5] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + ((this.nwrec.Height * 3) / 4));
-                            pointArray2[6] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y + this.nwrec.Height);
-                            pointArray2[7] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 4), this.nwrec.Location.Y + (this.nwrec.Height / 2));
-                            path6.AddPolygon(pointArray2);
+                            points[1] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + (this.nwrec.Height / 4));
+                            points[2] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y);
+                            points[3] = new Point(this.nwrec.Location.X + ((this.nwrec.Width * 3) / 4), this.nwrec.Location.Y + (this.nwrec.Height / 2));
+                            points[4] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y + this.nwrec.Height);
+                            points[5] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + ((this.nwrec.Height * 3) / 4));
+                            points[6] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y + this.nwrec.Height);
+                            points[7] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 4), this.nwrec.Location.Y + (this.nwrec.Height / 2));
+                            path4.AddPolygon(points);
                         }
                         if (control2.Name == "Diamond")
                         {
                             this.nwrec = control2.Bounds;
-                            GraphicsPath path7 = path4;
-                            Point[] pointArray3 = new Point[4];
-                            pointArray3[0] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y + (this.nwrec.Height / 2));
-                            pointArray3[1] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y);
-                            pointArray3[2] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y + (this.nwrec.Height / 2));
-                            pointArray3[3] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + this.nwrec.Height);
-                            path7.AddPolygon(pointArray3);
+                            Point[] points = new Point[4];
+                            points[0] = new Point(this.nwrec.Location.X, this.nwrec.Location.Y + (this.nwrec.Height / 2));
+                            points[1] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y);
+                            points[2] = new Point(this.nwrec.Location.X + this.nwrec.Width, this.nwrec.Location.Y + (this.nwrec.Height / 2));
+                            points[3] = new Point(this.nwrec.Location.X + (this.nwrec.Width / 2), this.nwrec.Location.Y + this.nwrec.Height);
+                            path4.AddPolygon(points);
                         }
                         if (control2.Name == "Pieshape")
                         {
@@ -659,24 +653,24 @@ namespace ZalviLin
                             PointF[] points = new PointF[10];
                             points[0].X = this.nwrec.X + (this.nwrec.Width / 2);
                             points[0].Y = this.nwrec.Y;
-                            points[1].X = this.nwrec.X + ((0x2a * this.nwrec.Width) / 0x40);
-                            points[1].Y = this.nwrec.Y + ((0x13 * this.nwrec.Height) / 0x40);
+                            points[1].X = this.nwrec.X + ((42 * this.nwrec.Width) / 64);
+                            points[1].Y = this.nwrec.Y + ((19 * this.nwrec.Height) / 64);
                             points[2].X = this.nwrec.X + this.nwrec.Width;
-                            points[2].Y = this.nwrec.Y + ((0x16 * this.nwrec.Height) / 0x40);
-                            points[3].X = this.nwrec.X + ((0x30 * this.nwrec.Width) / 0x40);
-                            points[3].Y = this.nwrec.Y + ((0x26 * this.nwrec.Height) / 0x40);
-                            points[4].X = this.nwrec.X + ((0x34 * this.nwrec.Width) / 0x40);
+                            points[2].Y = this.nwrec.Y + ((22 * this.nwrec.Height) / 64);
+                            points[3].X = this.nwrec.X + ((48 * this.nwrec.Width) / 64);
+                            points[3].Y = this.nwrec.Y + ((38 * this.nwrec.Height) / 64);
+                            points[4].X = this.nwrec.X + ((52 * this.nwrec.Width) / 64);
                             points[4].Y = this.nwrec.Y + this.nwrec.Height;
                             points[5].X = this.nwrec.X + (this.nwrec.Width / 2);
-                            points[5].Y = this.nwrec.Y + ((0x34 * this.nwrec.Height) / 0x40);
-                            points[6].X = this.nwrec.X + ((12 * this.nwrec.Width) / 0x40);
+                            points[5].Y = this.nwrec.Y + ((52 * this.nwrec.Height) / 64);
+                            points[6].X = this.nwrec.X + ((12 * this.nwrec.Width) / 64);
                             points[6].Y = this.nwrec.Y + this.nwrec.Height;
                             points[7].X = this.nwrec.X + (this.nwrec.Width / 4);
-                            points[7].Y = this.nwrec.Y + ((0x26 * this.nwrec.Height) / 0x40);
+                            points[7].Y = this.nwrec.Y + ((38 * this.nwrec.Height) / 64);
                             points[8].X = this.nwrec.X;
-                            points[8].Y = this.nwrec.Y + ((0x16 * this.nwrec.Height) / 0x40);
-                            points[9].X = this.nwrec.X + ((0x16 * this.nwrec.Width) / 0x40);
-                            points[9].Y = this.nwrec.Y + ((0x13 * this.nwrec.Height) / 0x40);
+                            points[8].Y = this.nwrec.Y + ((22 * this.nwrec.Height) / 64);
+                            points[9].X = this.nwrec.X + ((22 * this.nwrec.Width) / 64);
+                            points[9].Y = this.nwrec.Y + ((19 * this.nwrec.Height) / 64);
                             path4.AddPolygon(points);
                         }
                         e.Graphics.ResetTransform();
@@ -689,15 +683,15 @@ namespace ZalviLin
                         // transparency becomes the alpha of both fill colours and must be 0–255;
                         // Color.FromArgb throws outside that range. Colours that already have
                         // alpha lose it here.
-                        Color color = Color.FromArgb(control2.transparency, control2.color1);
-                        Color color2 = Color.FromArgb(control2.transparency, control2.color2);
+                        Color fill1 = Color.FromArgb(control2.transparency, control2.color1);
+                        Color fill2 = Color.FromArgb(control2.transparency, control2.color2);
                         Pen pen2 = new Pen(control2._color, (float) control2._borderwidth);
                         pen2.DashStyle = control2._dashstyle;
                         // "Fill Color :" is drawn with the same gradient brush as "Fill Gradient
                         // :". A single flat colour results only when color1 and color2 match.
                         if ((control2.hatchstyle == "Fill Gradient :") || (control2.hatchstyle == "Fill Color :"))
                         {
-                            LinearGradientBrush brush2 = new LinearGradientBrush(this.nwrec, color, color2, (float) control2._gradientangle);
+                            LinearGradientBrush brush2 = new LinearGradientBrush(this.nwrec, fill1, fill2, (float) control2._gradientangle);
                             graphics.FillPath(brush2, path4);
                             if (control2.toolbordercheck)
                             {
@@ -707,7 +701,7 @@ namespace ZalviLin
                         }
                         if (control2.hatchstyle == "Fill Style :")
                         {
-                            HatchBrush brush4 = new HatchBrush(control2.Hatch, color, color2);
+                            HatchBrush brush4 = new HatchBrush(control2.Hatch, fill1, fill2);
                             graphics.FillPath(brush4, path4);
                             if (control2.toolbordercheck)
                             {
@@ -731,15 +725,15 @@ namespace ZalviLin
                         {
                             // The texture comes from a copy of control2.img, so the element keeps
                             // its own image. The copy is disposed after the fill.
-                            Bitmap bitmap2 = new Bitmap(control2.img);
-                            TextureBrush brush6 = new TextureBrush(bitmap2, new Rectangle(0, 0, bitmap2.Width, bitmap2.Height));
+                            Bitmap bitmap = new Bitmap(control2.img);
+                            TextureBrush brush6 = new TextureBrush(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
                             graphics.FillPath(brush6, path4);
                             if (control2.toolbordercheck)
                             {
                                 graphics.DrawPath(pen2, path4);
                             }
                             brush6.Dispose();
-                            bitmap2.Dispose();
+                            bitmap.Dispose();
                         }
                         e.Graphics.ResetTransform();
                         pen2.Dispose();
@@ -753,17 +747,17 @@ namespace ZalviLin
                         // The symbol's font size follows the smaller side of the bounds, so the
                         // glyph fits both ways. A zero side keeps the font copied from tfont,
                         // which avoids creating a Font with size 0.
-                        int num = Math.Min(this.nwrec.Width, this.nwrec.Height);
-                        if (num != 0)
+                        int emsize = Math.Min(this.nwrec.Width, this.nwrec.Height);
+                        if (emsize != 0)
                         {
                             font.Dispose();
-                            font = new Font(control2.Wingfontname, (float) num);
+                            font = new Font(control2.Wingfontname, (float) emsize);
                         }
                         // This first AddString is discarded by the Reset calls below; each fill
                         // branch rebuilds the path itself.
                         path4.AddString(control2.Wingfonttext, font.FontFamily, (int) font.Style, (int) font.Size, this.nwrec, format2);
-                        Color color3 = Color.FromArgb(control2.transparency, control2.color1);
-                        Color color4 = Color.FromArgb(control2.transparency, control2.color2);
+                        Color fill1 = Color.FromArgb(control2.transparency, control2.color1);
+                        Color fill2 = Color.FromArgb(control2.transparency, control2.color2);
                         Pen pen3 = new Pen(control2._color, (float) control2._borderwidth);
                         pen3.DashStyle = control2._dashstyle;
                         graphics.ResetTransform();
@@ -772,7 +766,7 @@ namespace ZalviLin
                         graphics.TranslateTransform((float) (-(this.nwrec.Location.X + (this.nwrec.Width / 2))), (float) (-(this.nwrec.Location.Y + (this.nwrec.Height / 2))));
                         if ((control2.hatchstyle == "Fill Gradient :") || (control2.hatchstyle == "Fill Color :"))
                         {
-                            LinearGradientBrush brush7 = new LinearGradientBrush(this.nwrec, color3, color4, (float) control2._gradientangle);
+                            LinearGradientBrush brush7 = new LinearGradientBrush(this.nwrec, fill1, fill2, (float) control2._gradientangle);
                             // The shadow brush uses shdwcolr for both ends, which gives a flat
                             // shadow colour regardless of the gradient angle.
                             LinearGradientBrush brush8 = new LinearGradientBrush(this.nwrec, control2.shdwcolr, control2.shdwcolr, (float) control2._gradientangle);
@@ -827,7 +821,7 @@ namespace ZalviLin
                         }
                         if (control2.hatchstyle == "Fill Style :")
                         {
-                            HatchBrush brush9 = new HatchBrush(control2.Hatch, color3, color4);
+                            HatchBrush brush9 = new HatchBrush(control2.Hatch, fill1, fill2);
                             HatchBrush brush10 = new HatchBrush(control2.Hatch, control2.shdwcolr, control2.shdwcolr);
                             if (control2.shadowcheck)
                             {
@@ -919,10 +913,10 @@ namespace ZalviLin
                         }
                         if (control2.hatchstyle == "Image :")
                         {
-                            Bitmap bitmap3 = new Bitmap(control2.img);
+                            Bitmap bitmap = new Bitmap(control2.img);
                             // This texture brush uses the bitmap's default tiling from its
                             // top-left origin, not the element bounds.
-                            TextureBrush brush13 = new TextureBrush(bitmap3);
+                            TextureBrush brush13 = new TextureBrush(bitmap);
                             LinearGradientBrush brush14 = new LinearGradientBrush(this.nwrec, control2.shdwcolr, control2.shdwcolr, LinearGradientMode.Horizontal);
                             if (control2.shadowcheck)
                             {
@@ -966,7 +960,7 @@ namespace ZalviLin
                             }
                             brush13.Dispose();
                             brush14.Dispose();
-                            bitmap3.Dispose();
+                            bitmap.Dispose();
                         }
                         e.Graphics.ResetTransform();
                         pen3.Dispose();
@@ -1017,8 +1011,8 @@ namespace ZalviLin
                         this.nwrec = control2.Bounds;
                         // Line colour alpha is forced to 255, so lines are always opaque whatever
                         // alpha linecolor has.
-                        Color color5 = Color.FromArgb(0xff, control2.linecolor);
-                        LinearGradientBrush brush15 = new LinearGradientBrush(this.nwrec, color5, color5, LinearGradientMode.Horizontal);
+                        Color opaquecolor = Color.FromArgb(255, control2.linecolor);
+                        LinearGradientBrush brush15 = new LinearGradientBrush(this.nwrec, opaquecolor, opaquecolor, LinearGradientMode.Horizontal);
                         Pen pen6 = new Pen(brush15, (float) control2.Borderwidth);
                         pen6.DashStyle = control2.Dashstyle;
                         pen6.StartCap = control2.startcap;

@@ -25,7 +25,7 @@ namespace ZalviLin
                 {
                     ControlFactory cf1 = new ControlFactory();
                     sendflagwithid aqflg1 = new sendflagwithid(cf1.retflag);
-                    // Cut passes true to retflag, and Copy passes false. Together with status2,
+                    // Cut passes true to retflag, and Copy passes false. Together with wascut,
                     // this tells later code whether the clipboard came from a cut or a copy.
                     aqflg1(Cut, this);
                     aqflg1 = null;
@@ -39,8 +39,7 @@ namespace ZalviLin
                     // compares it with the zoom at paste time, so the element keeps its size on
                     // the page when the zoom has changed in between. For example, it can be cut at
                     // 100% and pasted at 200%.
-                    string temp = tZoom.Text.Remove(tZoom.Text.LastIndexOf('%'));
-                    controlvalue = Convert.ToInt32(temp);
+                    controlvalue = Convert.ToInt32(tZoom.Text.Remove(tZoom.Text.LastIndexOf('%')));
 
                     // Each page is checked on its own, not with else-if. Whatever page is inside
                     // panel1 receives the cut.
@@ -72,8 +71,8 @@ namespace ZalviLin
                         Child4.child4.Controls.Remove(Child4.child4.selectcontrol);
                         Child4.child4.Invalidate();
                     }
-                    // status2 is true after a cut and false after a copy.
-                    status2 = true;
+                    // wascut is true after a cut and false after a copy.
+                    wascut = true;
                     // This only changes the local parameter and has no effect on the caller.
                     Cut = false;
                     // After a cut nothing stays selected, so commands that need a selection are
@@ -119,17 +118,16 @@ namespace ZalviLin
                     ControlFactory cf1 = new ControlFactory();
                     sendflagwithid aqflg1 = new sendflagwithid(cf1.retflag);
                     aqflg1(false, this);
-                    // A copy clears status2, so a later paste does not treat the clipboard as
+                    // A copy clears wascut, so a later paste does not treat the clipboard as
                     // coming from a cut.
-                    status2 = false;
+                    wascut = false;
                     aqflg1 = null;
                     aqflg1 -= new sendflagwithid(cf1.retflag);
                     ControlFactory.CopyCtrl2ClipBoard(copypastecontrol);
                     // The zoom box text, such as "150%", is cut at its last '%' and parsed, giving
                     // 150. Text with no '%' makes Remove(-1) throw ArgumentOutOfRangeException,
                     // and a non-numeric rest makes Convert.ToInt32 throw FormatException.
-                    string temp = tZoom.Text.Remove(tZoom.Text.LastIndexOf('%'));
-                    controlvalue = Convert.ToInt32(temp);
+                    controlvalue = Convert.ToInt32(tZoom.Text.Remove(tZoom.Text.LastIndexOf('%')));
                     // Copy also turns off the lock commands on the page, which the cut branch does
                     // not do.
                     copycon.Enabled = false;
@@ -182,7 +180,6 @@ namespace ZalviLin
                     PickBox.picbox.WireControl(ctrl);
                     ctrl.enable = true;
 
-                    string temp;
                     int controlzoom;
                     if (panel1.Controls.Contains(Child1.child))
                     {
@@ -225,8 +222,7 @@ namespace ZalviLin
                         // the original exactly. For example, an element at (100, 50) lands at
                         // (120, 70).
                         ctrl.SetBounds(ctrl.Bounds.X + 20, ctrl.Bounds.Y + 20, ctrl.Width, ctrl.Height);
-                        temp = tZoom.Text.Remove(tZoom.Text.LastIndexOf('%'));
-                        controlzoom = Convert.ToInt32(temp);
+                        controlzoom = Convert.ToInt32(tZoom.Text.Remove(tZoom.Text.LastIndexOf('%')));
                         {
                             // Gets the zoom saved at cut or copy time and the current zoom, and
                             // scales the pasted element between them. If these two calls are
@@ -273,8 +269,7 @@ namespace ZalviLin
                         Child2.child2.Controls.Add(ctrl);
                         ctrl.Text = "created by copy&paste";
                         ctrl.SetBounds(ctrl.Bounds.X + 20, ctrl.Bounds.Y + 20, ctrl.Width, ctrl.Height);
-                        temp = tZoom.Text.Remove(tZoom.Text.LastIndexOf('%'));
-                        controlzoom = Convert.ToInt32(temp);
+                        controlzoom = Convert.ToInt32(tZoom.Text.Remove(tZoom.Text.LastIndexOf('%')));
                         {
                             resizepaste(controlvalue, controlzoom, ctrl);
                         }
@@ -314,8 +309,7 @@ namespace ZalviLin
                         Child3.child3.Controls.Add(ctrl);
                         ctrl.Text = "created by copy&paste";
                         ctrl.SetBounds(ctrl.Bounds.X + 20, ctrl.Bounds.Y + 20, ctrl.Width, ctrl.Height);
-                        temp = tZoom.Text.Remove(tZoom.Text.LastIndexOf('%'));
-                        controlzoom = Convert.ToInt32(temp);
+                        controlzoom = Convert.ToInt32(tZoom.Text.Remove(tZoom.Text.LastIndexOf('%')));
                         {
                             resizepaste(controlvalue, controlzoom, ctrl);
                         }
@@ -355,8 +349,7 @@ namespace ZalviLin
                         Child4.child4.Controls.Add(ctrl);
                         ctrl.Text = "created by copy&paste";
                         ctrl.SetBounds(ctrl.Bounds.X + 20, ctrl.Bounds.Y + 20, ctrl.Width, ctrl.Height);
-                        temp = tZoom.Text.Remove(tZoom.Text.LastIndexOf('%'));
-                        controlzoom = Convert.ToInt32(temp);
+                        controlzoom = Convert.ToInt32(tZoom.Text.Remove(tZoom.Text.LastIndexOf('%')));
                         {
                             resizepaste(controlvalue, controlzoom, ctrl);
                         }

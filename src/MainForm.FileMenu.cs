@@ -18,7 +18,7 @@ namespace ZalviLin
                 int k = savefile2.LastIndexOf('\\');
                 System.String s = savefile2.Substring(k + 1);
                 this.Text = "ELTETIX Birthday Card Designer Software (" + s + ")";
-                if (!SerializeData1(savefile2))
+                if (!SerializeData(savefile2))
                 {
                     return false;
                 }
@@ -31,7 +31,7 @@ namespace ZalviLin
             return true;
         }
 
-        private bool SerializeData1(System.String filename)
+        private bool SerializeData(System.String filename)
         {
                 PickBox.picbox.Remove();
 
@@ -542,7 +542,7 @@ namespace ZalviLin
         {
             if (savefile2 != "")
             {
-                SerializeData1(savefile2);
+                SerializeData(savefile2);
             }
             else
             {

@@ -106,7 +106,7 @@ namespace ZalviLin
             if (openFileDialog1.ShowDialog() != DialogResult.Cancel)
             {
                 PickBox.picbox.Remove();
-                // DeserializeData2 enables the face buttons of the faces the design has.
+                // DeserializeData enables the face buttons of the faces the design has.
                 toolStripButton64.Enabled = false;
                 toolStripButton65.Enabled = false;
                 toolStripButton66.Enabled = false;
@@ -123,10 +123,10 @@ namespace ZalviLin
                 Child2.child2.selectcontrol = null;
                 Child3.child3.selectcontrol = null;
                 Child4.child4.selectcontrol = null;
-                // A file that cannot be read turns _enable off again in DeserializeData2.
+                // A file that cannot be read turns _enable off again in DeserializeData.
                 _enable = true;
                 enableControls();
-                DeserializeData2(openFileDialog1.FileName);
+                DeserializeData(openFileDialog1.FileName);
                 // The faces and their elements are loaded at their fit-to-window zoom.
                 tZoom.Text = Child1.child.ft + "%";
                 if (panel1.Controls.Contains(Child1.child))

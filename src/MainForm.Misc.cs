@@ -42,22 +42,22 @@ namespace ZalviLin
 
         }
         
-       bool status2;
+       bool wascut;
        public bool cutstatus{
-           get{return status2; }
-           set{status2 = value;}
+           get{return wascut; }
+           set{wascut = value;}
        }
       
 
        private void button2_Click(object sender, EventArgs e)
        {
-           SerializeData1("invite2");
+           SerializeData("invite2");
 
        }
 
        private void button3_Click(object sender, EventArgs e)
        {
-           CheckFile12();
+           CheckFile();
 
        }
 
@@ -80,7 +80,7 @@ namespace ZalviLin
            pictureBox23.Invalidate();
        }
 
-       private void CheckFile12()
+       private void CheckFile()
        {
 
 
@@ -90,8 +90,7 @@ namespace ZalviLin
            // directory makes a saved design appear missing.
            if (File.Exists(dir + "\\invite2"))
            {
-               string registerKey = "invite2";
-               DeserializeData2(registerKey);
+               DeserializeData("invite2");
 
 
            }

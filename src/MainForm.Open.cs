@@ -31,7 +31,7 @@ namespace ZalviLin
 {
     public partial class MainForm : Form
     {
-        public void DeserializeData2(string s1)
+        public void DeserializeData(string s1)
         {   
             try
             {   

@@ -38,7 +38,6 @@ using ToolStripMenuItem = System.Windows.Forms.ToolStripMenuItem;
 using ToolStripComboBox = System.Windows.Forms.ToolStripComboBox;
 
 using DrawingPoint = System.Drawing.Point;
-using ControlPoint = System.Windows.Forms.Control.ControlCollection;
 
 #endregion
 
@@ -123,7 +122,7 @@ namespace ZalviLin
             // The texture brush is built from the copy before Clear runs, so after the clear it
             // still paints the original face pixels. Only the area inside the path gets them back,
             // and everything outside the outline stays transparent.
-            TextureBrush image = new TextureBrush(ngon, new Rectangle(0, 0, ngon.Width, ngon.Height));
+            TextureBrush brush = new TextureBrush(ngon, new Rectangle(0, 0, ngon.Width, ngon.Height));
             Graphics g = Child1.child.CreateGraphics();
             g.Dispose();
             g = Graphics.FromImage(ngon);
@@ -140,19 +139,19 @@ namespace ZalviLin
             if (Child1.child.gtshpe == "Rectangle")
             {
                 ps.AddRectangle(rect);
-                g.FillPath(image, ps);
+                g.FillPath(brush, ps);
             }
             if (Child1.child.gtshpe == "Rounded Rectangle")
             {
                 // The corner radius is a fixed 10 pixels and does not scale with face size or
                 // zoom.
                 ps = RoundedRectangle.Create(0, 0, ngon.Width, ngon.Height, 10);
-                g.FillPath(image, ps);
+                g.FillPath(brush, ps);
             }
             if (Child1.child.gtshpe == "Ellipse")
             {
                 ps.AddEllipse(0, 0, ngon.Width, ngon.Height);
-                g.FillPath(image, ps);
+                g.FillPath(brush, ps);
             }
             // The disc shape is an outer ellipse plus a centred inner ellipse in the same path.
             // The default alternate fill mode leaves the overlap unfilled, which cuts the centre
@@ -169,7 +168,7 @@ namespace ZalviLin
                     int hop = (ngon.Height / 2) - discsize11 + (discsize11 / 2);
                     ps.AddEllipse(wop, hop, discsize22, discsize22 / 2);
                     ps.AddEllipse(0, 0, ngon.Width, ngon.Height);
-                    g.FillPath(image, ps);
+                    g.FillPath(brush, ps);
                 }
                 else
                 {
@@ -179,7 +178,7 @@ namespace ZalviLin
                     int hop = (ngon.Height / 2) - discsize11;
                     ps.AddEllipse(wop, hop, discsize22, discsize22);
                     ps.AddEllipse(0, 0, ngon.Width, ngon.Height);
-                    g.FillPath(image, ps);
+                    g.FillPath(brush, ps);
                 }
             }
             // The mini disc uses the same construction as the standard disc with the larger
@@ -192,7 +191,7 @@ namespace ZalviLin
                     int hop = (ngon.Height / 2) - minidiscsize1 + (minidiscsize1 / 2);
                     ps.AddEllipse(wop, hop, minidiscsize2, minidiscsize2 / 2);
                     ps.AddEllipse(0, 0, ngon.Width, ngon.Height);
-                    g.FillPath(image, ps);
+                    g.FillPath(brush, ps);
                 }
                 else
                 {
@@ -200,10 +199,10 @@ namespace ZalviLin
                     int hop = (ngon.Height / 2) - minidiscsize1;
                     ps.AddEllipse(wop, hop, minidiscsize2, minidiscsize2);
                     ps.AddEllipse(0, 0, ngon.Width, ngon.Height);
-                    g.FillPath(image, ps);
+                    g.FillPath(brush, ps);
                 }
             }
-            image.Dispose();
+            brush.Dispose();
             g.Dispose();
             ps.Dispose();
             return ngon;
@@ -231,8 +230,7 @@ namespace ZalviLin
                     LinearGradientBrush brush1 = new LinearGradientBrush(new Rectangle(0, 0, Child1.child.Width, Child1.child.Height),
                  Color.Black, Color.Red, LinearGradientMode.Horizontal);
                     Graphics gr = Child1.child.CreateGraphics();
-                    SizeF a = new SizeF();
-                    a = gr.MeasureString(image1, arialFont1);
+                    SizeF textSize = gr.MeasureString(image1, arialFont1);
                     gr.Dispose();
                     graph.Dispose();
                     saveFileDialog1.FileName = "";
@@ -306,9 +304,6 @@ namespace ZalviLin
                             val = mainfrm.tZoom.Text;
                         zValue = Convert.ToInt32(val);
 
-                        inchwd = inchwd;
-                        inchht = inchht;
-
                         // The selection box is removed so its handles are not captured in the
                         // saved image.
                         PickBox.picbox.Remove();
@@ -322,8 +317,8 @@ namespace ZalviLin
                             // The watermark is centred horizontally. Its top is placed at half the
                             // centred offset, which puts it in the upper part of the face. For a
                             // face width of 600 and text width of 400, xx is 100.
-                            int xx = (int)Math.Abs((Child1.child.Width - a.Width) / 2);
-                            int yy = (int)Math.Abs((Child1.child.Height - a.Height) / 2);
+                            int xx = (int)Math.Abs((Child1.child.Width - textSize.Width) / 2);
+                            int yy = (int)Math.Abs((Child1.child.Height - textSize.Height) / 2);
                             Rectangle rm = new Rectangle(xx, yy / 2, Child1.child.Width, Child1.child.Height);
 
                             imgLocation = saveFileDialog1.FileName;
@@ -354,10 +349,10 @@ namespace ZalviLin
                             Bitmap watermarkedImage = new Bitmap(width, height);
                             Graphics watermarkedGraphic = Graphics.FromImage(watermarkedImage);
                             PrintDocument2.printfrm.InvertZOrderOfControls(Child1.child.Controls);
-                            Graphics whiteoutlineanddiamond = Graphics.FromImage(workingImage);
+                            Graphics watermarkedGraphic1 = Graphics.FromImage(workingImage);
                             // The watermark is drawn before shape2, so it is clipped with the face
                             // outline.
-                            whiteoutlineanddiamond.DrawString(image1, arialFont1, brush1, rm);
+                            watermarkedGraphic1.DrawString(image1, arialFont1, brush1, rm);
 
                             Bitmap image3 = shape2(workingImage);
 
@@ -389,7 +384,7 @@ namespace ZalviLin
 
                             Child1.child.CenterDrawingArea((double)Child1.child.zoomper);
                             Child1.child.ZoomInOutfittowindow(100, removevalue);
-                            whiteoutlineanddiamond.Dispose();
+                            watermarkedGraphic1.Dispose();
                             // The file is written after the view is restored, so a failed save
                             // leaves the faces at the zoom the zoom box shows.
                             watermarkedImage.Save(imgLocation, format);
@@ -405,8 +400,8 @@ namespace ZalviLin
                             Child2.child2.CenterDrawingArea((double)Child2.child2.zoomper);
                             Child2.child2.ZoomInOut1((double)removevalue, true);
 
-                            int xx = (int)Math.Abs((Child1.child.Width - a.Width) / 2);
-                            int yy = (int)Math.Abs((Child1.child.Height - a.Height) / 2);
+                            int xx = (int)Math.Abs((Child1.child.Width - textSize.Width) / 2);
+                            int yy = (int)Math.Abs((Child1.child.Height - textSize.Height) / 2);
                             Rectangle rm = new Rectangle(xx, yy / 2, Child1.child.Width, Child1.child.Height);
 
                             imgLocation = saveFileDialog1.FileName;
@@ -533,8 +528,8 @@ namespace ZalviLin
                             Child4.child4.CenterDrawingArea((double)Child4.child4.zoomper);
                             Child4.child4.ZoomInOut1((double)removevalue, true);
 
-                            int xx = (int)Math.Abs((Child1.child.Width - a.Width) / 2);
-                            int yy = (int)Math.Abs((Child1.child.Height - a.Height) / 2);
+                            int xx = (int)Math.Abs((Child1.child.Width - textSize.Width) / 2);
+                            int yy = (int)Math.Abs((Child1.child.Height - textSize.Height) / 2);
 
                             imgLocation = saveFileDialog1.FileName;
 

@@ -33,7 +33,7 @@ namespace ZalviLin
         /// </summary>
         public void savepdf()
         {
-            int count;
+            int zoom;
             int width, height;
             double widthCenter, heightCenter;
             string strZoomFactor = "";
@@ -79,7 +79,7 @@ namespace ZalviLin
                         // For example, "75%" gives 75. Text like "75.5" or an empty box throws
                         // here, and the catch below shows the message. That happens before any
                         // view has been changed.
-                        count = Convert.ToInt32(strZoomFactor);
+                        zoom = Convert.ToInt32(strZoomFactor);
                         // Clamps the output size to at most 775 wide by 1025 high, one axis at a
                         // time. For example, 900x800 becomes 775x800, and 600x1200 becomes
                         // 600x1025.
@@ -178,7 +178,7 @@ namespace ZalviLin
                             newBmp.Dispose();
                             // Restores the display zoom to the value parsed before export. zoomper
                             // is re-read from tZoom as a fraction, so 75% gives 0.75.
-                            this.discsize(count, Child1.child.ft);
+                            this.discsize(zoom, Child1.child.ft);
                             Child1.child.zoomper = float.Parse((Convert.ToDouble(tZoom.Text.Replace("%", "")) / 100.0).ToString());
                             // Clearing the panel and re-adding the side resets it so it is the
                             // panel's only control after the zoom change.
@@ -280,7 +280,7 @@ namespace ZalviLin
                             xgraph1.Dispose();
                             newBmp.Dispose();
                             newBmp1.Dispose();
-                            this.discsize(count, Child1.child.ft);
+                            this.discsize(zoom, Child1.child.ft);
                             Child1.child.zoomper = float.Parse((Convert.ToDouble(tZoom.Text.Replace("%", "")) / 100.0).ToString());
                             Child2.child2.zoomper = float.Parse((Convert.ToDouble(tZoom.Text.Replace("%", "")) / 100.0).ToString());
                             if (panel1.Controls.Contains(Child1.child))
@@ -450,7 +450,7 @@ namespace ZalviLin
                             newBmp1.Dispose();
                             newBmp2.Dispose();
                             newBmp3.Dispose();
-                            this.discsize(count, Child1.child.ft);
+                            this.discsize(zoom, Child1.child.ft);
                             Child1.child.zoomper = float.Parse((Convert.ToDouble(tZoom.Text.Replace("%", "")) / 100.0).ToString());
                             Child2.child2.zoomper = float.Parse((Convert.ToDouble(tZoom.Text.Replace("%", "")) / 100.0).ToString());
                             Child3.child3.zoomper = float.Parse((Convert.ToDouble(tZoom.Text.Replace("%", "")) / 100.0).ToString());

@@ -78,9 +78,8 @@ namespace ZalviLin
         		// Buttons are disposed from the last index down. Disposing a child removes it from
         		// panel3.Controls, which shifts later items to lower indices. Walking upward would
         		// skip every other button.
-        		var rer=panel3.Controls.Count-1;
 				
-				for (int i = rer; i >= 0; i--)
+				for (int i = panel3.Controls.Count - 1; i >= 0; i--)
 				{
 				    var button = panel3.Controls[i] as Button;
 				    // Only buttons are removed, so any other controls placed on panel3 stay put.
@@ -283,9 +282,8 @@ namespace ZalviLin
         {
         	try{
         		
-        			var rer=panel3.Controls.Count-1;
 				
-				for (int i = rer; i >= 0; i--)
+				for (int i = panel3.Controls.Count - 1; i >= 0; i--)
 				{
 				    var button = panel3.Controls[i] as Button;
 				    if (button != null)
@@ -463,9 +461,8 @@ namespace ZalviLin
         {
         	try{
         	
-        		var rer=panel3.Controls.Count-1;
 				
-				for (int i = rer; i >= 0; i--)
+				for (int i = panel3.Controls.Count - 1; i >= 0; i--)
 				{
 				    var button = panel3.Controls[i] as Button;
 				    if (button != null)
@@ -575,9 +572,8 @@ namespace ZalviLin
         public void fontstyles11(string s1, string s2, string s3)
         {
         	try{
-        		var rer=panel3.Controls.Count-1;
 				
-				for (int i = rer; i >= 0; i--)
+				for (int i = panel3.Controls.Count - 1; i >= 0; i--)
 				{
 				    var button = panel3.Controls[i] as Button;
 				    if (button != null)
@@ -629,9 +625,8 @@ namespace ZalviLin
         public void fontstyles12(string s1, string s2)
         {
             try{
-            		var rer=panel3.Controls.Count-1;
 				
-				for (int i = rer; i >= 0; i--)
+				for (int i = panel3.Controls.Count - 1; i >= 0; i--)
 				{
 				    var button = panel3.Controls[i] as Button;
 				    if (button != null)

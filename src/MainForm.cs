@@ -132,7 +132,7 @@ namespace ZalviLin
 					dd.TranslateColors(-0.05f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
 					dd.RotateHue(-108);
 					
-				// Each swatch is built from a new Bitmap of dummyimage, so the face's own image is
+				// The swatches are built from a new Bitmap of dummyimage, so the face's own image is
 				// not passed to Adjust.
 				Bitmap bp=new Bitmap(face.dummyimage);
 				pictureBox33.BackgroundImage=dd.Adjust(bp,1.55f);
@@ -143,7 +143,6 @@ namespace ZalviLin
 					ddt.ScaleColors(1.1f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
 					ddt.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
 					ddt.RotateHue(144);
-				Bitmap bp3=new Bitmap(face.dummyimage);
 				
 				pictureBox34.BackgroundImage=ddt.Adjust(bp,1.15f);
 				
@@ -154,14 +153,12 @@ namespace ZalviLin
 					dd1.TranslateColors(-0.2f,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
 					dd1.RotateHue(-52);
 					
-				Bitmap bp2=new Bitmap(face.dummyimage);
 				pictureBox35.BackgroundImage=dd1.Adjust(bp,2.45f);
 				
 				QColorMatrix11 ddt1=new QColorMatrix11();
 					ddt1.ScaleColors(1.0f,QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
 					ddt1.TranslateColors(0,QColorMatrix11.MatrixOrder.MatrixOrderAppend);
 					ddt1.RotateHue(-160);
-				Bitmap bp1=new Bitmap(face.dummyimage);
 				pictureBox36.BackgroundImage=ddt1.Adjust(bp,1.0f);
 		}
 		/// <summary>

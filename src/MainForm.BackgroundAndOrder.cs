@@ -583,7 +583,7 @@ namespace ZalviLin
             this.minidiscsize1 = Convert.ToInt32(6000 / Child1.child.ft);
             this.minidiscsize2 = Convert.ToInt32(12000 / Child1.child.ft);            
             // Works on a new bitmap, so the caller's bitmap b is never drawn on.
-            Bitmap image = new Bitmap((Image)b);
+            Bitmap image = new Bitmap(b);
             // The brush tiles from the image's origin over its full size. Shapes drawn from (0,0)
             // at full size therefore line up pixel for pixel with the source.
             TextureBrush txtrbrsh = new TextureBrush(image, new Rectangle(0,0,image.Width,image.Height));          

@@ -3,7 +3,7 @@ namespace ZalviLin.Properties
     using System;
     using System.Drawing;
 
-    // The label wizard's banner pictures; the originals are missing, so these are blank.
+    // The label wizard's banner pictures, blank.
     internal static class Resources
     {
         internal static Bitmap eltetix = new Bitmap(190, 50);

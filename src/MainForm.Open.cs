@@ -31,7 +31,7 @@ namespace ZalviLin
 {
     public partial class MainForm : Form
     {
-        public void DeserializeData(string s1)
+        public void DeserializeData(string filename)
         {   
             try
             {   
@@ -61,7 +61,7 @@ namespace ZalviLin
                 FileStream st = null;
                 try
                 {
-                    st = new FileStream(s1, FileMode.Open, FileAccess.Read);
+                    st = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     BinaryFormatter b = new BinaryFormatter();
                     b.Binder = new DesignBinder();
                      t1 = (Template)b.Deserialize(st);

@@ -93,7 +93,8 @@ namespace ZalviLin
                     MainForm.mainfrm.Text = "ELTETIX Birthday Card Designer Software(Demo)(" + this.textBox1.Text + ")";
                     Child1.child.cardname = this.textBox1.Text;
                     // size1 takes height first, then width.
-                    MainForm.mainfrm.size1(this.numericUpDown1.Value, this.numericUpDown2.Value);
+                    lsize method = new lsize(MainForm.mainfrm.size1);
+                    method(this.numericUpDown1.Value, this.numericUpDown2.Value);
                     // Convert.ToInt32 on a decimal rounds halves to even, so 100.50 gives 100 and
                     // 101.50 gives 102.
                     MainForm.mainfrm.orignlht = Convert.ToInt32(this.numericUpDown1.Value);
@@ -481,5 +482,7 @@ namespace ZalviLin
                 ((Control) sender).Text = updown.Value.ToString();
             }
         }
+
+        public delegate void lsize(decimal n1, decimal n2);
     }
 }
